@@ -1,0 +1,1056 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+namespace IxvoRo.API {
+	[ComVisibleAttribute(false)]
+	public class Mach4APIPlugin {
+		
+		#region Variables/Constants
+		
+			/* Declaring variables */
+			
+			private volatile int _IsAlive;
+			
+			/* Loop */
+			
+			private System.Threading.Timer _LoopTimer;
+			private double _LoopTimerTime = 1.0d / 50 * 1000 * 2;
+			
+			private bool _LoopBusy;
+			
+			private bool  _LoopStop;
+			private bool  _LoopStopStop;
+			
+			private bool  _LoopCycleFirst;
+			private bool  _LoopCycleSkip;
+			private Coord _LoopCyclePosLast;
+			private int  _LoopCycleTypeLast = (int)CNC.ExecutionType.EX_UNKNOWN;
+			private int  _LoopCycleNum;
+			private int[] _LoopCycleNumList = new int[CNC.MC_MOTORCYCLE_NUM];
+			
+			private bool _HomeExec;
+			private DateTime _HomeTime = DateTime.Now;
+			
+			private volatile int _BufferFree;
+			
+			/* Main Data */
+			
+			private ICoord _PositionLast = new Coord();
+			private ICoord _Position     = new Coord();
+			private ICoord _VelocityLast = new Coord();
+			private ICoord _Velocity     = new Coord();
+			
+			private bool _IsStill;
+			
+			/* IO */
+			
+			private uint _EStopState;
+			private uint _PauseState;
+			private uint _ErrorState;
+			
+			private uint[] _Input   = new uint[CNC.MC_PORT_PIN_NUM];
+			private uint[] _Limit   = new uint[CNC.MC_CORE_AXES_NUM];
+			private uint[] _Jog     = new uint[CNC.MC_CORE_AXES_NUM];
+			private uint[] _Ctrl    = new uint[4];
+			private uint[] _ExtIn   = new uint[4];
+
+			private uint   _Enable;
+			private uint[] _Output = new uint[CNC.MC_PORT_PIN_NUM];
+			private uint[] _ExtOut = new uint[4];
+			
+			/* Misc. */
+			
+			private int[] _ReportStop = new int[CNC.MC_MOTORCYCLE_NUM];
+			
+			
+			/* Declaring main variables */
+			
+			private CNC  _Cnc;
+			
+			private bool _PluginEnabled;
+			
+			private int  _Instance;
+			
+			private uint _HDevice;
+			
+			private uint _HPlug;
+			
+			private System.Threading.ManualResetEvent _MainThreadEvent = new System.Threading.ManualResetEvent(false);
+			
+		#endregion
+		
+		#region Main Functions
+			
+			#region Loop Functions
+				
+				/* Create execution timer */
+				private void CreateLoop() {
+					_LoopTimer = new System.Threading.Timer(LoopFunc, null, 0, (int)(0.5d * _LoopTimerTime));
+				}
+				
+				private void ExitLoop(bool wait) {
+					StopCycle(true);
+					
+					if (_LoopTimer != null) { _LoopTimer.Dispose(); _LoopTimer = null; }
+				}
+				
+				
+				
+				private void InitCycle() {
+					Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
+					
+					if (_Cnc != null) {
+						int runs = Mach4API.mcInCycle(_Instance, CNC.GetAxisFrequency(_Cnc));
+						
+						int stopCode = Mach4API.mcCntGetLastStopCode(_Instance);
+						
+						AddLog(CNC.Verbose.VERBOSE_UPDATE);
+					}
+				}
+				
+				private void SyncCycle() {
+					if (_Cnc != null) {
+						ICoord posCur = CNC.GetCPos_Off(_Cnc);
+						
+						for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+							int result = Mach4API.mcCntSetMotorCPos(_Instance, m, CNC.VArray.GetValue(posCur, m));
+						}
+						
+						int result1 = Mach4API.mcCntSetLastPositions(_Instance);
+						
+						AddLog(CNC.Verbose.VERBOSE_SYNCPOS);
+					}
+				}
+				
+				private void StartCycle() {
+					if (_Cnc != null) {
+						AddLog(CNC.Verbose.VERBOSE_START);
+					
+						_LoopCycleFirst = true;
+					}
+				}
+				
+				private void StopCycle(bool stop) {
+					if (_Cnc != null) {
+						_LoopStopStop = stop;
+						_LoopStop = true;
+						
+						AddLog(CNC.Verbose.VERBOSE_STOP);
+					}
+				}
+				
+				private void LoopFunc(object stateInfo) {
+					if (!_PluginEnabled) { return; }
+					if (_LoopBusy) { return; }
+					
+					_LoopBusy = true;
+					_IsAlive++;
+					
+					int _FreeLimit = CNC.GetBfrSize(_Cnc) - 2 * (int)(1.0d / CNC.GetAxisFrequency(_Cnc));
+					if (_FreeLimit < 8) { _FreeLimit = 8; }
+					
+					Mach4API.execution_info exInfo = new Mach4API.execution_info();
+					while (!_LoopStop && _BufferFree > _FreeLimit) {
+						int execNumCycles = Mach4API.mcCntExecNumCycles(_Instance, out exInfo);
+						
+						if (_LoopCycleTypeLast != exInfo.exType) {
+							AddLog("CNCUSBController POV Plugin: Execution cycle with type: " + exInfo.exType.ToString());
+						}
+						
+						if (exInfo.exType == (int)CNC.ExecutionType.EX_DIAGNOSTIC) {
+							if (!_LoopCycleSkip) {
+								_LoopCycleFirst = true;
+								_LoopCycleSkip = true;
+							}
+							
+							_LoopCycleTypeLast = exInfo.exType;
+							
+							break;
+						}
+						else {
+							_LoopCycleSkip = false;
+						}
+						
+						#region Cycle backtracing stale
+						
+						if (_LoopCycleFirst) {
+							AddLog(CNC.Verbose.VERBOSE_LOOP);
+							
+							_LoopCycleFirst = false;
+							
+							_LoopCyclePosLast = (Coord)CNC.ICoord.Duplicate(CNC.GetCPos_Off(_Cnc));
+							
+							_LoopCycleNum      = 0;
+							Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
+							
+							bool moveAlways = CNC.GetMoveAlways(_Cnc);
+							bool moveSingle = CNC.SetMoveSingle(_Cnc, 0.001d);
+						}
+						
+						switch (exInfo.exType) {
+							case (int)CNC.ExecutionType.EX_START_FROM:
+							case (int)CNC.ExecutionType.EX_MOVE:
+							case (int)CNC.ExecutionType.EX_ARC_CW:
+							case (int)CNC.ExecutionType.EX_ARC_CCW:
+							case (int)CNC.ExecutionType.EX_DWELL:
+							case (int)CNC.ExecutionType.EX_HOME:
+								{
+									if (exInfo.exCycleTime <= 0.001d) {
+										_LoopCycleTypeLast = exInfo.exType;
+										break;
+									}
+									
+									var posEx = CNC.ICoord.Duplicate(_LoopCyclePosLast);
+									
+									for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m++) {
+										var moInfo = exInfo.exMotors[m];
+										
+										if (moInfo.enabled && moInfo.axisId != CNC.MC_SPINDLE_AXIS) {
+											CNC.ICache.SetValue(posEx, moInfo.axisId, moInfo.posAbsFract);
+										}
+									}
+									
+									if (CNC.ICoord.IsEqual(posEx, _LoopCyclePosLast)) {
+										_LoopCycleTypeLast = exInfo.exType;
+										break;
+									}
+									
+									bool moveRes = CNC.CnCCheck.MoveLine(_Cnc, CNC.ICToC(_LoopCyclePosLast, CNC.GetCuts(_Cnc)), CNC.ICToC(posEx, CNC.GetCuts(_Cnc)), exInfo.exCycleTime, _LoopCycleNum);
+									
+									if (moveRes) {
+										_LoopCycleNum += 1;
+										_BufferFree   -= 1;
+										
+										_LoopCycleNumList[_LoopCycleNum % CNC.MC_MOTORCYCLE_NUM] = exInfo.exLine;
+										
+										CNC.ICache.Duplicate(_LoopCyclePosLast, posEx);
+									} else {
+										_LoopCycleNum = -1;
+										
+										if (!CNC.IsCnCLooped(_Cnc)) {
+											int resultCnd = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_CND_NOTSUPPORTED);
+										} else {
+											int resultDng = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED);
+										}
+										
+										_LoopStop = true;
+										_LoopStopStop = true;
+										
+										CNC.CnCCheck.Stop(_Cnc);
+									}
+									
+									_LoopCycleTypeLast = exInfo.exType;
+								}
+								break;
+							default:
+								_LoopCycleTypeLast = exInfo.exType;
+								break;
+						}
+						#endregion
+					}
+					
+					#region Plugin commands
+					
+					if (_HomeExec) {
+						TimeSpan _HomeDelta = DateTime.Now - _HomeTime;
+						if (_HomeDelta.TotalMilliseconds > 100) {
+							if (CNC.GetBfrFree(_Cnc) == CNC.GetBfrSize(_Cnc)) {
+								_HomeExec = false;
+								
+								for (int axis = 0; axis < CNC.MC_CORE_AXES_NUM; axis += 4) {
+									int result = Mach4API.mcAxisHomeComplete(_Instance, axis);
+								}
+								
+								int result2 = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEUNLOCK);
+							}
+						}
+					}
+					
+					if (_LoopStop) {
+						_LoopStop = false;
+						
+						int stopCode = Mach4API.mcCntGetLastStopCode(_Instance);
+						
+						if (_LoopStopStop) {
+							_LoopStopStop = false;
+							
+							CNC.CnCCheck.Stop(_Cnc);
+							
+							int stopTime = 0;
+							while (CNC.GetBfrFree(_Cnc) != CNC.GetBfrSize(_Cnc)) {
+								Thread.Sleep(1);
+								if (stopTime++ > 1000) { break; }
+							}
+							
+							SyncCycle();
+							
+							_LoopCycleFirst = true;
+						}
+					}
+					#endregion
+					
+					_LoopBusy = false;
+				}
+				
+			#endregion
+			
+			#region Config Functions
+				
+				private void ConfigAxes() {
+					AddLog(string.Format("Configure Axes ({0})", new object[1])); // Log line
+					
+					if (!_PluginEnabled) { return; }			
+					
+					#region Reset axes
+					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+						int result = Mach4API.mcAxisDerefAll(_Instance, m);
+						int result2 = Mach4API.mcAxisUnmapMotors(_Instance, m);
+						int result3 = Mach4API.mcAxisSetEnable(_Instance, m, 0);
+					}
+					#endregion
+					
+					#region Reset mocs
+					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+						int result = Mach4API.mcMotorUnmap(_Instance, m);
+					}
+					#endregion
+					
+					#region Config axes
+					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m++) {
+						int enabled = CNC.GetAxisEnable(_Instance, m);
+						
+						AxisEnum axisEnum = (AxisEnum)(ushort)CNC.VArray.GetValue(CNC.GetMoAxis(_Cnc), m);
+						MotorFuncEnum motorFunc = (MotorFuncEnum)(byte)CNC.VArray.GetValue(CNC.GetMoFunc(_Cnc), m);
+						double dim = CNC.VArray.GetValue(CNC.GetMoDim(_Cnc), m);
+						bool dir = (CNC.VArray.GetValue(CNC.GetMoDir(_Cnc), m) == (int)CNC.DirEnums.DIR_CCW);
+						
+						bool enable = (axisEnum != AxisEnum.AXIS_UNKNOWN) || (motorFunc == MotorFuncEnum.MOTOR_SPINDLE);
+						
+						double cuts = 1.0d;
+						double speed = CNC.MIN_VEL;
+						double accel = CNC.MIN_ACCEL;
+						double backlash = 0.0d;
+						int slmax = 2147483647;
+						int slmin = -2147483647;
+						
+						int mo = -1;
+						
+						if (enable) {
+							if (axisEnum != AxisEnum.AXIS_UNKNOWN) { mo = CNC.AxisToMOC((ushort)axisEnum, CNC.MC_SPINDLE_AXIS-1); }
+							else if (motorFunc != MotorFuncEnum.MOTOR_UNUSED) { mo = (((byte)motorFunc) & 0x5f) - 1; }
+							else { mo = 0; }
+							
+							if (mo != -1) {
+								int r0 = Mach4API.mcAxisGetAxisInfo(_Instance, mo);
+								int r1 = Mach4API.mcAxisGetPluginDOF(_Instance, mo, m);
+								
+								cuts = CNC.VArray.GetValue(CNC.GetCuts(_Cnc), mo);
+								if (cuts <= 0.0d) { cuts = CNC.MIN_CUTS; }
+								
+								speed = CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo) * cuts / 60.0d;
+								if (speed <= 0.0d) { speed = (CNC.MIN_SPEED * cuts) / 60.0d; }
+								
+								accel = CNC.VArray.GetValue(CNC.GetAccel(_Cnc), mo) * cuts;
+								backlash = CNC.VArray.GetValue(CNC.GetBacklash(_Cnc), mo) * cuts;
+								slmax = (int)(CNC.VArray.GetValue(CNC.GetSLmax(_Cnc), mo) * cuts);
+								slmin = (int)(CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo) * cuts);
+								
+								Mach4API.axisinfo pAxisInfo;
+								int r2 = Mach4API.mcAxisGetInfoStruct(_Instance, mo, out pAxisInfo);
+								
+								pAxisInfo.Enabled   = true;
+								pAxisInfo.IsSpindle = false;
+								pAxisInfo.OutOfBandAxis = false;
+								pAxisInfo.VelocityMode = false;
+								pAxisInfo.BufferJog = false;
+								pAxisInfo.SoftlimitEnabled = (CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo) == (int)CNC.BIStateEnum.BIS_ON);
+								pAxisInfo.SoftlimitUsed = false;
+								pAxisInfo.SoftMaxLimit = CNC.VArray.GetValue(CNC.GetSLmax(_Cnc), mo);
+								pAxisInfo.SoftMinLimit = CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo);
+								pAxisInfo.HomeOrder = (int)CNC.VArray.GetValue(CNC.GetHomeOrder(_Cnc), mo);
+								
+								if (pAxisInfo.HomeOrder > 0) {
+									pAxisInfo.HomeInPlace = false;
+									pAxisInfo.HomeDir = (CNC.VArray.GetValue(CNC.GetHomeDir(_Cnc), mo) > 0.0d) ? 1 : -1;
+									pAxisInfo.HomeOffset = CNC.VArray.GetValue(CNC.GetHomeOffset(_Cnc), mo);
+									if (CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo) > 0.0001) {
+										pAxisInfo.HomeSpeedPercent = 100.0d * CNC.VArray.GetValue(CNC.GetHomeSpeed(_Cnc), mo) / CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo);
+									} else {
+										pAxisInfo.HomeSpeedPercent = 100;
+									}
+								} else {
+									pAxisInfo.HomeInPlace = false;
+									pAxisInfo.HomeDir = 0;
+									pAxisInfo.HomeOffset = 0;
+									pAxisInfo.HomeSpeedPercent = 50;
+								}
+								
+								int r3 = Mach4API.mcAxisSetAxisInfo(_Instance, mo, ref pAxisInfo);
+							}
+						}
+						
+						Mach4API.motorinfo mInfo;
+						
+						int result5 = Mach4API.mcAxisGetMotorInfo(_Instance, m, out mInfo);
+						
+						mInfo.Enabled = enable;
+						mInfo.EnableDelay = 1;
+						mInfo.CanHome = true;
+						mInfo.Reverse = dir;
+						mInfo.CountsPerUnit = cuts;
+						mInfo.MaxVelocity = speed;
+						mInfo.MaxAcceleration = accel;
+						mInfo.BacklashAmount = backlash;
+						mInfo.SoftMaxLimit = slmax;
+						mInfo.SoftMinLimit = slmin;
+						
+						int result6 = Mach4API.mcAxisSetMotorInfo(_Instance, m, ref mInfo);
+					}
+					#endregion
+				}
+				
+				
+				private void ConfigInput() {
+					AddLog(string.Format("Configure Input ({0})", new object[1])); // Log line
+					
+					if (!_PluginEnabled) { return; }
+					
+					uint port;
+					
+					for (int i = CNC.MC_CORE_AXES_NUM; i <= CNC.MC_PORTPIN_WHEEL; i += 1) {
+						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						
+						int unmapped = Mach4API.mcSignalUnmap(port);
+						int enabled = Mach4API.mcSignalEnable(port, 0);
+					}
+					
+					for (int i = CNC.MC_PORTPIN_PROBE_X; i <= CNC.MC_PORTPIN_PROBE_X; i += 1) {
+						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						
+						int unmapped = Mach4API.mcSignalUnmap(port);
+						int enabled = Mach4API.mcSignalEnable(port, 2);
+					}
+					
+					for (int i = CNC.MachFunc.MACHFUNC_COUNT; i <= CNC.MachFunc.MACHFUNC_START; i += 1) {
+						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						
+						int unmapped = Mach4API.mcSignalUnmap(port);
+						int enabled = Mach4API.mcSignalEnable(port, 0);
+					}
+					
+					for (int i = CNC.MachFunc.MACHFUNC_SPA; i <= CNC.MachFunc.MACHFUNC_SPB; i += 1) {
+						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						
+						int unmapped = Mach4API.mcSignalUnmap(port);
+						int enabled = Mach4API.mcSignalEnable(port, 0);
+					}
+					
+					int r1 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MachFunc.MACHFUNC_PULSEOUTLIMIT, out port);
+					
+					int unmapped1 = Mach4API.mcSignalUnmap(port);
+					int enabled1 = Mach4API.mcSignalEnable(port, 0);
+					
+					if (CNC.IsWheelLimited(_Cnc))
+					{
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR0_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[0]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR0_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[1]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR1_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[2]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR1_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[3]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR2_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[4]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR2_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[5]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR3_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[6]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR3_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[7]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR4_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[8]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR4_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[9]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR5_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[10]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR5_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[11]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_LIMITOVER, out port);
+						Mach4API.mcSignalMap(port, _Limit[12]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+					}
+					else
+					{
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR0_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[0]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR0_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[1]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR1_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[2]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR1_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[3]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR2_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[4]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR2_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[5]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR3_PLUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[6]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+						
+						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR3_MINUS, out port);
+						Mach4API.mcSignalMap(port, _Limit[7]);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+					}
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT0, out port);
+					Mach4API.mcSignalMap(port, _Input[0]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT1, out port);
+					Mach4API.mcSignalMap(port, _Input[1]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT2, out port);
+					Mach4API.mcSignalMap(port, _Input[2]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT3, out port);
+					Mach4API.mcSignalMap(port, _Input[3]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT4, out port);
+					Mach4API.mcSignalMap(port, _Input[4]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT5, out port);
+					Mach4API.mcSignalMap(port, _Input[5]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT6, out port);
+					Mach4API.mcSignalMap(port, _Input[6]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_INPUT7, out port);
+					Mach4API.mcSignalMap(port, _Input[7]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_EMERGENCY, out port);
+					Mach4API.mcSignalMap(port, _EStopState);
+					Mach4API.mcSignalEnable(port, 1);
+				}
+				
+				private void ConfigOutput() {
+					AddLog(string.Format("Configure Output ({0})", new object[1])); // Log line
+					
+					if (!_PluginEnabled) { return; }
+					
+					uint port;
+					
+					for (int i = CNC.MACH_OUTSIG_LIGHT1; i <= CNC.MACH_OUTSIG_RES_EN; i += 1) {
+						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						
+						int unmapped = Mach4API.mcSignalUnmap(port);
+						int enabled = Mach4API.mcSignalEnable(port, 0);
+					}
+					
+					int r1 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_STEPPER_EN0, out port);
+					
+					int unmapped1 = Mach4API.mcSignalUnmap(port);
+					int enabled1 = Mach4API.mcSignalEnable(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_L1, out port);
+					Mach4API.mcSignalMap(port, _Output[0]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_L2, out port);
+					Mach4API.mcSignalMap(port, _Output[1]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_L3, out port);
+					Mach4API.mcSignalMap(port, _Output[2]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_L4, out port);
+					Mach4API.mcSignalMap(port, _Output[3]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_D0, out port);
+					Mach4API.mcSignalMap(port, _Output[4]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_D1, out port);
+					Mach4API.mcSignalMap(port, _Output[5]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_D2, out port);
+					Mach4API.mcSignalMap(port, _Output[6]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_D3, out port);
+					Mach4API.mcSignalMap(port, _Output[7]);
+					Mach4API.mcSignalEnable(port, 1);
+					Mach4API.mcSignalSetActiveLow(port, 0);
+					
+					if (CNC.GetSolenoidUsed(_Cnc))
+					{
+						int r13 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_SOLENOID, out port);
+						
+						Mach4API.mcSignalMap(port, _Enable);
+						Mach4API.mcSignalEnable(port, 1);
+						Mach4API.mcSignalSetActiveLow(port, 0);
+					}
+				}
+				
+			#endregion
+			
+			#region Other Functions
+				
+				private void OnUpdate() {
+					_BufferFree = CNC.GetBfrFree(_Cnc);
+					
+					if (!_PluginEnabled) { return; }
+					
+					UpdatePosition();
+					UpdateIO();
+					UpdateMach();
+				}
+				
+				private void UpdatePosition() {
+					double dt = CNC.GetAxisTime_sec();
+					
+					_Position = CNC.ICoord.Duplicate(CNC.GetCPos_Off(_Cnc));
+					
+					bool still = CNC.GetBfrFree(_Cnc) == CNC.GetBfrSize(_Cnc);
+					
+					for (int m = 0; m < CNC.ALL_AXES_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+						int result = Mach4API.mcCntSetMotorCPos(_Instance, m, CNC.VArray.GetValue(_Position, m));
+						
+						if (dt > 0.0001) {
+							CNC.VArray.SetValue(_Velocity, m, Math.Abs(CNC.VArray.GetValue(_Position, m) - CNC.VArray.GetValue(_PositionLast, m)) / dt);
+						} else {
+							CNC.VArray.SetValue(_Velocity, m, 0.0d);
+						}
+						
+						int result2 = Mach4API.mcCntSetMotorVelocity(_Instance, m, CNC.VArray.GetValue(_Velocity, m));
+						
+						still &= CNC.VArray.GetValue(_Velocity, m) == 0.0d;
+					}
+					
+					if (still != _IsStill) {
+						_IsStill = still;
+						
+						if (_IsStill) {
+							for (int i = 0; i < CNC.MC_MOTORCYCLE_NUM; i += 1) {
+								do {
+									int result = Mach4API.mcMotorSetStill(_Instance, i);
+									
+									if (_ReportStop[i] > 0) {
+										_ReportStop[i] -= 1;
+									}
+								} while (_ReportStop[i] > 0);
+							}
+							
+							int resultStill = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_STILL);
+						} else {
+							int resultMove = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_MOVE);
+						}
+					} else if (!_IsStill) {					
+						string message;
+						int cut = (int)((CNC.GetBfrSize(_Cnc) - CNC.GetBfrFree(_Cnc)) / (CNC.GetBfrSize(_Cnc) / 1000.0d));
+						int total = (int)(CNC.GetBfrSize(_Cnc) / (CNC.GetBfrSize(_Cnc) / 1000.0d));
+						message = string.Concat(cut.ToString(), " / ", total.ToString(), "");
+						
+						int resultTravel = Mach4API.mcCntSetErrorMsg(_Instance, "TravelQ: " + message);
+					}
+					
+					_PositionLast = CNC.ICoord.Duplicate(_Position);
+					_VelocityLast = CNC.ICoord.Duplicate(_Velocity);
+				}
+				
+				private void UpdateIO() {
+					int r0 = Mach4API.mcIoSetState(_EStopState, CNC.GetEStop(_Cnc));
+					int r1 = Mach4API.mcIoSetState(_PauseState, CNC.GetPause(_Cnc));
+					int r2 = Mach4API.mcIoSetState(_ErrorState, CNC.GetError(_Cnc));
+					
+					uint input = CNC.GetInput(_Cnc);
+					for (int i = 0; i < _Input.Length; i += 1) {
+						int result = Mach4API.mcIoSetState(_Input[i], (input & (uint)Math.Pow(2, i)) != 0);
+					}
+					
+					uint limit = CNC.GetLimit(_Cnc);
+					for (int i = 0; i < _Limit.Length; i += 1) {
+						int result = Mach4API.mcIoSetState(_Limit[i], (limit & (uint)Math.Pow(2, i)) != 0);
+					}
+					
+					uint jog = CNC.GetJogInput(_Cnc);
+					for (int i = 0; i < _Jog.Length; i += 1) {
+						int result = Mach4API.mcIoSetState(_Jog[i], (jog & (uint)Math.Pow(2, i)) != 0);
+					}
+					
+					uint ctrl = CNC.GetCtrl(_Cnc);
+					for (int i = 0; i < _Ctrl.Length; i += 1) {
+						int result = Mach4API.mcIoSetState(_Ctrl[i], (ctrl & (uint)Math.Pow(2, i)) != 0);
+					}
+					
+					uint extIn = CNC.GetExtIn(_Cnc);
+					for (int i = 0; i < _ExtIn.Length; i += 1) {
+						int result = Mach4API.mcIoSetState(_ExtIn[i], (extIn & (uint)Math.Pow(2, i)) != 0);
+					}
+				}
+				
+				private void UpdateMach() {
+				}
+				
+				/* Add command to log */
+				private void AddLog(string line) {
+					int result = Mach4API.mcAppAddLogLine(_Instance, CNC.MSG_TEXT_DEVICE + line, null, 3);
+				}
+				
+				private void MainThreadFunc() {
+					try {
+						CNC.SetStateSilent(false);
+						
+						CNC.OpenLogs();
+						
+						CNC.SetStateDebug(true);
+						
+						CNC.InitStates();
+						
+						_Cnc = CNC.OpenMach4();
+						
+						bool hasCnc = CNC.IsCnCEnabled(_Cnc);
+						if (hasCnc) {
+							#region CnC phase
+							
+							AddLog("CnC file");
+							AddLog(string.Format("Name: {0}", CNC.GetCnCFile(_Cnc)));
+							AddLog(string.Format("Units: {0} (imperial) | {1} (metric)", CNC.GetUnitsImperial(_Cnc), CNC.GetUnitsMetric(_Cnc)));
+							AddLog(string.Format("Pos: {0} ; {1}", CNC.GetLineNum(_Cnc), CNC.GetLineTotal(_Cnc)));
+							AddLog(string.Format("Loop: {0}", (object)CNC.IsCnCLooped(_Cnc)));
+							AddLog(string.Format("Jog: {0}", (object)CNC.IsJogging(_Cnc)));
+							AddLog(string.Format("Buffers: ({0} / {1})", (object)CNC.GetBfrFree(_Cnc), (object)CNC.GetBfrSize(_Cnc)));
+							AddLog(string.Format("Cuts: {0}", CNC.ICoordToStr(CNC.GetCuts(_Cnc))));
+							AddLog(string.Format("Pos_Off: {0}", CNC.GetPos_Off(_Cnc)));
+							AddLog(string.Format("CPos_Off: {0}", CNC.GetCPos_Off(_Cnc)));
+							
+							CNC.Run(_Cnc, new OnUpdateDelegate(OnUpdate));
+							#endregion
+						} else {
+							AddLog("GCode file is not opened.");
+						}
+					} catch {
+						AddLog("Failed to connect to Mach4!");
+					} finally {
+						if (_Cnc != null) {
+							bool signaled = _MainThreadEvent.Set();
+							
+							CNC.CloseMach4(_Cnc);
+							
+							_Cnc = null;
+						}
+					}
+				}
+				
+			#endregion
+			
+		#endregion
+		
+		#region Plugin functions
+			
+			#region Loading
+			public int mcPluginLoad(uint hPlug, [MarshalAs(UnmanagedType.Bool)] bool debug) {
+				_HPlug = hPlug;
+				
+				bool mainReturn = _MainThreadEvent.Reset();
+				Thread mainThread = new Thread(new ThreadStart(MainThreadFunc));
+				mainThread.SetApartmentState(System.Threading.ApartmentState.Unknown);
+				mainThread.Start();
+				
+				bool blockTime = _MainThreadEvent.WaitOne(500);
+				
+				if (_Cnc != null) {
+					bool active = CNC.IsActive(_Cnc);
+					Thread.Sleep(1000);
+				}
+				
+				int regVer = CNC.MACH_VERSION;
+				
+				int result = Mach4API.mcPluginRegister(hPlug, CNC.MSG_TEXT_DEVICE + ((debug) ? "(Debug)" : ""), CNC.MSG_TEXT_PRODUCT, regVer);
+				return CNC.TRUE;
+			}
+			
+			public int mcPluginUnload(uint id) {
+				if (_Cnc != null) {
+					CNC.CloseLogs(_Cnc);
+					_Cnc = null;
+				}
+				
+				return CNC.TRUE;
+			}
+			
+			public int mcPluginInit(int mInst, uint id) {
+				_Instance = mInst;
+				
+				int r0 = CNC.DEVICE_CFG_UNICODE_NEW;
+				
+				int result = Mach4API.mcDevRegister(mInst, id, "CNCUSBController POV", "", r0, out _HDevice);
+				
+				int result1 = Mach4API.mcDevRegisterIo(_HDevice, "E-Stop", "E-Stop", Mach4API.PINHIGH, out _EStopState);
+				int result2 = Mach4API.mcDevRegisterIo(_HDevice, "Pause", "Pause", Mach4API.PINHIGH, out _PauseState);
+				int result3 = Mach4API.mcDevRegisterIo(_HDevice, "Error", "Error", Mach4API.PINHIGH, out _ErrorState);
+				
+				for (int i = 0; i < _Input.Length; i += 1) {
+					int result4 = Mach4API.mcDevRegisterIo(_HDevice, "Input " + i.ToString(), "Input " + i.ToString(), Mach4API.PINLOW, out _Input[i]);
+				}
+				
+				for (int i = 0; i < _Limit.Length; i += 1) {
+					int result5 = Mach4API.mcDevRegisterIo(_HDevice, "Limit " + i.ToString(), "Limit " + i.ToString(), Mach4API.PINLOW, out _Limit[i]);
+				}
+				
+				for (int i = 0; i < _Jog.Length; i += 1) {
+					int result6 = Mach4API.mcDevRegisterIo(_HDevice, "Jog " + i.ToString(), "Jog " + i.ToString(), Mach4API.PINLOW, out _Jog[i]);
+				}
+				
+				for (int i = 0; i < _Ctrl.Length; i += 1) {
+					int result7 = Mach4API.mcDevRegisterIo(_HDevice, "Ctrl " + i.ToString(), "Ctrl " + i.ToString(), Mach4API.PINLOW, out _Ctrl[i]);
+				}
+				
+				for (int i = 0; i < _ExtIn.Length; i += 1) {
+					int result8 = Mach4API.mcDevRegisterIo(_HDevice, "ExtIn " + i.ToString(), "ExtIn " + i.ToString(), Mach4API.PINLOW, out _ExtIn[i]);
+				}
+				
+				int result9 = Mach4API.mcDevRegisterIo(_HDevice, "Enable", "Enable", Mach4API.PINLOW, out _Enable);
+				for (int i = 0; i < _Output.Length; i += 1) {
+					int result10 = Mach4API.mcDevRegisterIo(_HDevice, "Output " + i.ToString(), "Output " + i.ToString(), Mach4API.PINHIGH, out _Output[i]);
+				}
+				
+				for (int i = 0; i < _ExtOut.Length; i += 1) {
+					int result11 = Mach4API.mcDevRegisterIo(_HDevice, "ExtOut " + i.ToString(), "ExtOut " + i.ToString(), Mach4API.PINLOW, out _ExtOut[i]);
+				}
+				
+				CreateLoop();
+				
+				InitCycle();
+				SyncCycle();
+				
+				return CNC.TRUE;
+			}
+			#endregion
+			
+			#region Unloading
+			public int mcPluginCleanup(int mInst) {
+				ExitLoop(true);
+				
+				return CNC.TRUE;
+			}
+			#endregion
+			
+			#region Wrapper
+			
+			public int mcPluginMsg(int mInst, int msg, int param1, int param2) {
+				return Msg(mInst, msg, param1, param2, false);
+			}
+			
+			public int mcPluginAsyncMsg(int mInst, int msg, int param1, int param2) {
+				return Msg(mInst, msg, param1, param2, true);
+			}
+			
+			public int mcPluginConfig(int mInst) {
+				if (_Cnc != null) {
+					bool enabled = CNC.IsEnabled(_Cnc);
+					
+					if (_PluginEnabled) {
+						ConfigAxes();
+						ConfigInput();
+						ConfigOutput();
+					}
+				}
+				
+				return CNC.TRUE;
+			}
+			
+			public int mcPluginDiag(int mInst) {
+				return CNC.TRUE;
+			}
+			
+			public int mcPluginProbe(int mInst) {
+				return CNC.TRUE;
+			}
+			
+			private int Msg(int mInst, int msg, int param1, int param2, bool async) {
+				AddLog(string.Format("CNCUSBController POV: ({0}) ({1}) ({2}) ({3}) ({4} ; {5})", ((!async) ? "sync" : "async"), mInst, CNC.GetMsg_Str(msg), msg, param1, param2));
+				
+				if (msg == CNC.Verbose.VERBOSE_INITIALIZE) {
+					_PluginEnabled = true;
+				}
+				
+				if (!_PluginEnabled) { return CNC.FALSE; }
+				
+				switch (msg) {							
+					/* Mach4 system events */
+					case CNC.Verbose.VERBOSE_CLOSE:
+						_PluginEnabled = false;
+						break;
+					case CNC.Verbose.VERBOSE_CONFIGCHANGE:
+						ConfigAxes();
+						ConfigInput();
+						ConfigOutput();
+						break;
+					case CNC.Verbose.VERBOSE_ESTOP:
+						StopCycle(true);
+						break;
+					case CNC.Verbose.VERBOSE_CYCLESTOP:
+						StopCycle(true);
+						break;
+					case CNC.Verbose.VERBOSE_CYCLESTART:
+						if (_HomeExec) { break; }
+						
+						StopCycle(false);
+						InitCycle();
+						SyncCycle();
+						StartCycle();
+						break;
+					case CNC.Verbose.VERBOSE_ACTIVATE:
+						AddLog(string.Format("Activate: {0}", (object)param1));
+						
+						if (param1 != 0) { break; }
+						
+						StopCycle(true);
+						
+						Thread.Sleep(10);
+						
+						if (!CNC.GetEStop(_Cnc)) { break; }
+						
+						CNC.CnCCheck.Close(_Cnc);
+						break;
+				
+					/* Motor Events (FSM) */
+					case CNC.Verbose.VERBOSE_FSM_EVENT_IN: {
+							Mach4API.ioinfo ioInfo;
+							int result = Mach4API.mcIoGetInfo((uint)param1, out ioInfo);
+						}
+						break;
+					case CNC.Verbose.VERBOSE_FSM_EVENT_OUT:
+						break;
+					case CNC.Verbose.VERBOSE_REPORTSTOP:
+						
+						if (param1 < _ReportStop.Length) {
+							_ReportStop[param1] += 2;
+						}
+						
+						break;
+					case CNC.Verbose.VERBOSE_HOME: {
+							int m = param1;
+							
+							TimeSpan _HomeDelta = DateTime.Now - _HomeTime;
+							if (_HomeDelta.TotalMilliseconds < 2000) {
+								int resultDone = Mach4API.mcAxisHomeComplete(mInst, m);
+								int resultHomed = Mach4API.mcAxisSetHomed(mInst, m);
+								break;
+							}
+							
+							int resultDelay = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEDELAY);
+							
+							_HomeTime = DateTime.Now;
+							
+							_HomeExec = true;
+							
+							ICoord oldPos = CNC.GetPos_Off(_Cnc);
+							
+							bool reset = CNC.Reset(_Cnc, oldPos);
+							
+							int result2 = Mach4API.mcAxisHomeComplete(mInst, m);
+							
+							int result3 = Mach4API.mcAxisSetHomed(mInst, m);
+						}
+						
+						break;
+					default:
+						if (msg < CNC.Verbose.VERBOSE_FIRST || msg > CNC.Verbose.VERBOSE_LAST) {
+							AddLog("Unknown System Message");
+						}
+						break;
+				} // switch
+				
+				return CNC.TRUE;
+			}
+			
+			#endregion
+			
+		#endregion
+	}
+}

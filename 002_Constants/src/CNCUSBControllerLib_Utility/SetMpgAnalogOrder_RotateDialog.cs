@@ -1,0 +1,41 @@
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed partial class RotateDialog : Form
+    {
+        public RotateDialog()
+        {
+            this.InitializeComponent();
+        }
+        public double RotationAngle
+        {
+            get
+            {
+                return ValueConverter.cbve(NumericReader.boju(this.angleUpDown));
+            }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (this.components != null)
+                {
+                    SingletonHolder1913.bxjm(this.components);
+                }
+            }
+            Token342.bsrx(this, disposing);
+        }
+        private System.ComponentModel.IContainer components;
+
+        private NumericUpDown angleUpDown;
+
+        private Label label1;
+
+        private GroupBox groupBox1;
+
+        private Button button1;
+
+        private Button button2;
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed class RuntimeSettings
+    {
+        static RuntimeSettings()
+        {
+            RuntimeSettings.state = ResourceLoader.mup(284272);
+            RuntimeSettings.entries = CacheLoader.bqqt();
+            RuntimeSettings.signal = Token041.bruf(ResourceLoader.mup(284276) != 0);
+            RuntimeSettings.syncRoot = Holder084.bpjf();
+        }
+
+        private static int state;
+        private static Dictionary<int, string> entries;
+        private static ManualResetEvent signal;
+        private static object syncRoot;
+
+        private sealed class HostWindow : Form
+        {
+            public HostWindow()
+            {
+                Holder226.bpum(this, ResourceLoader.mup(284280) != 0);
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed partial class CropDialog : Form
+    {
+        public CropDialog()
+        {
+            this.InitializeComponent();
+        }
+        public double TopInset
+        {
+            get
+            {
+                return ValueConverter.cbve(NumericReader.boju(this.topInsetUpDown));
+            }
+        }
+        public double BottomInset
+        {
+            get
+            {
+                return ValueConverter.cbve(NumericReader.boju(this.bottomInsetUpDown));
+            }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (this.components != null)
+                {
+                    SingletonHolder1913.bxjm(this.components);
+                }
+            }
+            Token342.bsrx(this, disposing);
+        }
+        private System.ComponentModel.IContainer components;
+
+        private NumericUpDown topInsetUpDown;
+
+        private Label label1;
+
+        private GroupBox groupBox1;
+
+        private Button button1;
+
+        private NumericUpDown bottomInsetUpDown;
+
+        private Label label2;
+
+        private Button button2;
+    }
+}

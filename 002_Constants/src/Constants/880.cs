@@ -1,0 +1,172 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Constants
+{
+	internal sealed partial class ProgramOptionsForm : Form
+	{
+		private string selectedName;
+
+		private IContainer components;
+
+		private NumericUpDown startPointNumericUpDown;
+
+		private NumericUpDown endPointNumericUpDown;
+
+		private NumericUpDown offsetNumericUpDown;
+
+		private Label label1;
+
+		private Label label2;
+
+		private Label label3;
+
+		private Label label4;
+
+		private GroupBox groupBox1;
+
+		private Button button1;
+
+		private NumericUpDown centerPointNumericUpDown;
+
+		private Label label5;
+
+		private RadioButton radioButton1;
+
+		private RadioButton radioButton2;
+
+		private RadioButton radioButton3;
+
+		private RadioButton radioButton4;
+
+		private RadioButton radioButton5;
+
+		private RadioButton radioButton6;
+
+		private Label label6;
+
+		private Label label7;
+
+		private Label label8;
+
+		private Label label9;
+
+		private Label label10;
+
+		private Label label11;
+
+		private Label label12;
+
+		private GroupBox groupBox2;
+
+		private CheckBox reversedCheckBox;
+
+		private Label label13;
+
+		private NumericUpDown stepNumericUpDown;
+
+		private Button button2;
+
+		private Label label14;
+
+		private Label label15;
+
+		public ProgramOptionsForm()
+		{
+			this.InitializeComponent();
+		}
+
+		public string SelectedName
+		{
+			get
+			{
+				return this.selectedName;
+			}
+		}
+
+		public Length StartPoint
+		{
+			get
+			{
+				return Length.ConvertTo(NumericReader.GetValue(this.startPointNumericUpDown), DefaultUnit.Current);
+			}
+		}
+
+		public Length EndPoint
+		{
+			get
+			{
+				return Length.ConvertTo(NumericReader.GetValue(this.endPointNumericUpDown), DefaultUnit.Current);
+			}
+		}
+
+		public Length CenterPoint
+		{
+			get
+			{
+				return Length.ConvertTo(NumericReader.GetValue(this.centerPointNumericUpDown), DefaultUnit.Current);
+			}
+		}
+
+		public Length Offset
+		{
+			get
+			{
+				return Length.ConvertTo(NumericReader.GetValue(this.offsetNumericUpDown), DefaultUnit.Current);
+			}
+		}
+
+		public Length Step
+		{
+			get
+			{
+				return Length.ConvertTo(NumericReader.GetValue(this.stepNumericUpDown), DefaultUnit.Current);
+			}
+		}
+
+		public bool IsReversed
+		{
+			get
+			{
+				return SingletonHolder315.IsChecked(this.reversedCheckBox);
+			}
+		}
+
+		public AxisLimit Mode
+		{
+			get
+			{
+				if (RadioChecker.IsChecked(this.radioButton6))
+				{
+					return (AxisLimit)ResourceLoader.GetInt(155944);
+				}
+				if (RadioChecker.IsChecked(this.radioButton5))
+				{
+					return (AxisLimit)ResourceLoader.GetInt(155948);
+				}
+				if (RadioChecker.IsChecked(this.radioButton3))
+				{
+					return (AxisLimit)ResourceLoader.GetInt(155952);
+				}
+				if (RadioChecker.IsChecked(this.radioButton4))
+				{
+					return (AxisLimit)ResourceLoader.GetInt(155956);
+				}
+				if (RadioChecker.IsChecked(this.radioButton2))
+				{
+					return (AxisLimit)ResourceLoader.GetInt(155960);
+				}
+				return (AxisLimit)ResourceLoader.GetInt(155964);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				SingletonHolder1913.DisposeContainer(this.components);
+			}
+			Token342.DisposeForm(this, disposing);
+		}
+	}
+}

@@ -1,0 +1,349 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Constants
+{
+    sealed class CustomColorTable : ProfessionalColorTable
+    {
+        public CustomColorTable()
+            : base()
+        {
+        }
+
+        public static Color BaseBlue = HistoryColorSource.bmlq(ResourceLoader.mup(223060), ResourceLoader.mup(223064), ResourceLoader.mup(223068));
+        public static Color DarkShade = HistoryColorSource.bmlq(ResourceLoader.mup(223072), ResourceLoader.mup(223076), ResourceLoader.mup(223080));
+        public static Color MidTone = HistoryColorSource.bmlq(ResourceLoader.mup(223084), ResourceLoader.mup(223088), ResourceLoader.mup(223092));
+        public static Color LightMidTone = HistoryColorSource.bmlq(ResourceLoader.mup(223096), ResourceLoader.mup(223100), ResourceLoader.mup(223104));
+        public static Color LightTone = HistoryColorSource.bmlq(ResourceLoader.mup(223108), ResourceLoader.mup(223112), ResourceLoader.mup(223116));
+        static Color buttonPressedBegin = HistoryColorSource.bmlq(ResourceLoader.mup(223120), ResourceLoader.mup(223124), ResourceLoader.mup(223128));
+        static Color buttonPressedEnd = HistoryColorSource.bmlq(ResourceLoader.mup(223132), ResourceLoader.mup(223136), ResourceLoader.mup(223140));
+        static Color buttonPressedMiddle = HistoryColorSource.bmlq(ResourceLoader.mup(223144), ResourceLoader.mup(223148), ResourceLoader.mup(223152));
+        static Color buttonSelectedBegin = HistoryColorSource.bmlq(ResourceLoader.mup(223156), ResourceLoader.mup(223160), ResourceLoader.mup(223164));
+        static Color buttonSelectedEnd = HistoryColorSource.bmlq(ResourceLoader.mup(223168), ResourceLoader.mup(223172), ResourceLoader.mup(223176));
+        static Color buttonSelectedMiddle = HistoryColorSource.bmlq(ResourceLoader.mup(223180), ResourceLoader.mup(223184), ResourceLoader.mup(223188));
+        static Color menuItemSelectedBegin = HistoryColorSource.bmlq(ResourceLoader.mup(223192), ResourceLoader.mup(223196), ResourceLoader.mup(223200));
+        static Color menuItemSelectedEnd = HistoryColorSource.bmlq(ResourceLoader.mup(223204), ResourceLoader.mup(223208), ResourceLoader.mup(223212));
+        static Color checkBackground = HistoryColorSource.bmlq(ResourceLoader.mup(223216), ResourceLoader.mup(223220), ResourceLoader.mup(223224));
+        static Color gripDark = DarkShade;
+        static Color gripLight = HistoryColorSource.bmlq(ResourceLoader.mup(223228), ResourceLoader.mup(223232), ResourceLoader.mup(223236));
+        static Color imageMarginBegin = HistoryColorSource.bmlq(ResourceLoader.mup(223240), ResourceLoader.mup(223244), ResourceLoader.mup(223248));
+        static Color menuBorder = HistoryColorSource.bmlq(ResourceLoader.mup(223252), ResourceLoader.mup(223256), ResourceLoader.mup(223260));
+        static Color separatorDark = DarkShade;
+        static Color separatorLight = HistoryColorSource.bmlq(ResourceLoader.mup(223264), ResourceLoader.mup(223268), ResourceLoader.mup(223272));
+        static Color buttonSelectedHighlightBorder = HistoryColorSource.bmlq(ResourceLoader.mup(223276), ResourceLoader.mup(223280), ResourceLoader.mup(223284));
+        static Color contentPanelBegin = LightTone;
+        static Color contentPanelEnd = LightMidTone;
+        static Color dropDownBackground = HistoryColorSource.bmlq(ResourceLoader.mup(223288), ResourceLoader.mup(223292), ResourceLoader.mup(223296));
+        static Color menuStripBegin = LightTone;
+        static Color menuStripEnd = LightMidTone;
+        static Color panelBegin = LightTone;
+        static Color panelEnd = LightMidTone;
+        static Color toolStripBegin = LightTone;
+        static Color toolStripMiddle = LightMidTone;
+        static Color toolStripEnd = MidTone;
+        static Color overflowBegin = toolStripBegin;
+        static Color overflowMiddle = toolStripMiddle;
+        static Color overflowEnd = toolStripEnd;
+        static Color toolStripBorder = toolStripEnd;
+        static Color statusStripBegin = LightTone;
+        static Color statusStripEnd = LightMidTone;
+        public static Color StatusStripTint = statusStripBegin;
+        public static Color StatusStripShade = statusStripEnd;
+
+        public override Color ButtonPressedGradientBegin
+        {
+            get
+            {
+                return buttonPressedBegin;
+            }
+        }
+
+        public override Color ButtonPressedGradientEnd
+        {
+            get
+            {
+                return buttonPressedEnd;
+            }
+        }
+
+        public override Color ButtonPressedGradientMiddle
+        {
+            get
+            {
+                return buttonPressedMiddle;
+            }
+        }
+
+        public override Color ButtonSelectedGradientBegin
+        {
+            get
+            {
+                return buttonSelectedBegin;
+            }
+        }
+
+        public override Color ButtonSelectedGradientEnd
+        {
+            get
+            {
+                return buttonSelectedEnd;
+            }
+        }
+
+        public override Color ButtonSelectedGradientMiddle
+        {
+            get
+            {
+                return buttonSelectedMiddle;
+            }
+        }
+
+        public override Color ButtonSelectedHighlightBorder
+        {
+            get
+            {
+                return buttonSelectedHighlightBorder;
+            }
+        }
+
+        public override Color CheckBackground
+        {
+            get
+            {
+                return checkBackground;
+            }
+        }
+
+        public override Color GripDark
+        {
+            get
+            {
+                return gripDark;
+            }
+        }
+
+        public override Color GripLight
+        {
+            get
+            {
+                return gripLight;
+            }
+        }
+
+        public override Color ImageMarginGradientBegin
+        {
+            get
+            {
+                return imageMarginBegin;
+            }
+        }
+
+        public override Color MenuBorder
+        {
+            get
+            {
+                return menuBorder;
+            }
+        }
+
+        public override Color MenuItemPressedGradientBegin
+        {
+            get
+            {
+                return toolStripBegin;
+            }
+        }
+
+        public override Color MenuItemPressedGradientEnd
+        {
+            get
+            {
+                return toolStripEnd;
+            }
+        }
+
+        public override Color MenuItemPressedGradientMiddle
+        {
+            get
+            {
+                return toolStripMiddle;
+            }
+        }
+
+        public override Color MenuItemSelectedGradientBegin
+        {
+            get
+            {
+                return menuItemSelectedBegin;
+            }
+        }
+
+        public override Color MenuItemSelectedGradientEnd
+        {
+            get
+            {
+                return menuItemSelectedEnd;
+            }
+        }
+
+        public override Color MenuStripGradientBegin
+        {
+            get
+            {
+                return menuStripBegin;
+            }
+        }
+
+        public override Color MenuStripGradientEnd
+        {
+            get
+            {
+                return menuStripEnd;
+            }
+        }
+
+        public override Color OverflowButtonGradientBegin
+        {
+            get
+            {
+                return overflowBegin;
+            }
+        }
+
+        public override Color OverflowButtonGradientEnd
+        {
+            get
+            {
+                return overflowEnd;
+            }
+        }
+
+        public override Color OverflowButtonGradientMiddle
+        {
+            get
+            {
+                return overflowMiddle;
+            }
+        }
+
+        public override Color RaftingContainerGradientBegin
+        {
+            get
+            {
+                return toolStripBegin;
+            }
+        }
+
+        public override Color RaftingContainerGradientEnd
+        {
+            get
+            {
+                return toolStripEnd;
+            }
+        }
+
+        public override Color SeparatorDark
+        {
+            get
+            {
+                return separatorDark;
+            }
+        }
+
+        public override Color SeparatorLight
+        {
+            get
+            {
+                return separatorLight;
+            }
+        }
+
+        public override Color StatusStripGradientBegin
+        {
+            get
+            {
+                return statusStripBegin;
+            }
+        }
+
+        public override Color StatusStripGradientEnd
+        {
+            get
+            {
+                return statusStripEnd;
+            }
+        }
+
+        public override Color ToolStripBorder
+        {
+            get
+            {
+                return toolStripBorder;
+            }
+        }
+
+        public override Color ToolStripContentPanelGradientBegin
+        {
+            get
+            {
+                return contentPanelBegin;
+            }
+        }
+
+        public override Color ToolStripContentPanelGradientEnd
+        {
+            get
+            {
+                return contentPanelEnd;
+            }
+        }
+
+        public override Color ToolStripDropDownBackground
+        {
+            get
+            {
+                return dropDownBackground;
+            }
+        }
+
+        public override Color ToolStripGradientBegin
+        {
+            get
+            {
+                return toolStripBegin;
+            }
+        }
+
+        public override Color ToolStripGradientEnd
+        {
+            get
+            {
+                return toolStripEnd;
+            }
+        }
+
+        public override Color ToolStripGradientMiddle
+        {
+            get
+            {
+                return toolStripMiddle;
+            }
+        }
+
+        public override Color ToolStripPanelGradientBegin
+        {
+            get
+            {
+                return panelBegin;
+            }
+        }
+
+        public override Color ToolStripPanelGradientEnd
+        {
+            get
+            {
+                return panelEnd;
+            }
+        }
+    }
+}

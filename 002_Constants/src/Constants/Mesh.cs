@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+
+namespace Constants
+{
+	internal sealed class Mesh
+	{
+		public override string ToString()
+		{
+			return PropertyKeyConverter.brpj(this.triangles);
+		}
+
+		public int TriangleCount
+		{
+			get
+			{
+				return this.triangles.Count;
+			}
+		}
+
+		private List<Triangle> triangles = new List<Triangle>();
+	}
+}

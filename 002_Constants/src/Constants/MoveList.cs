@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Constants {
+	internal sealed class MoveList : List<ToolRecord> {
+		public MoveList() {
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed partial class LayoutController : ToolStripControlHost
+    {
+        public TrackBar TrackBarControl => (TrackBar)base.Control;
+
+        public event EventHandler ValueChanged;
+
+        public LayoutController()
+            : base(new TrackBar())
+        {
+            TrackBarControl.LargeChange = ResourceLoader.mup(133512);
+            TrackBarControl.SmallChange = ResourceLoader.mup(133516);
+            TrackBarControl.TickFrequency = ResourceLoader.mup(133520);
+            TrackBarControl.Minimum = ResourceLoader.mup(133524);
+            TrackBarControl.Maximum = InstanceHolder1032.ccgg(TrackBarControl);
+            TrackBarControl.TickStyle = (TickStyle)ResourceLoader.mup(133528);
+            Sentinel346.bzcr(this, new EventHandler(aryn));
+        }
+
+        protected override void OnSubscribeControlEvents(Control c)
+        {
+            base.OnSubscribeControlEvents(c);
+            TrackBar trackBar = (TrackBar)c;
+            Holder092.bpjv(trackBar, new EventHandler(aryo));
+        }
+
+        protected override void OnUnsubscribeControlEvents(Control c)
+        {
+            base.OnUnsubscribeControlEvents(c);
+            TrackBar trackBar = (TrackBar)c;
+            Holder092.bpjv(trackBar, new EventHandler(aryo));
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed partial class NumericTextBox : TextBox
+    {
+        private const int WM_CHAR = 258;
+
+        private const int WM_LBUTTONDOWN = 513;
+
+        private bool allowEdit;
+
+        private bool highlighted;
+
+        private Color disabledColor;
+
+        private Color normalColor;
+
+        private Color highlightColor;
+
+        public delegate void ValueEnteredHandler(object sender, double num);
+
+        public bool AllowEdit
+        {
+            get
+            {
+                return allowEdit;
+            }
+            set
+            {
+                allowEdit = value;
+                base.HideSelection = allowEdit ? true : false;
+            }
+        }
+
+        public bool Highlighted
+        {
+            get
+            {
+                return highlighted;
+            }
+            set
+            {
+                highlighted = value;
+                if (base.Enabled)
+                {
+                    base.BackColor = (highlighted ? highlightColor : normalColor);
+                }
+                else
+                {
+                    base.BackColor = disabledColor;
+                }
+            }
+        }
+
+        public Color DisabledColor
+        {
+            get
+            {
+                return disabledColor;
+            }
+            set
+            {
+                disabledColor = value;
+            }
+        }
+
+        public Color NormalColor
+        {
+            get
+            {
+                return normalColor;
+            }
+            set
+            {
+                normalColor = value;
+            }
+        }
+
+        public Color HighlightColor
+        {
+            get
+            {
+                return highlightColor;
+            }
+            set
+            {
+                highlightColor = value;
+            }
+        }
+
+        public event ValueEnteredHandler ValueEntered;
+
+        public NumericTextBox()
+        {
+            allowEdit = ResourceLoader.mup(133492) != 0;
+            disabledColor = fyr.bpaf();
+            normalColor = fzw.bpcr();
+            highlightColor = fud.boqx();
+            SetStyle((ControlStyles)ResourceLoader.mup(133496), ResourceLoader.mup(133500) != 0);
+            SetStyle((ControlStyles)ResourceLoader.mup(133504), ResourceLoader.mup(133508) != 0);
+            KeyPress += arye;
+            TextChanged += arye;
+            lgx.bzwh(this, new EventHandler(aryf));
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            int msg = m.Msg;
+            if (msg != ResourceLoader.mup(133280))
+            {
+                if (msg == ResourceLoader.mup(133284) && !allowEdit && m.Msg == ResourceLoader.mup(133312))
+                {
+                    return;
+                }
+                base.WndProc(ref m);
+                return;
+            }
+
+            char c = (char)m.WParam.ToInt32();
+            if (char.IsDigit(c) || c == ResourceLoader.mup(133288) || c == ResourceLoader.mup(133292) || c == ResourceLoader.mup(133296) || c == ResourceLoader.mup(133300) || c == ResourceLoader.mup(133304))
+            {
+                base.WndProc(ref m);
+                return;
+            }
+
+            if (c == ResourceLoader.mup(133308))
+            {
+                decimal num;
+                if (arye(Text, out num) && ValueEntered != null)
+                {
+                    ValueEntered(this, ValueConverter.cbve(num));
+                }
+            }
+        }
+
+        protected override void OnNotifyMessage(Message m)
+        {
+            if (m.Msg != ResourceLoader.mup(133316))
+            {
+                base.OnNotifyMessage(m);
+            }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            IntPtr handle = base.Handle;
+            object[] args = new object[ResourceLoader.mup(133320)];
+            args[ResourceLoader.mup(133324)] = this;
+            args[ResourceLoader.mup(133328)] = e;
+            BeginInvoke(new EventHandler(aryi), args);
+        }
+    }
+}

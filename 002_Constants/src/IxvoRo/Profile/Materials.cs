@@ -1,0 +1,115 @@
+using System;
+using System.Runtime.Serialization;
+using System.Drawing;
+
+namespace IxvoRo
+{
+    [DataContract(Namespace = "")]
+    internal sealed class Material
+    {
+        [DataMember(Order = 1)]
+        public Int32 Number;
+        [DataMember(Order = 2)]
+        public String Name;
+        [DataMember(Order = 3)]
+        public String Description;
+        [DataMember(Order = 4)]
+        public MaterialKindEnum Kind;
+        [DataMember(Order = 5)]
+        public global::Constants.Length XSize;
+        [DataMember(Order = 6)]
+        public global::Constants.Length YSize;
+        [DataMember(Order = 7)]
+        public global::Constants.Length ZSize;
+        [DataMember(Order = 8)]
+        public global::Constants.Length XPosition;
+        [DataMember(Order = 9)]
+        public global::Constants.Length YPosition;
+        [DataMember(Order = 10)]
+        public global::Constants.Length ZPosition;
+
+        public global::Constants.Vector3 Size
+        {
+            get
+            {
+                return new global::Constants.Vector3(
+                    (Double)global::Constants.Length.qbq(this.XSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342228))),
+                    (Double)global::Constants.Length.qbq(this.YSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342232))),
+                    (Double)global::Constants.Length.qbq(this.ZSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342236))),
+                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342240));
+            }
+        }
+        public global::Constants.Vector3 Position
+        {
+            get
+            {
+                return new global::Constants.Vector3(
+                    (Double)global::Constants.Length.qbq(this.XPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342244))),
+                    (Double)global::Constants.Length.qbq(this.YPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342248))),
+                    (Double)global::Constants.Length.qbq(this.ZPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342252))),
+                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342256));
+            }
+        }
+
+        public static String GetKindLabel(MaterialKindEnum kind)
+        {
+            String fallback; fallback = global::Constants.ResourceLookup.bknv(global::Constants.SingletonHolder212.bnfi(kind), kind);
+            switch (kind)
+            {
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313347), fallback);
+                default: return fallback;
+            }
+        }
+
+        public void CopyFrom(Material source)
+        {
+            this.Number = source.Number;
+            this.Name = source.Name;
+            this.Description = source.Description;
+            this.Kind = source.Kind;
+            this.XSize = source.XSize;
+            this.YSize = source.YSize;
+            this.ZSize = source.ZSize;
+            this.XPosition = source.XPosition;
+            this.YPosition = source.YPosition;
+            this.ZPosition = source.ZPosition;
+        }
+
+        public Material Clone()
+        {
+            Material copy; copy = global::Constants.SingletonHolder3623.bxxc();
+            copy.CopyFrom(this);
+            return copy;
+        }
+
+        public static Color GetKindColor(MaterialKindEnum kind)
+        {
+            switch ((Int32)kind - global::Constants.ResourceLoader.mup(342260))
+            {
+                case 0: return global::Constants.Sentinel332.bzbp();
+                case 1: return global::Constants.WoodColor.bupy();
+                case 2: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342264));
+                case 3: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342268));
+                case 4: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342272));
+            }
+            return global::Constants.FallbackColor.bupw();
+        }
+        public static String GetKindHint(MaterialKindEnum kind)
+        {
+            switch ((Int32)kind - global::Constants.ResourceLoader.mup(342276))
+            {
+                case 0: return global::Constants.ResourceHolder.mvm(313384);
+                case 2:
+                case 3: return global::Constants.ResourceHolder.mvm(313497);
+                case 4: return global::Constants.ResourceHolder.mvm(313612);
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System.ComponentModel;
+using System.Resources;
+using System.Windows.Forms;
+
+namespace Constants
+{
+    internal sealed partial class VectorForm : Form
+    {
+        private IContainer components;
+
+        private NumericUpDown numericUpDownX;
+
+        private NumericUpDown numericUpDownY;
+
+        private NumericUpDown numericUpDownZ;
+
+        private Label label1;
+
+        private Label label2;
+
+        private Label label3;
+
+        private GroupBox groupBox1;
+
+        private Button button1;
+
+        private Button button2;
+
+        public Vector3 Vector
+        {
+            get
+            {
+                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnit.cfad);
+                return result;
+            }
+            set
+            {
+                numericUpDownX.Value = MathFunctions.bqnn((double)value.qdb(DefaultUnit.cfad));
+                numericUpDownY.Value = MathFunctions.bqnn((double)value.cgkk(DefaultUnit.cfad));
+                numericUpDownZ.Value = MathFunctions.bqnn((double)value.cgkl(DefaultUnit.cfad));
+            }
+        }
+
+        public VectorForm()
+        {
+            asbp();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,597 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace IxvoRo.Scripts
+{
+    /// <summary>
+    /// Describes the actual machine state
+    /// </summary>
+    [ComVisible(true)]
+    public class State
+    {
+        private UnitsEnum _Units;
+        private Double _X;
+        private Double _Y;
+        private Double _Z;
+        private Double _A;
+        private Double _B;
+        private Double _C;
+        private Double _U;
+        private Double _V;
+        private Double _W;
+
+        private Double _FeedRate;
+        private Double _TraverseRate;
+        private Boolean _Flood;
+        private Boolean _Mist;
+        private Boolean _SpindleCW;
+        private Boolean _SpindleCCW;
+
+        public State() { }
+
+        /// <summary>
+        /// Gets the current units setting
+        /// </summary>
+        public UnitsEnum Units
+        {
+            get { return this._Units; }
+        }
+        /// <summary>
+        /// Gets the actual X position by the current units
+        /// </summary>
+        public Double X
+        {
+            get { return this._X; }
+        }
+        /// <summary>
+        /// Gets the actual Y position by the current units
+        /// </summary>
+        public Double Y
+        {
+            get { return this._Y; }
+        }
+        /// <summary>
+        /// Gets the actual Z position by the current units
+        /// </summary>
+        public Double Z
+        {
+            get { return this._Z; }
+        }
+        /// <summary>
+        /// Gets the actual A position by the current units
+        /// </summary>
+        public Double A
+        {
+            get { return this._A; }
+        }
+        /// <summary>
+        /// Gets the actual B position by the current units
+        /// </summary>
+        public Double B
+        {
+            get { return this._B; }
+        }
+        /// <summary>
+        /// Gets the actual C position by the current units
+        /// </summary>
+        public Double C
+        {
+            get { return this._C; }
+        }
+        /// <summary>
+        /// Gets the actual U position by the current units
+        /// </summary>
+        public Double U
+        {
+            get { return this._U; }
+        }
+        /// <summary>
+        /// Gets the actual V position by the current units
+        /// </summary>
+        public Double V
+        {
+            get { return this._V; }
+        }
+        /// <summary>
+        /// Gets the actual W position by the current units
+        /// </summary>
+        public Double W
+        {
+            get { return this._W; }
+        }
+        /// <summary>
+        /// Gets the actual feed rate by the current units
+        /// </summary>
+        public Double FeedRate
+        {
+            get { return this._FeedRate; }
+        }
+        /// <summary>
+        /// Gets the actual traverse rate by the current units
+        /// </summary>
+        public Double TraverseRate
+        {
+            get { return this._TraverseRate; }
+        }
+        /// <summary>
+        /// Gets the actual flood state (TRUE, if coolant is enabled)
+        /// </summary>
+        public Boolean Flood
+        {
+            get { return this._Flood; }
+        }
+        /// <summary>
+        /// Gets the actual mist state (TRUE, if mist is enabled)
+        /// </summary>
+        public Boolean Mist
+        {
+            get { return this._Mist; }
+        }
+        /// <summary>
+        /// Gets the actual spindle state (TRUE, if clockwise rotation is set)
+        /// </summary>
+        public Boolean SpindleCW
+        {
+            get { return this._SpindleCW; }
+        }
+        /// <summary>
+        /// Gets the actual spindle state (TRUE, if counter-clockwise rotation is set)
+        /// </summary>
+        public Boolean SpindleCCW
+        {
+            get { return this._SpindleCCW; }
+        }
+
+        internal void LoadFromSource()
+        {
+            this._Units = (UnitsEnum)global::Constants.DefaultUnit.cfad;
+            _X = global::Constants.DefaultUnit.cfbk.pyu(global::Constants.DefaultUnit.cfad);
+            _Y = global::Constants.DefaultUnit.cfbk.cgjg(global::Constants.DefaultUnit.cfad);
+            _Z = global::Constants.DefaultUnit.cfbk.cgjh(global::Constants.DefaultUnit.cfad);
+            _A = global::Constants.DefaultUnit.cfbk.pyz(global::Constants.DefaultUnit.cfad);
+            _B = global::Constants.DefaultUnit.cfbk.pzc(global::Constants.DefaultUnit.cfad);
+            _C = global::Constants.DefaultUnit.cfbk.pzf(global::Constants.DefaultUnit.cfad);
+            _U = global::Constants.DefaultUnit.cfbk.pzi(global::Constants.DefaultUnit.cfad);
+            _V = global::Constants.DefaultUnit.cfbk.pzl(global::Constants.DefaultUnit.cfad);
+            _W = global::Constants.DefaultUnit.cfbk.pzo(global::Constants.DefaultUnit.cfad);
+            _FeedRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Feed).qbq(global::Constants.DefaultUnit.cfad));
+            _TraverseRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf & (global::Constants.DefaultUnit.cfac.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.mup(340412) ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Traverse).qbq(global::Constants.DefaultUnit.cfad));
+            _Flood = (Byte)global::Constants.DefaultUnit.cfex == global::Constants.ResourceLoader.mup(340416);
+            _Mist = (Byte)global::Constants.DefaultUnit.cfey == global::Constants.ResourceLoader.mup(340420);
+            _SpindleCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.mup(340424);
+            _SpindleCCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.mup(340428);
+        }
+    }
+
+    /// <summary>
+    /// Describes a new command to be executed by the machine
+    /// </summary>
+    [ComVisible(true)]
+    public class Cmd
+    {
+        private UnitsEnum _Units;
+
+        private AxisEnum _AxisChangeValue;
+        private Double _X;
+        private Double _Y;
+        private Double _Z;
+        private Double _A;
+        private Double _B;
+        private Double _C;
+        private Double _U;
+        private Double _V;
+        private Double _W;
+
+        private MotionEnum _Speed;
+        private Double _FeedRate;
+        private Boolean _FeedRateChange;
+        private Double _TraverseRate;
+        private Boolean _TraverseRateChange;
+        private Boolean _Flood;
+        private Boolean _FloodChange;
+        private Boolean _Mist;
+        private Boolean _MistChange;
+        private Boolean _SpindleCW;
+        private Boolean _SpindleCCW;
+        private Double _SpindleSpeed;
+        private Boolean _SpindleChange;
+        private Double _Dwell;
+        private Boolean _DwellChange;
+
+        private Boolean _StartExec;
+
+        private Cmd()
+        {
+        }
+        /// <summary>
+        /// Creates a new instance by the desired command
+        /// </summary>
+        /// <param name="cmd">Command to create from</param>
+        public Cmd(Cmd cmd)
+            : this()
+        {
+            global::Constants.SingletonHolder2182.bwff(this, cmd);
+        }
+        internal Cmd(global::Constants.Move2 state)
+            : this()
+        {
+            global::Constants.SingletonHolder2442.bwhi(this, state);
+        }
+        /// <summary>
+        /// Creates a new instance by the desired machine state
+        /// </summary>
+        /// <param name="state">Machine state to create from</param>
+        public Cmd(State state)
+            : this()
+        {
+            global::Constants.SingletonHolder2702.bwji(this, state);
+        }
+
+        /// <summary>
+        /// Gets the current units
+        /// </summary>
+        public UnitsEnum Units
+        {
+            get { return this._Units; }
+        }
+        /// <summary>
+        /// Gets which axis to change
+        /// </summary>
+        public AxisEnum AxisChangeValue
+        {
+            get { return this._AxisChangeValue; }
+        }
+        /// <summary>
+        /// Gets or sets the X axis position by the set units
+        /// </summary>
+        public Double X
+        {
+            get { return this._X; }
+            set { _X = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340432)); }
+        }
+        /// <summary>
+        /// Gets or sets the Y axis position by the set units
+        /// </summary>
+        public Double Y
+        {
+            get { return this._Y; }
+            set { _Y = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340436)); }
+        }
+        /// <summary>
+        /// Gets or sets the Z axis position by the set units
+        /// </summary>
+        public Double Z
+        {
+            get { return this._Z; }
+            set { _Z = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340440)); }
+        }
+        /// <summary>
+        /// Gets or sets the A axis position by the set units
+        /// </summary>
+        public Double A
+        {
+            get { return this._A; }
+            set { _A = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340444)); }
+        }
+        /// <summary>
+        /// Gets or sets the B axis position by the set units
+        /// </summary>
+        public Double B
+        {
+            get { return this._B; }
+            set { _B = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340448)); }
+        }
+        /// <summary>
+        /// Gets or sets the C axis position by the set units
+        /// </summary>
+        public Double C
+        {
+            get { return this._C; }
+            set { _C = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340452)); }
+        }
+        /// <summary>
+        /// Gets or sets the U axis position by the set units
+        /// </summary>
+        public Double U
+        {
+            get { return this._U; }
+            set { _U = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340456)); }
+        }
+        /// <summary>
+        /// Gets or sets the V axis position by the set units
+        /// </summary>
+        public Double V
+        {
+            get { return this._V; }
+            set { _V = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340460)); }
+        }
+        /// <summary>
+        /// Gets or sets the W axis position by the set units
+        /// </summary>
+        public Double W
+        {
+            get { return this._W; }
+            set { _W = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340464)); }
+        }
+        /// <summary>
+        /// Gets the change state of the axis positions
+        /// </summary>
+        public Boolean AxisChange
+        {
+            get { return ((UInt16)this._AxisChangeValue == global::Constants.ResourceLoader.mup(340468) ? 1 : 0) == global::Constants.ResourceLoader.mup(340472); }
+        }
+        /// <summary>
+        /// Gets or sets the movement method
+        /// </summary>
+        public MotionEnum Speed
+        {
+            get { return this._Speed; }
+            set { _Speed = value; }
+        }
+        /// <summary>
+        /// Turns on feed mode
+        /// </summary>
+        public void UseFeedRate()
+        {
+            _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340476);
+        }
+        /// <summary>
+        /// Turns on traverse mode
+        /// </summary>
+        public void UseTraverseRate()
+        {
+            _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340480);
+        }
+        /// <summary>
+        /// Gets or sets the Feed rate by the current units
+        /// </summary>
+        public Double FeedRate
+        {
+            get { return this._FeedRate; }
+            set { _FeedRate = value; _FeedRateChange = true; }
+        }
+        /// <summary>
+        /// gets the feed rate was set
+        /// </summary>
+        public Boolean FeedRateChange
+        {
+            get { return _FeedRateChange; }
+        }
+        /// <summary>
+        /// Gets or sets the Traverse rate by the current units
+        /// </summary>
+        public Double TraverseRate
+        {
+            get { return this._TraverseRate; }
+            set { _TraverseRate = value; _TraverseRateChange = true; }
+        }
+        /// <summary>
+        /// gets the traverse rate was set
+        /// </summary>
+        public Boolean TraverseRateChange
+        {
+            get { return _TraverseRateChange; }
+        }
+        /// <summary>
+        /// Gets or sets the flood state
+        /// </summary>
+        public Boolean Flood
+        {
+            get { return this._Flood; }
+            set { _Flood = value; _FloodChange = true; }
+        }
+        /// <summary>
+        /// gets the flood state was set
+        /// </summary>
+        public Boolean FloodChange
+        {
+            get { return _FloodChange; }
+        }
+        /// <summary>
+        /// Gets or sets the mist state
+        /// </summary>
+        public Boolean Mist
+        {
+            get { return this._Mist; }
+            set { _Mist = value; _MistChange = true; }
+        }
+        /// <summary>
+        /// gets the mist state was set
+        /// </summary>
+        public Boolean MistChange
+        {
+            get { return _MistChange; }
+        }
+        /// <summary>
+        /// Gets or sets the spindle rotation state
+        /// </summary>
+        public Boolean SpindleCW
+        {
+            get { return this._SpindleCW; }
+            set { _SpindleCW = value; _SpindleChange = true; }
+        }
+        /// <summary>
+        /// Gets or sets the spindle rotation state
+        /// </summary>
+        public Boolean SpindleCCW
+        {
+            get { return this._SpindleCCW; }
+            set { _SpindleCCW = value; _SpindleChange = true; }
+        }
+        /// <summary>
+        /// Gets or sets the spindle RPM
+        /// </summary>
+        public Double SpindleSpeed
+        {
+            get { return this._SpindleSpeed; }
+            set { _SpindleSpeed = value; _SpindleChange = true; }
+        }
+        /// <summary>
+        /// gets the spindle state was set
+        /// </summary>
+        public Boolean SpindleChange
+        {
+            get { return _SpindleChange; }
+        }
+        /// <summary>
+        /// Gets or sets the dwell time
+        /// </summary>
+        public Double Dwell
+        {
+            get { return this._Dwell; }
+            set { _Dwell = value; _DwellChange = true; }
+        }
+        /// <summary>
+        /// gets the dwell was set
+        /// </summary>
+        public Boolean DwellChange
+        {
+            get { return _DwellChange; }
+        }
+        /// <summary>
+        /// Returns the status of the start command
+        /// </summary>
+        public Boolean StartExec
+        {
+            get { return _StartExec; }
+        }
+
+        /// <summary>
+        /// Flags use to start execution of this command
+        /// </summary>
+        public void Start()
+        {
+            this._StartExec = true;
+        }
+
+        /// <summary>
+        /// Creates a new copy of this command instance
+        /// </summary>
+        /// <returns></returns>
+        public Cmd Create()
+        {
+            Cmd copy; copy = global::Constants.SingletonHolder2962.bwlk();
+            global::Constants.SingletonHolder2182.bwfg(copy, this);
+            return copy;
+        }
+        /// <summary>
+        /// Copies all values from the desired state
+        /// </summary>
+        /// <param name="state">State to copy from</param>
+        public void CopyFrom(State state)
+        {
+            _Units = global::Constants.SingletonHolder3173.bxtm(state);
+            _X = global::Constants.XReader.bvmw(state);
+            _Y = global::Constants.YReader.bvkw(state);
+            _Z = global::Constants.ZReader.bviu(state);
+            _A = global::Constants.AReader.bvgu(state);
+            _B = global::Constants.BReader.bveu(state);
+            _C = global::Constants.CReader.bvcu(state);
+            _U = global::Constants.UReader.bvas(state);
+            _V = global::Constants.VReader.buyq(state);
+            _W = global::Constants.WReader.buto(state);
+            _FeedRate = global::Constants.SingletonHolder0362.bwxo(state);
+            _TraverseRate = global::Constants.SingletonHolder0102.bwvm(state);
+            _Flood = global::Constants.SingletonHolder4002.bwtk(state);
+            _Mist = global::Constants.SingletonHolder3742.bwrk(state);
+            _SpindleCW = global::Constants.SingletonHolder3482.bwpk(state);
+            _SpindleCCW = global::Constants.SingletonHolder3222.bwnk(state);
+            _SpindleSpeed = global::Constants.ResourceLoader.cgdw(340520);
+            _Dwell = global::Constants.ResourceLoader.cgdw(340528);
+        }
+        internal void CopyFrom(global::Constants.Move2 state)
+        {
+            _Units = (UnitsEnum)state.Options.msz;
+            _X = state.path.pyu(state.Options.msz);
+            _Y = state.path.cgjg(state.Options.msz);
+            _Z = state.path.cgjh(state.Options.msz);
+            _A = state.path.pyz(state.Options.msz);
+            _B = state.path.pzc(state.Options.msz);
+            _C = state.path.pzf(state.Options.msz);
+            _U = state.path.pzi(state.Options.msz);
+            _V = state.path.pzl(state.Options.msz);
+            _W = state.path.pzo(state.Options.msz);
+            if (state.IsTraverse)
+            {
+                _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340536);
+            }
+            else
+            {
+                _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340540);
+            }
+            _FeedRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mte);
+            _TraverseRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mtd);
+            _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.mup(340544);
+            _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.mup(340548);
+            _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.mup(340552);
+            _SpindleCCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.mup(340556);
+            _SpindleSpeed = state.Options.mtp;
+            _Dwell = global::Constants.ResourceLoader.cgdw(340560);
+        }
+        /// <summary>
+        /// Copies all values from the desired commmand
+        /// </summary>
+        /// <param name="cmd">Command to copy from</param>
+        public void CopyFrom(Cmd cmd)
+        {
+            _Units = cmd._Units;
+            _X = cmd._X;
+            _Y = cmd._Y;
+            _Z = cmd._Z;
+            _A = cmd._A;
+            _B = cmd._B;
+            _C = cmd._C;
+            _U = cmd._U;
+            _V = cmd._V;
+            _W = cmd._W;
+            _Speed = cmd._Speed;
+            _FeedRate = cmd._FeedRate;
+            _TraverseRate = cmd._TraverseRate;
+            _Flood = cmd._Flood;
+            _Mist = cmd._Mist;
+            _SpindleCW = cmd._SpindleCW;
+            _SpindleCCW = cmd._SpindleCCW;
+            _SpindleSpeed = cmd._SpindleSpeed;
+            _Dwell = cmd._Dwell;
+        }
+    }
+    /// <summary>
+    /// Describes multiple commands
+    /// </summary>
+    [ComVisible(true)]
+    public class CmdBuffer
+    {
+        private List<Cmd> _List = new List<Cmd>();
+        /// <summary>
+        /// Creates a new instance
+        /// </summary>
+        public CmdBuffer()
+        {
+        }
+        /// <summary>
+        /// Adds a new command to the buffer
+        /// </summary>
+        /// <param name="cmd">Command to add</param>
+        public void Add(Cmd cmd)
+        {
+            global::Constants.SingletonHolder3752.bwrm(_List, cmd);
+        }
+        /// <summary>
+        /// Gets the number of commands in the buffer
+        /// </summary>
+        public int Count
+        {
+            get { return global::Constants.SingletonHolder4012.bwtm(_List); }
+        }
+        /// <summary>
+        /// Gets the desired command from the buffer
+        /// </summary>
+        /// <param name="index">Index of the desired command</param>
+        /// <returns>The desired command</returns>
+        public Cmd this[int index]
+        {
+            get { return _List[index]; }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace IxvoRo
+{
+    internal enum MaterialKindEnum
+    {
+        Unknown,
+        Wood,
+        Plastic,
+        Aluminum,
+        Steel,
+        Foam,
+        Other
+    }
+}

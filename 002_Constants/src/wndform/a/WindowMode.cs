@@ -1,0 +1,9 @@
+namespace Constants
+{
+    internal enum WindowMode
+    {
+        Normal,
+        Minimized,
+        Maximized
+    }
+}
