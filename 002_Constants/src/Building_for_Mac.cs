@@ -16,37 +16,37 @@ namespace IxvoRo {
     }
     public bool Save(string fn) {
       if (Constants.SingletonHolder247.IsNullOrEmpty(fn)) {
-        return Constants.ResourceLoader.GetInt(345440) != 0;
+        return Constants.ResourceLoader.GetInt32(345440) != 0;
       }
-      if ((ReadOnlyInt || ReadOnly) && Constants.Token108.StringEquals(Constants.InstanceHolder2312.GetFullPath(Filename) , Constants.InstanceHolder2312.GetFullPath(fn) , (System.StringComparison)Constants.ResourceLoader.GetInt(345444))) {
-        return Constants.ResourceLoader.GetInt(345448) != 0;
+      if ((ReadOnlyInt || ReadOnly) && Constants.Token108.StringEquals(Constants.InstanceHolder2312.GetFullPath(Filename) , Constants.InstanceHolder2312.GetFullPath(fn) , (System.StringComparison)Constants.ResourceLoader.GetInt32(345444))) {
+        return Constants.ResourceLoader.GetInt32(345448) != 0;
       }
       System.IO.FileInfo filestatus = Constants.FileInfoFactory.Create(fn);
-      if (Valid && Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt(345452)) {
+      if (Valid && Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345452)) {
         try {
           if (Constants.PathChecker.Exists(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)))) {
             Constants.Token271.DeleteFile(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)));
           }
-          Constants.InstanceHolder321.CopyFile(fn , Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , Constants.ResourceLoader.GetInt(345456) != 0);
+          Constants.InstanceHolder321.CopyFile(fn , Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , Constants.ResourceLoader.GetInt32(345456) != 0);
         } catch {
         }
       }
-      bool result = Constants.ResourceLoader.GetInt(345460) != 0;
+      bool result = Constants.ResourceLoader.GetInt32(345460) != 0;
       System.Exception exception = null;
-      int num = Constants.ResourceLoader.GetInt(345464);
-      while (!result && num < Constants.ResourceLoader.GetInt(345568)) {
-        using (System.IO.FileStream fileStream = Constants.Token366.OpenFile(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt(345468))) {
+      int num = Constants.ResourceLoader.GetInt32(345464);
+      while (!result && num < Constants.ResourceLoader.GetInt32(345568)) {
+        using (System.IO.FileStream fileStream = Constants.Token366.OpenFile(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345468))) {
           try {
             try {
               using (MyXmlTextWriter myXmlTextWriter = Constants.WriterFactory.Create(fileStream)) {
                 Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , Constants.ResourceHolder.GetString(313733));
                 System.Reflection.FieldInfo[] fields = Constants.FieldLister.GetFields(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle));
                 System.Reflection.FieldInfo[] array = fields;
-                for (int i = Constants.ResourceLoader.GetInt(345472); i < array.Length; i += Constants.ResourceLoader.GetInt(345520)) {
+                for (int i = Constants.ResourceLoader.GetInt32(345472); i < array.Length; i += Constants.ResourceLoader.GetInt32(345520)) {
                   System.Reflection.FieldInfo fieldInfo = array[i];
                   object obj = Constants.FieldReader.GetValue(fieldInfo , this);
-                  object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(fieldInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt(345476) != 0);
-                  if (customAttributes.Length <= Constants.ResourceLoader.GetInt(345480) && obj != null) {
+                  object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(fieldInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345476) != 0);
+                  if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345480) && obj != null) {
                     if (obj is Constants.ToolCollection) {
                       System.Runtime.Serialization.DataContractSerializer serializer = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.ToolCollection).TypeHandle) , Constants.ResourceHolder.GetString(2303) , Constants.ResourceHolder.GetString(316841));
                       Constants.SingletonHolder3513.WriteObject(serializer , myXmlTextWriter , obj);
@@ -62,10 +62,10 @@ namespace IxvoRo {
                       if (obj is System.Enum) {
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(obj) , obj));
                       } else if (obj is Constants.Length) {
-                        double rounded = Constants.Token168.Round(((Constants.Length)obj).Value , Constants.ResourceLoader.GetInt(345484));
+                        double rounded = Constants.Token168.Round(((Constants.Length)obj).Value , Constants.ResourceLoader.GetInt32(345484));
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
                       } else if (obj is double) {
-                        double rounded = Constants.Token168.Round((double)obj , Constants.ResourceLoader.GetInt(345488));
+                        double rounded = Constants.Token168.Round((double)obj , Constants.ResourceLoader.GetInt32(345488));
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
                       } else if (obj is float) {
                         float single = (float)obj;
@@ -81,12 +81,12 @@ namespace IxvoRo {
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.TextCase.ToLower(Constants.BoolFormatter.Format(ref flag , Constants.SingletonHolder365.GetInvariantCulture())));
                       } else if (obj is string) {
                         string value = (string)obj;
-                        char[] trimChars = new char[Constants.ResourceLoader.GetInt(345492)];
-                        trimChars[Constants.ResourceLoader.GetInt(345496)] = (char)Constants.ResourceLoader.GetInt(345500);
-                        trimChars[Constants.ResourceLoader.GetInt(345504)] = (char)Constants.ResourceLoader.GetInt(345508);
+                        char[] trimChars = new char[Constants.ResourceLoader.GetInt32(345492)];
+                        trimChars[Constants.ResourceLoader.GetInt32(345496)] = (char)Constants.ResourceLoader.GetInt32(345500);
+                        trimChars[Constants.ResourceLoader.GetInt32(345504)] = (char)Constants.ResourceLoader.GetInt32(345508);
                         string text = Constants.TextTrimmer.Trim(value , trimChars);
-                        if (Constants.Holder138.GetLength(text) > Constants.ResourceLoader.GetInt(345512)) {
-                          text = Constants.Sentinel19.Substring(text , Constants.ResourceLoader.GetInt(345516));
+                        if (Constants.Holder138.GetLength(text) > Constants.ResourceLoader.GetInt32(345512)) {
+                          text = Constants.Sentinel19.Substring(text , Constants.ResourceLoader.GetInt32(345516));
                         }
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , text);
                       } else {
@@ -96,23 +96,23 @@ namespace IxvoRo {
                     }
                   }
                 }
-                System.Reflection.PropertyInfo[] properties = Constants.Sentinel12.GetProperties(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt(345524));
+                System.Reflection.PropertyInfo[] properties = Constants.Sentinel12.GetProperties(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345524));
                 System.Reflection.PropertyInfo[] array2 = properties;
-                for (int j = Constants.ResourceLoader.GetInt(345528); j < array2.Length; j += Constants.ResourceLoader.GetInt(345548)) {
+                for (int j = Constants.ResourceLoader.GetInt32(345528); j < array2.Length; j += Constants.ResourceLoader.GetInt32(345548)) {
                   System.Reflection.PropertyInfo propertyInfo = array2[j];
                   if (Constants.Sentinel4.CanRead(propertyInfo) && Constants.SingletonHolder4143.CanWrite(propertyInfo)) {
                     object value2 = Constants.SingletonHolder4063.GetPropertyValue(propertyInfo , this , null);
-                    object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(propertyInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt(345532) != 0);
-                    if (customAttributes.Length <= Constants.ResourceLoader.GetInt(345536)) {
+                    object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(propertyInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345532) != 0);
+                    if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345536)) {
                       string name = Constants.Holder074.GetMemberName(propertyInfo);
                       Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , name);
                       if (value2 is System.Enum) {
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(value2) , value2));
                       } else if (value2 is Constants.Length) {
-                        double rounded = Constants.Token168.Round(((Constants.Length)value2).Value , Constants.ResourceLoader.GetInt(345540));
+                        double rounded = Constants.Token168.Round(((Constants.Length)value2).Value , Constants.ResourceLoader.GetInt32(345540));
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
                       } else if (value2 is double) {
-                        double rounded = Constants.Token168.Round((double)value2 , Constants.ResourceLoader.GetInt(345544));
+                        double rounded = Constants.Token168.Round((double)value2 , Constants.ResourceLoader.GetInt32(345544));
                         Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
                       } else if (value2 is float) {
                         float single = (float)value2;
@@ -137,7 +137,7 @@ namespace IxvoRo {
                 Constants.XmlFlusher.Flush(myXmlTextWriter);
               }
               filestatus = Constants.FileInfoFactory.Create(fn);
-              result = (Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus)) ? Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt(345552) : Constants.ResourceLoader.GetInt(345556) != 0;
+              result = (Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus)) ? Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345552) : Constants.ResourceLoader.GetInt32(345556) != 0;
               exception = null;
             } catch (System.Exception ex2) {
               exception = ex2;
@@ -151,18 +151,18 @@ namespace IxvoRo {
         if (result) {
           break;
         }
-        Constants.ThreadSleeper.Sleep(Constants.ResourceLoader.GetInt(345560));
-        num += Constants.ResourceLoader.GetInt(345564);
+        Constants.ThreadSleeper.Sleep(Constants.ResourceLoader.GetInt32(345560));
+        num += Constants.ResourceLoader.GetInt32(345564);
       }
       if (!result) {
         filestatus = Constants.FileInfoFactory.Create(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)));
 
-        if (Valid && Constants.PathChecker.Exists(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097))) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt(345572)) {
+        if (Valid && Constants.PathChecker.Exists(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097))) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345572)) {
           try {
             if (Constants.PathChecker.Exists(fn)) {
               Constants.Token271.DeleteFile(fn);
             }
-            Constants.InstanceHolder321.CopyFile(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , fn , Constants.ResourceLoader.GetInt(345576) != 0);
+            Constants.InstanceHolder321.CopyFile(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , fn , Constants.ResourceLoader.GetInt32(345576) != 0);
           } catch {
           }
         }
@@ -181,11 +181,11 @@ namespace IxvoRo {
       Setting result = null;
       if (Constants.PathChecker.Exists(fn)) {
         try {
-          using (System.IO.FileStream fileStream = Constants.FileStreamFactory.Open(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt(345580) , (System.IO.FileAccess)Constants.ResourceLoader.GetInt(345584))) {
+          using (System.IO.FileStream fileStream = Constants.FileStreamFactory.Open(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345580) , (System.IO.FileAccess)Constants.ResourceLoader.GetInt32(345584))) {
             try {
               result = Constants.Sentinel406.CreateSetting();
               using (System.Xml.XmlReader xmlReader = Constants.Sentinel122.CreateReader(fileStream)) {
-                bool flag = (byte)Constants.ResourceLoader.GetInt(345588) != 0;
+                bool flag = (byte)Constants.ResourceLoader.GetInt32(345588) != 0;
                 string elementName = null;
                 while (Constants.XmlReaderAdvancer.Read(xmlReader)) {
                   System.Xml.XmlNodeType xmlNodeType = Constants.Sentinel98.GetNodeType(xmlReader);
@@ -197,7 +197,7 @@ namespace IxvoRo {
                     case System.Xml.XmlNodeType.Element:
                       elementName = Constants.Sentinel26.GetName(xmlReader);
                       if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313733))) {
-                        flag = (byte)Constants.ResourceLoader.GetInt(345604) != 0;
+                        flag = (byte)Constants.ResourceLoader.GetInt32(345604) != 0;
                       } else if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313748))) {
                         using (System.IO.StringReader input = Constants.InstanceHolder427.CreateStringReader(Constants.Sentinel114.ReadOuterXml(xmlReader))) {
                           using (System.Xml.XmlReader xmlReader2 = Constants.Sentinel106.CreateReader(input)) {
@@ -229,7 +229,7 @@ namespace IxvoRo {
                       }
                       break;
                     case System.Xml.XmlNodeType.Text:
-                      System.Reflection.FieldInfo field = Constants.FieldLookup.GetField(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt(345612));
+                      System.Reflection.FieldInfo field = Constants.FieldLookup.GetField(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345612));
                       if (field != null) {
                         try {
                           object value;
@@ -244,7 +244,7 @@ namespace IxvoRo {
                         } catch (System.Exception) {
                         }
                       } else {
-                        System.Reflection.PropertyInfo property = Constants.Sentinel74.GetProperty(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt(345616));
+                        System.Reflection.PropertyInfo property = Constants.Sentinel74.GetProperty(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345616));
                         if (property != null) {
                           try {
                             object value2;
@@ -263,14 +263,14 @@ namespace IxvoRo {
                       break;
                     case System.Xml.XmlNodeType.EndElement:
                       if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313733))) {
-                        flag = (byte)Constants.ResourceLoader.GetInt(345620) != 0;
+                        flag = (byte)Constants.ResourceLoader.GetInt32(345620) != 0;
                       }
                       elementName = null;
                       break;
                   }
                 }
               }
-              result.Valid = (Constants.ResourceLoader.GetInt(345624) != 0);
+              result.Valid = (Constants.ResourceLoader.GetInt32(345624) != 0);
               result.Filename = fn;
             } catch {
               throw;
@@ -282,7 +282,7 @@ namespace IxvoRo {
       }
       if (result == null) {
         result = Constants.Sentinel406.CreateSetting();
-        result.Valid = (Constants.ResourceLoader.GetInt(345628) != 0);
+        result.Valid = (Constants.ResourceLoader.GetInt32(345628) != 0);
       }
       return result;
     }
@@ -290,10 +290,10 @@ namespace IxvoRo {
       bool _Skip;
       public MyXmlTextWriter(System.IO.Stream stream)
           : base(stream , null) {
-        Constants.Sentinel154.SetFormatting(this , (System.Xml.Formatting)Constants.ResourceLoader.GetInt(349332));
-        Constants.Sentinel146.SetIndentation(this , Constants.ResourceLoader.GetInt(349336));
-        Constants.Sentinel138.SetIndentChar(this , (char)Constants.ResourceLoader.GetInt(349340));
-        Constants.Sentinel130.SetNamespaces(this , (Constants.ResourceLoader.GetInt(349344) != 0));
+        Constants.Sentinel154.SetFormatting(this , (System.Xml.Formatting)Constants.ResourceLoader.GetInt32(349332));
+        Constants.Sentinel146.SetIndentation(this , Constants.ResourceLoader.GetInt32(349336));
+        Constants.Sentinel138.SetIndentChar(this , (char)Constants.ResourceLoader.GetInt32(349340));
+        Constants.Sentinel130.SetNamespaces(this , (Constants.ResourceLoader.GetInt32(349344) != 0));
       }
       public override void WriteStartElement(string prefix , string localName , string ns) {
         base.WriteStartElement(null , localName , Constants.ResourceHolder.GetString(16463));
@@ -302,10 +302,10 @@ namespace IxvoRo {
         Constants.XmlFullEndWriter.WriteFullEndElement(this);
       }
       public override void WriteStartAttribute(string prefix , string localName , string ns) {
-        this._Skip = (Constants.ResourceLoader.GetInt(349324) != 0);
+        this._Skip = (Constants.ResourceLoader.GetInt32(349324) != 0);
       }
       public override void WriteEndAttribute() {
-        this._Skip = (Constants.ResourceLoader.GetInt(349328) != 0);
+        this._Skip = (Constants.ResourceLoader.GetInt32(349328) != 0);
       }
       public override void WriteString(string text) {
         if (!this._Skip) {
@@ -376,12 +376,12 @@ namespace IxvoRo {
     public Constants.Length WOffset;
     public Constants.MachinePosition ToolChangePosition {
       get {
-        return new Constants.MachinePosition((double)Constants.Length.Convert(this.ToolChangeX.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349348))) , (double)Constants.Length.Convert(this.ToolChangeY.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349352))) , (double)Constants.Length.Convert(this.ToolChangeZ.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349356))) , (double)Constants.Length.Convert(this.ToolChangeA.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349360))) , (double)Constants.Length.Convert(this.ToolChangeB.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349364))) , (double)Constants.Length.Convert(this.ToolChangeC.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349368))) , (double)Constants.Length.Convert(this.ToolChangeU.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349372))) , (double)Constants.Length.Convert(this.ToolChangeV.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349376))) , (double)Constants.Length.Convert(this.ToolChangeW.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349380))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349384));
+        return new Constants.MachinePosition((double)Constants.Length.Convert(this.ToolChangeX.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349348))) , (double)Constants.Length.Convert(this.ToolChangeY.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349352))) , (double)Constants.Length.Convert(this.ToolChangeZ.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349356))) , (double)Constants.Length.Convert(this.ToolChangeA.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349360))) , (double)Constants.Length.Convert(this.ToolChangeB.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349364))) , (double)Constants.Length.Convert(this.ToolChangeC.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349368))) , (double)Constants.Length.Convert(this.ToolChangeU.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349372))) , (double)Constants.Length.Convert(this.ToolChangeV.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349376))) , (double)Constants.Length.Convert(this.ToolChangeW.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349380))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349384));
       }
     }
     public Constants.MachinePosition OffsetPosition {
       get {
-        return new Constants.MachinePosition((double)Constants.Length.Convert(this.XOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349388))) , (double)Constants.Length.Convert(this.YOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349392))) , (double)Constants.Length.Convert(this.ZOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349396))) , (double)Constants.Length.Convert(this.AOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349400))) , (double)Constants.Length.Convert(this.BOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349404))) , (double)Constants.Length.Convert(this.COffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349408))) , (double)Constants.Length.Convert(this.UOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349412))) , (double)Constants.Length.Convert(this.VOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349416))) , (double)Constants.Length.Convert(this.WOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349420))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt(349424));
+        return new Constants.MachinePosition((double)Constants.Length.Convert(this.XOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349388))) , (double)Constants.Length.Convert(this.YOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349392))) , (double)Constants.Length.Convert(this.ZOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349396))) , (double)Constants.Length.Convert(this.AOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349400))) , (double)Constants.Length.Convert(this.BOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349404))) , (double)Constants.Length.Convert(this.COffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349408))) , (double)Constants.Length.Convert(this.UOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349412))) , (double)Constants.Length.Convert(this.VOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349416))) , (double)Constants.Length.Convert(this.WOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349420))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349424));
       }
     }
     public static string GetShapeLabel(Constants.ToolType shape) {

@@ -8,9 +8,9 @@ namespace Constants
     {
         static RuntimeSettings()
         {
-            RuntimeSettings.state = ResourceLoader.mup(284272);
+            RuntimeSettings.state = ResourceLoader.GetInt32(284272);
             RuntimeSettings.entries = CacheLoader.bqqt();
-            RuntimeSettings.signal = Token041.bruf(ResourceLoader.mup(284276) != 0);
+            RuntimeSettings.signal = Token041.bruf(ResourceLoader.GetInt32(284276) != 0);
             RuntimeSettings.syncRoot = Holder084.bpjf();
         }
 
@@ -23,7 +23,7 @@ namespace Constants
         {
             public HostWindow()
             {
-                Holder226.bpum(this, ResourceLoader.mup(284280) != 0);
+                Holder226.bpum(this, ResourceLoader.GetInt32(284280) != 0);
             }
         }
     }

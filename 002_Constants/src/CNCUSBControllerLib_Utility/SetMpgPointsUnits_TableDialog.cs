@@ -147,9 +147,9 @@ namespace Constants
         {
             public ColumnInfo()
             {
-                this.MinCount = ResourceLoader.mup(292680);
+                this.MinCount = ResourceLoader.GetInt32(292680);
                 this.IsEnabled = false;
-                this.MaxCount = ResourceLoader.mup(292684);
+                this.MaxCount = ResourceLoader.GetInt32(292684);
                 this.IsReversed = false;
             }
 

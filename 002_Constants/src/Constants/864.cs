@@ -30,7 +30,7 @@ namespace Constants
 
 		public LogForm()
 		{
-			this.suspended = 0 != ResourceLoader.GetInt(167500);
+			this.suspended = 0 != ResourceLoader.GetInt32(167500);
 			this.buffer = new StringBuilder();
 			this.InitializeComponent();
 		}

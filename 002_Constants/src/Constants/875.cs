@@ -494,41 +494,41 @@ namespace Constants
 			{
 				if (RadioChecker.IsChecked(this.modeRadioButton1))
 				{
-					return (JobType)ResourceLoader.GetInt(153584);
+					return (JobType)ResourceLoader.GetInt32(153584);
 				}
 				if (RadioChecker.IsChecked(this.modeRadioButton2))
 				{
-					return (JobType)ResourceLoader.GetInt(153588);
+					return (JobType)ResourceLoader.GetInt32(153588);
 				}
 				if (RadioChecker.IsChecked(this.modeRadioButton3))
 				{
-					return (JobType)ResourceLoader.GetInt(153592);
+					return (JobType)ResourceLoader.GetInt32(153592);
 				}
-				return (JobType)ResourceLoader.GetInt(153596);
+				return (JobType)ResourceLoader.GetInt32(153596);
 			}
 			set
 			{
-				switch ((int)value - ResourceLoader.GetInt(153600))
+				switch ((int)value - ResourceLoader.GetInt32(153600))
 				{
 				case 0:
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt(153604) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt(153608) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt(153612) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153604) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153608) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153612) != 0);
 					return;
 				case 1:
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt(153616) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt(153620) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt(153624) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153616) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153620) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153624) != 0);
 					return;
 				case 3:
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt(153628) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt(153632) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt(153636) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153628) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153632) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153636) != 0);
 					return;
 				default:
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt(153640) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt(153644) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt(153648) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153640) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153644) != 0);
+					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153648) != 0);
 					break;
 				}
 			}

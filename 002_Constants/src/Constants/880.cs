@@ -138,25 +138,25 @@ namespace Constants
 			{
 				if (RadioChecker.IsChecked(this.radioButton6))
 				{
-					return (AxisLimit)ResourceLoader.GetInt(155944);
+					return (AxisLimit)ResourceLoader.GetInt32(155944);
 				}
 				if (RadioChecker.IsChecked(this.radioButton5))
 				{
-					return (AxisLimit)ResourceLoader.GetInt(155948);
+					return (AxisLimit)ResourceLoader.GetInt32(155948);
 				}
 				if (RadioChecker.IsChecked(this.radioButton3))
 				{
-					return (AxisLimit)ResourceLoader.GetInt(155952);
+					return (AxisLimit)ResourceLoader.GetInt32(155952);
 				}
 				if (RadioChecker.IsChecked(this.radioButton4))
 				{
-					return (AxisLimit)ResourceLoader.GetInt(155956);
+					return (AxisLimit)ResourceLoader.GetInt32(155956);
 				}
 				if (RadioChecker.IsChecked(this.radioButton2))
 				{
-					return (AxisLimit)ResourceLoader.GetInt(155960);
+					return (AxisLimit)ResourceLoader.GetInt32(155960);
 				}
-				return (AxisLimit)ResourceLoader.GetInt(155964);
+				return (AxisLimit)ResourceLoader.GetInt32(155964);
 			}
 		}
 

@@ -64,10 +64,10 @@ namespace Constants
 		public PlanetSettingsForm()
 		{
 			this.indices = new List<int>();
-			this.updating = (0 != ResourceLoader.GetInt(166548));
+			this.updating = (0 != ResourceLoader.GetInt32(166548));
 			this.InitializeComponent();
 			this.settings = new Setting();
-			this.settings.Valid = (0 != ResourceLoader.GetInt(166552));
+			this.settings.Valid = (0 != ResourceLoader.GetInt32(166552));
 			SingletonHolder241.Apply(SingletonHolder2303.Get(this.listView1));
 			Token337.Apply(InstanceHolder034.Get(this.listView1));
 			SingletonHolder241.Apply(SingletonHolder2303.Get(this.listView2));

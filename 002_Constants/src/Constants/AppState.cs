@@ -54,15 +54,15 @@ namespace Constants {
 		private static bool isTrial;
 
 		static AppState() {
-			isLicensed = ResourceLoader.mup(33640) != 0;
-			isDemo = ResourceLoader.mup(33644) != 0;
-			isTrial = ResourceLoader.mup(33648) != 0;
+			isLicensed = ResourceLoader.GetInt32(33640) != 0;
+			isDemo = ResourceLoader.GetInt32(33644) != 0;
+			isTrial = ResourceLoader.GetInt32(33648) != 0;
 			mainSession = new CpuUsageSampler();
-			userDataDir = ResourceHolder.mvm(16002);
+			userDataDir = ResourceHolder.GetString(16002);
 			machineId = Token160.bsdn();
 			logStream = null;
 			reporter = null;
-			shutdownSignal = new ManualResetEvent(ResourceLoader.mup(33652) != 0);
+			shutdownSignal = new ManualResetEvent(ResourceLoader.GetInt32(33652) != 0);
 			notifier = null;
 			dispatcher = null;
 			recordStore = new DeviceInfo();
@@ -172,7 +172,7 @@ namespace Constants {
 		}
 
 		public static bool IsProfileMissing {
-			get { return (profile == null ? 1 : 0) == ResourceLoader.mup(33628); }
+			get { return (profile == null ? 1 : 0) == ResourceLoader.GetInt32(33628); }
 		}
 
 		public static DeviceWatcher Diagnostics {

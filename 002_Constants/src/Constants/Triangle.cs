@@ -38,16 +38,16 @@ namespace Constants
 			this.First = first;
 			this.Second = second;
 			this.Third = third;
-			this.Kind = (Triangle.TriangleKind)ResourceLoader.mup(34108);
+			this.Kind = (Triangle.TriangleKind)ResourceLoader.GetInt32(34108);
 		}
 
 		public override string ToString()
 		{
-			var format = ResourceHolder.mvm(16035);
-			var args = new object[ResourceLoader.mup(33768)];
-			args[ResourceLoader.mup(33772)] = this.First;
-			args[ResourceLoader.mup(33776)] = this.Second;
-			args[ResourceLoader.mup(33780)] = this.Third;
+			var format = ResourceHolder.GetString(16035);
+			var args = new object[ResourceLoader.GetInt32(33768)];
+			args[ResourceLoader.GetInt32(33772)] = this.First;
+			args[ResourceLoader.GetInt32(33776)] = this.Second;
+			args[ResourceLoader.GetInt32(33780)] = this.Third;
 			return string.Format(CultureInfo.InvariantCulture, format, args);
 		}
 	}

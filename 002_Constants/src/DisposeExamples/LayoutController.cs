@@ -12,12 +12,12 @@ namespace Constants
         public LayoutController()
             : base(new TrackBar())
         {
-            TrackBarControl.LargeChange = ResourceLoader.mup(133512);
-            TrackBarControl.SmallChange = ResourceLoader.mup(133516);
-            TrackBarControl.TickFrequency = ResourceLoader.mup(133520);
-            TrackBarControl.Minimum = ResourceLoader.mup(133524);
+            TrackBarControl.LargeChange = ResourceLoader.GetInt32(133512);
+            TrackBarControl.SmallChange = ResourceLoader.GetInt32(133516);
+            TrackBarControl.TickFrequency = ResourceLoader.GetInt32(133520);
+            TrackBarControl.Minimum = ResourceLoader.GetInt32(133524);
             TrackBarControl.Maximum = InstanceHolder1032.ccgg(TrackBarControl);
-            TrackBarControl.TickStyle = (TickStyle)ResourceLoader.mup(133528);
+            TrackBarControl.TickStyle = (TickStyle)ResourceLoader.GetInt32(133528);
             Sentinel346.bzcr(this, new EventHandler(aryn));
         }
 

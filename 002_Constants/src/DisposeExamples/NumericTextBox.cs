@@ -95,12 +95,12 @@ namespace Constants
 
         public NumericTextBox()
         {
-            allowEdit = ResourceLoader.mup(133492) != 0;
+            allowEdit = ResourceLoader.GetInt32(133492) != 0;
             disabledColor = fyr.bpaf();
             normalColor = fzw.bpcr();
             highlightColor = fud.boqx();
-            SetStyle((ControlStyles)ResourceLoader.mup(133496), ResourceLoader.mup(133500) != 0);
-            SetStyle((ControlStyles)ResourceLoader.mup(133504), ResourceLoader.mup(133508) != 0);
+            SetStyle((ControlStyles)ResourceLoader.GetInt32(133496), ResourceLoader.GetInt32(133500) != 0);
+            SetStyle((ControlStyles)ResourceLoader.GetInt32(133504), ResourceLoader.GetInt32(133508) != 0);
             KeyPress += arye;
             TextChanged += arye;
             lgx.bzwh(this, new EventHandler(aryf));
@@ -109,9 +109,9 @@ namespace Constants
         protected override void WndProc(ref Message m)
         {
             int msg = m.Msg;
-            if (msg != ResourceLoader.mup(133280))
+            if (msg != ResourceLoader.GetInt32(133280))
             {
-                if (msg == ResourceLoader.mup(133284) && !allowEdit && m.Msg == ResourceLoader.mup(133312))
+                if (msg == ResourceLoader.GetInt32(133284) && !allowEdit && m.Msg == ResourceLoader.GetInt32(133312))
                 {
                     return;
                 }
@@ -120,13 +120,13 @@ namespace Constants
             }
 
             char c = (char)m.WParam.ToInt32();
-            if (char.IsDigit(c) || c == ResourceLoader.mup(133288) || c == ResourceLoader.mup(133292) || c == ResourceLoader.mup(133296) || c == ResourceLoader.mup(133300) || c == ResourceLoader.mup(133304))
+            if (char.IsDigit(c) || c == ResourceLoader.GetInt32(133288) || c == ResourceLoader.GetInt32(133292) || c == ResourceLoader.GetInt32(133296) || c == ResourceLoader.GetInt32(133300) || c == ResourceLoader.GetInt32(133304))
             {
                 base.WndProc(ref m);
                 return;
             }
 
-            if (c == ResourceLoader.mup(133308))
+            if (c == ResourceLoader.GetInt32(133308))
             {
                 decimal num;
                 if (arye(Text, out num) && ValueEntered != null)
@@ -138,7 +138,7 @@ namespace Constants
 
         protected override void OnNotifyMessage(Message m)
         {
-            if (m.Msg != ResourceLoader.mup(133316))
+            if (m.Msg != ResourceLoader.GetInt32(133316))
             {
                 base.OnNotifyMessage(m);
             }
@@ -147,9 +147,9 @@ namespace Constants
         protected override void OnSizeChanged(EventArgs e)
         {
             IntPtr handle = base.Handle;
-            object[] args = new object[ResourceLoader.mup(133320)];
-            args[ResourceLoader.mup(133324)] = this;
-            args[ResourceLoader.mup(133328)] = e;
+            object[] args = new object[ResourceLoader.GetInt32(133320)];
+            args[ResourceLoader.GetInt32(133324)] = this;
+            args[ResourceLoader.GetInt32(133328)] = e;
             BeginInvoke(new EventHandler(aryi), args);
         }
     }

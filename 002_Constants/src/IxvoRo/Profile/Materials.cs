@@ -33,10 +33,10 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342228))),
-                    (Double)global::Constants.Length.qbq(this.YSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342232))),
-                    (Double)global::Constants.Length.qbq(this.ZSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342236))),
-                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342240));
+                    (Double)global::Constants.Length.qbq(this.XSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342228))),
+                    (Double)global::Constants.Length.qbq(this.YSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342232))),
+                    (Double)global::Constants.Length.qbq(this.ZSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342236))),
+                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342240));
             }
         }
         public global::Constants.Vector3 Position
@@ -44,10 +44,10 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342244))),
-                    (Double)global::Constants.Length.qbq(this.YPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342248))),
-                    (Double)global::Constants.Length.qbq(this.ZPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342252))),
-                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.mup(342256));
+                    (Double)global::Constants.Length.qbq(this.XPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342244))),
+                    (Double)global::Constants.Length.qbq(this.YPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342248))),
+                    (Double)global::Constants.Length.qbq(this.ZPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342252))),
+                    (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342256));
             }
         }
 
@@ -56,13 +56,13 @@ namespace IxvoRo
             String fallback; fallback = global::Constants.ResourceLookup.bknv(global::Constants.SingletonHolder212.bnfi(kind), kind);
             switch (kind)
             {
-                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313115), fallback);
-                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313156), fallback);
-                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313191), fallback);
-                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313232), fallback);
-                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313275), fallback);
-                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313312), fallback);
-                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.mvm(313347), fallback);
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313347), fallback);
                 default: return fallback;
             }
         }
@@ -90,24 +90,24 @@ namespace IxvoRo
 
         public static Color GetKindColor(MaterialKindEnum kind)
         {
-            switch ((Int32)kind - global::Constants.ResourceLoader.mup(342260))
+            switch ((Int32)kind - global::Constants.ResourceLoader.GetInt32(342260))
             {
                 case 0: return global::Constants.Sentinel332.bzbp();
                 case 1: return global::Constants.WoodColor.bupy();
-                case 2: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342264));
-                case 3: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342268));
-                case 4: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.mup(342272));
+                case 2: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342264));
+                case 3: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342268));
+                case 4: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342272));
             }
             return global::Constants.FallbackColor.bupw();
         }
         public static String GetKindHint(MaterialKindEnum kind)
         {
-            switch ((Int32)kind - global::Constants.ResourceLoader.mup(342276))
+            switch ((Int32)kind - global::Constants.ResourceLoader.GetInt32(342276))
             {
-                case 0: return global::Constants.ResourceHolder.mvm(313384);
+                case 0: return global::Constants.ResourceHolder.GetString(313384);
                 case 2:
-                case 3: return global::Constants.ResourceHolder.mvm(313497);
-                case 4: return global::Constants.ResourceHolder.mvm(313612);
+                case 3: return global::Constants.ResourceHolder.GetString(313497);
+                case 4: return global::Constants.ResourceHolder.GetString(313612);
             }
             return null;
         }

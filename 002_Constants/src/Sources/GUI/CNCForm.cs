@@ -1163,7 +1163,7 @@ namespace Constants
         private ToolStripMenuItem menuItem851;
         private ToolStripMenuItem menuItem852;
 
-        public MainForm2() : this(ResourceLoader.mup(215824) != 0)
+        public MainForm2() : this(ResourceLoader.GetInt32(215824) != 0)
         {
         }
 
@@ -1174,18 +1174,18 @@ namespace Constants
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == ResourceLoader.mup(168340))
+            if (m.Msg == ResourceLoader.GetInt32(168340))
             {
                 WindowNative.LocalBuffer buffer = (WindowNative.LocalBuffer)Marshal.PtrToStructure(m.LParam, typeof(WindowNative.LocalBuffer));
                 string fileName = InstanceHolder2572.ccse(Holder363.bqff(buffer.Handle));
 
                 if (PathChecker.bmac(fileName))
                 {
-                    OpenProgram(fileName, (Stream)null, ResourceLoader.mup(168364) != 0, ResourceLoader.mup(168368) != 0, (SpeedStep)ResourceLoader.mup(168372));
+                    OpenProgram(fileName, (Stream)null, ResourceLoader.GetInt32(168364) != 0, ResourceLoader.GetInt32(168368) != 0, (SpeedStep)ResourceLoader.GetInt32(168372));
                     return;
                 }
 
-                OpenProgram(fileName, ResourceLoader.mup(168376) != 0);
+                OpenProgram(fileName, ResourceLoader.GetInt32(168376) != 0);
                 return;
             }
             if (m.Msg == WM_SYSCOMMAND)

@@ -45,16 +45,16 @@ namespace Constants
             this.buffer = new global::IxvoRo.Scripts.CmdBuffer();
             this.secondaryBuffer = new global::IxvoRo.Scripts.CmdBuffer();
 
-            this.scriptType = global::Constants.ScriptTypeLoader.butq(global::Constants.ResourceHolder.mvm(310278), global::Constants.ResourceLoader.mup(341116) != 0);
+            this.scriptType = global::Constants.ScriptTypeLoader.butq(global::Constants.ResourceHolder.GetString(310278), global::Constants.ResourceLoader.GetInt32(341116) != 0);
             if (this.scriptType == null) throw new NotSupportedException();
 
             this.scriptInstance = global::Constants.InstanceFactory.buiy(this.scriptType);
             if (this.scriptInstance == null) throw new NotSupportedException();
 
-            Object[] arguments = new Object[global::Constants.ResourceLoader.mup(341124)];
-            arguments[global::Constants.ResourceLoader.mup(341128)] = global::Constants.ResourceHolder.mvm(310337);
-            global::Constants.SingletonHolder0372.bwxq(this.scriptType, global::Constants.ResourceHolder.mvm(73265),
-                (global::System.Reflection.BindingFlags)global::Constants.ResourceLoader.mup(341120),
+            Object[] arguments = new Object[global::Constants.ResourceLoader.GetInt32(341124)];
+            arguments[global::Constants.ResourceLoader.GetInt32(341128)] = global::Constants.ResourceHolder.GetString(310337);
+            global::Constants.SingletonHolder0372.bwxq(this.scriptType, global::Constants.ResourceHolder.GetString(73265),
+                (global::System.Reflection.BindingFlags)global::Constants.ResourceLoader.GetInt32(341120),
                 null, this.scriptInstance, arguments);
         }
 

@@ -170,23 +170,23 @@ namespace Constants
         /// </summary>
         public DeviceWatcher()
         {
-            this.flags = new Boolean[global::Constants.ResourceLoader.mup(340240)];
-            this.indexes = new Int32[global::Constants.ResourceLoader.mup(340244)];
-            this.startEvent = new ManualResetEvent(global::Constants.ResourceLoader.mup(340248) != 0);
-            this.stopEvent = new ManualResetEvent(global::Constants.ResourceLoader.mup(340252) != 0);
-            this.available = global::Constants.ResourceLoader.mup(340256) != 0;
+            this.flags = new Boolean[global::Constants.ResourceLoader.GetInt32(340240)];
+            this.indexes = new Int32[global::Constants.ResourceLoader.GetInt32(340244)];
+            this.startEvent = new ManualResetEvent(global::Constants.ResourceLoader.GetInt32(340248) != 0);
+            this.stopEvent = new ManualResetEvent(global::Constants.ResourceLoader.GetInt32(340252) != 0);
+            this.available = global::Constants.ResourceLoader.GetInt32(340256) != 0;
 
             try
             {
                 String libraryPath;
-                libraryPath = global::Constants.Token317.bspz(global::Constants.AppState.InstallDir, global::Constants.ResourceHolder.mvm(309444));
+                libraryPath = global::Constants.Token317.bspz(global::Constants.AppState.InstallDir, global::Constants.ResourceHolder.GetString(309444));
                 if (!global::Constants.PathChecker.bmac(libraryPath))
                 {
                     return;
                 }
 
                 String expectedLabel;
-                expectedLabel = global::Constants.SingletonHolder1033.bxcs(global::Constants.Holder020.bpef(libraryPath, global::Constants.ResourceLoader.mup(340260), global::Constants.ResourceLoader.mup(340264)));
+                expectedLabel = global::Constants.SingletonHolder1033.bxcs(global::Constants.Holder020.bpef(libraryPath, global::Constants.ResourceLoader.GetInt32(340260), global::Constants.ResourceLoader.GetInt32(340264)));
 
                 System.IO.DriveInfo drive;
                 drive = null;
@@ -194,7 +194,7 @@ namespace Constants
                 System.IO.DriveInfo[] drives;
                 drives = global::Constants.DriveLister.bvcs();
                 Int32 i;
-                for (i = global::Constants.ResourceLoader.mup(340268); i < drives.Length; i += global::Constants.ResourceLoader.mup(340272))
+                for (i = global::Constants.ResourceLoader.GetInt32(340268); i < drives.Length; i += global::Constants.ResourceLoader.GetInt32(340272))
                 {
                     System.IO.DriveInfo candidate;
                     candidate = drives[i];
@@ -206,28 +206,28 @@ namespace Constants
                 }
 
                 if (drive == null) return;
-                if ((Int32)global::Constants.DriveTypeReader.buyo(drive) != global::Constants.ResourceLoader.mup(340276)) return;
+                if ((Int32)global::Constants.DriveTypeReader.buyo(drive) != global::Constants.ResourceLoader.GetInt32(340276)) return;
 
                 System.Reflection.Assembly assembly;
                 assembly = global::Constants.AssemblyLoader.butm(libraryPath);
                 if (assembly == null) return;
 
-                this.instanceType = global::Constants.SingletonHolder0352.bwxm(assembly, global::Constants.ResourceHolder.mvm(309499));
+                this.instanceType = global::Constants.SingletonHolder0352.bwxm(assembly, global::Constants.ResourceHolder.GetString(309499));
                 if (this.instanceType == null) return;
 
                 this.instance = global::Constants.InstanceFactory.buiy(this.instanceType);
                 if (this.instance == null) return;
 
                 this.level = chhb();
-                if (this.level > global::Constants.ResourceLoader.mup(340280))
+                if (this.level > global::Constants.ResourceLoader.GetInt32(340280))
                 {
-                    this.available = global::Constants.ResourceLoader.mup(340284) != 0;
+                    this.available = global::Constants.ResourceLoader.GetInt32(340284) != 0;
                 }
 
             }
             catch
             {
-                this.available = global::Constants.ResourceLoader.mup(340288) != 0;
+                this.available = global::Constants.ResourceLoader.GetInt32(340288) != 0;
             }
         }
 
@@ -240,9 +240,9 @@ namespace Constants
             {
                 if (this.available && this.instanceType != null)
                 {
-                    return (this.instance == null ? 1 : 0) == global::Constants.ResourceLoader.mup(335084);
+                    return (this.instance == null ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(335084);
                 }
-                return global::Constants.ResourceLoader.mup(335088) != 0;
+                return global::Constants.ResourceLoader.GetInt32(335088) != 0;
             }
         }
 

@@ -156,11 +156,11 @@ namespace IxvoRo.Scripts
             _V = global::Constants.DefaultUnit.cfbk.pzl(global::Constants.DefaultUnit.cfad);
             _W = global::Constants.DefaultUnit.cfbk.pzo(global::Constants.DefaultUnit.cfad);
             _FeedRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Feed).qbq(global::Constants.DefaultUnit.cfad));
-            _TraverseRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf & (global::Constants.DefaultUnit.cfac.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.mup(340412) ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Traverse).qbq(global::Constants.DefaultUnit.cfad));
-            _Flood = (Byte)global::Constants.DefaultUnit.cfex == global::Constants.ResourceLoader.mup(340416);
-            _Mist = (Byte)global::Constants.DefaultUnit.cfey == global::Constants.ResourceLoader.mup(340420);
-            _SpindleCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.mup(340424);
-            _SpindleCCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.mup(340428);
+            _TraverseRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf & (global::Constants.DefaultUnit.cfac.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340412) ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Traverse).qbq(global::Constants.DefaultUnit.cfad));
+            _Flood = (Byte)global::Constants.DefaultUnit.cfex == global::Constants.ResourceLoader.GetInt32(340416);
+            _Mist = (Byte)global::Constants.DefaultUnit.cfey == global::Constants.ResourceLoader.GetInt32(340420);
+            _SpindleCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340424);
+            _SpindleCCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340428);
         }
     }
 
@@ -248,7 +248,7 @@ namespace IxvoRo.Scripts
         public Double X
         {
             get { return this._X; }
-            set { _X = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340432)); }
+            set { _X = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340432)); }
         }
         /// <summary>
         /// Gets or sets the Y axis position by the set units
@@ -256,7 +256,7 @@ namespace IxvoRo.Scripts
         public Double Y
         {
             get { return this._Y; }
-            set { _Y = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340436)); }
+            set { _Y = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340436)); }
         }
         /// <summary>
         /// Gets or sets the Z axis position by the set units
@@ -264,7 +264,7 @@ namespace IxvoRo.Scripts
         public Double Z
         {
             get { return this._Z; }
-            set { _Z = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340440)); }
+            set { _Z = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340440)); }
         }
         /// <summary>
         /// Gets or sets the A axis position by the set units
@@ -272,7 +272,7 @@ namespace IxvoRo.Scripts
         public Double A
         {
             get { return this._A; }
-            set { _A = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340444)); }
+            set { _A = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340444)); }
         }
         /// <summary>
         /// Gets or sets the B axis position by the set units
@@ -280,7 +280,7 @@ namespace IxvoRo.Scripts
         public Double B
         {
             get { return this._B; }
-            set { _B = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340448)); }
+            set { _B = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340448)); }
         }
         /// <summary>
         /// Gets or sets the C axis position by the set units
@@ -288,7 +288,7 @@ namespace IxvoRo.Scripts
         public Double C
         {
             get { return this._C; }
-            set { _C = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340452)); }
+            set { _C = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340452)); }
         }
         /// <summary>
         /// Gets or sets the U axis position by the set units
@@ -296,7 +296,7 @@ namespace IxvoRo.Scripts
         public Double U
         {
             get { return this._U; }
-            set { _U = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340456)); }
+            set { _U = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340456)); }
         }
         /// <summary>
         /// Gets or sets the V axis position by the set units
@@ -304,7 +304,7 @@ namespace IxvoRo.Scripts
         public Double V
         {
             get { return this._V; }
-            set { _V = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340460)); }
+            set { _V = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340460)); }
         }
         /// <summary>
         /// Gets or sets the W axis position by the set units
@@ -312,14 +312,14 @@ namespace IxvoRo.Scripts
         public Double W
         {
             get { return this._W; }
-            set { _W = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.mup(340464)); }
+            set { _W = value; this._AxisChangeValue = (AxisEnum)((UInt16)this._AxisChangeValue | global::Constants.ResourceLoader.GetInt32(340464)); }
         }
         /// <summary>
         /// Gets the change state of the axis positions
         /// </summary>
         public Boolean AxisChange
         {
-            get { return ((UInt16)this._AxisChangeValue == global::Constants.ResourceLoader.mup(340468) ? 1 : 0) == global::Constants.ResourceLoader.mup(340472); }
+            get { return ((UInt16)this._AxisChangeValue == global::Constants.ResourceLoader.GetInt32(340468) ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340472); }
         }
         /// <summary>
         /// Gets or sets the movement method
@@ -334,14 +334,14 @@ namespace IxvoRo.Scripts
         /// </summary>
         public void UseFeedRate()
         {
-            _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340476);
+            _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340476);
         }
         /// <summary>
         /// Turns on traverse mode
         /// </summary>
         public void UseTraverseRate()
         {
-            _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340480);
+            _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340480);
         }
         /// <summary>
         /// Gets or sets the Feed rate by the current units
@@ -497,8 +497,8 @@ namespace IxvoRo.Scripts
             _Mist = global::Constants.SingletonHolder3742.bwrk(state);
             _SpindleCW = global::Constants.SingletonHolder3482.bwpk(state);
             _SpindleCCW = global::Constants.SingletonHolder3222.bwnk(state);
-            _SpindleSpeed = global::Constants.ResourceLoader.cgdw(340520);
-            _Dwell = global::Constants.ResourceLoader.cgdw(340528);
+            _SpindleSpeed = global::Constants.ResourceLoader.GetDouble(340520);
+            _Dwell = global::Constants.ResourceLoader.GetDouble(340528);
         }
         internal void CopyFrom(global::Constants.Move2 state)
         {
@@ -514,20 +514,20 @@ namespace IxvoRo.Scripts
             _W = state.path.pzo(state.Options.msz);
             if (state.IsTraverse)
             {
-                _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340536);
+                _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340536);
             }
             else
             {
-                _Speed = (MotionEnum)global::Constants.ResourceLoader.mup(340540);
+                _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340540);
             }
             _FeedRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mte);
             _TraverseRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mtd);
-            _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.mup(340544);
-            _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.mup(340548);
-            _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.mup(340552);
-            _SpindleCCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.mup(340556);
+            _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.GetInt32(340544);
+            _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.GetInt32(340548);
+            _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340552);
+            _SpindleCCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340556);
             _SpindleSpeed = state.Options.mtp;
-            _Dwell = global::Constants.ResourceLoader.cgdw(340560);
+            _Dwell = global::Constants.ResourceLoader.GetDouble(340560);
         }
         /// <summary>
         /// Copies all values from the desired commmand

@@ -59,7 +59,7 @@ namespace Constants
         // Methods
         public Unit008()
         {
-            this.nvh = (TableType)ResourceLoader.mup(12728);
+            this.nvh = (TableType)ResourceLoader.GetInt32(12728);
         }
     }
 }
