@@ -62,7 +62,7 @@ namespace IxvoRo.API
 
         public override string ToString()
         {
-            return string.Join(" ", "XYZABCUVW".Select((name, i) => name + "=" + _CoordArr[i].ToString(CultureInfo.InvariantCulture))) + " " + _Units;
+            return string.Join(" ", "XYZABCUVW".Select((name, i) => name + "=" + _CoordArr[i].ToString("0.###", CultureInfo.InvariantCulture))) + " " + _Units;
         }
 
         public static bool operator ==(Coord a, Coord b)
