@@ -25,6 +25,7 @@ namespace IxvoRo.API
         
         private volatile int _BufferFree;
 
+        private DateTime _PositionTime;
         private ICoord _PositionLast;
         private ICoord _Position;
         private ICoord _VelocityLast;
@@ -176,22 +177,22 @@ namespace IxvoRo.API
 
                 for (int idx = (int)MotionAxisEnum.X_AXIS; idx <= (int)MotionAxisEnum.C_AXIS; idx++)
                 {
-                    stepsPerUnit = _Cnc.KernelEng.MCtrl.AxisStepsPerUnit[idx];
+                    stepsPerUnit = _Cnc.StepsPerUnit.Get(idx);
                     if (stepsPerUnit <= 0.0)
                     {
                         stepsPerUnit = 0.00000001;
                     }
 
-                    velocity = _Cnc.KernelEng.MCtrl.AxisMaxSpeed[idx] / 60000.0;
+                    velocity = _Cnc.AxisMaxSpeed.Get(idx) / 60000.0;
                     if (velocity <= 0.0)
                     {
                         velocity = 0.00000000001;
                     }
 
-                    acceleration = _Cnc.KernelEng.MCtrl.AxisMaxAcceleration[idx];
-                    double deceleration = _Cnc.KernelEng.MCtrl.AxisMaxDecceleration[idx];
-                    double backlash = _Cnc.KernelEng.MCtrl.AxisBacklash[idx];
-                    double homeSpeed = _Cnc.KernelEng.MCtrl.AxisHomeSpeed[idx];
+                    acceleration = _Cnc.AxisAcceleration.Get(idx);
+                    double deceleration = _Cnc.AxisAcceleration.Get(idx);
+                    double backlash = _Cnc.AxisBacklash.Get(idx);
+                    double homeSpeed = _Cnc.AxisHomeSpeed.Get(idx);
                     
                     SetStepsPerAxis(idx, stepsPerUnit);
                     SetVelocities(idx, velocity);
@@ -199,10 +200,10 @@ namespace IxvoRo.API
                     SetExternalPulseRates(idx, 20.0);
                 }
 
-                SetFeedRate(_Cnc.KernelEng.MCtrl.GlobalSpeed / 100.0);
-                SetFeedRate2(_Cnc.KernelEng.MCtrl.GlobalSpeed / 100.0);
-                SetTraverseRate(_Cnc.KernelEng.MCtrl.GlobalMaxSpeed / 100.0);
-                SetTraverseRate2(_Cnc.KernelEng.MCtrl.GlobalMaxSpeed / 100.0);
+                SetFeedRate(_Cnc.FeedSpeed / 60.0);
+                SetFeedRate2(_Cnc.FeedSpeed / 60.0);
+                SetTraverseRate(_Cnc.TraverseSpeed / 60.0);
+                SetTraverseRate2(_Cnc.TraverseSpeed / 60.0);
             }
         }
                
@@ -264,7 +265,7 @@ namespace IxvoRo.API
             if (_Cnc != null)
             {
                 SetExBufferHi(0);
-                SetExTime(_Cnc.Interpolators.AllocTime);
+                SetExTime(_Cnc.InterpolationTime);
                 SetExternalType(0);
 
                 AddLog("INIT");
@@ -275,10 +276,10 @@ namespace IxvoRo.API
         {
             if (_Cnc != null)
             {
-                ICoord pos = _Cnc.KernelEng.MCtrl.MachinePosition;
+                ICoord pos = _Cnc.PositionSteps;
                 for (int idx = (int)MotionAxisEnum.X_AXIS; idx <= (int)MotionAxisEnum.C_AXIS; idx++)
                 {
-                    SetAxisIndex(idx, (int)pos.GetAxis(idx));
+                    SetAxisIndex(idx, (int)pos.Get(idx));
                 }       
                 SetSync(true);
 
@@ -292,6 +293,7 @@ namespace IxvoRo.API
             {
                 AddLog("START");
 
+                _BufferFree = _Cnc.BufferFree;
                 _LoopCycleFirst = true;
                 _LoopCycle = true;
              }
@@ -314,10 +316,10 @@ namespace IxvoRo.API
 
                     if (stop)
                     {
-                        _Cnc.KernelEng.Stop();
+                        _Cnc.SendStop();
 
                         int timeout = 10;
-                        while (_Cnc.KernelEng.MCtrl.AvailableSpace != _Cnc.KernelEng.MCtrl.BufferSize)
+                        while (_Cnc.BufferFree != _Cnc.BufferSize)
                         {
                             Thread.Sleep(100);
                             if (timeout > 0)
@@ -368,22 +370,16 @@ namespace IxvoRo.API
                     AddLog("FIRST " + IsJogging().ToString() + " " + IsIncrementalJog().ToString());
                     
                     _LoopCycleFirst = false;
-                    _LoopCyclePosLast = (Coord)_Cnc.KernelEng.MCtrl.MachinePosition.Clone();
-                    _LoopCycleNum = 0;
+                    _LoopCyclePosLast = (Coord)_Cnc.Position.Clone();
+                    _LoopCycleNum = _Cnc.ExecNum + _Cnc.BufferCountNow;
                     Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
 
                     //Set Cycle is running
                     SetExternalStill(false);
-
-                    if (!IsIncrementalJog())
-                    {
-                        _Cnc.KernelEng.MCtrl.GetJoggingInfo(out bool isJogging, out double tmp1);
-                        bool fromEncoders = _Cnc.KernelEng.MCtrl.RegenFromEncoders(2);
-                    }
                 }
 
                 //Limit buffer freespace based on jog speed
-                int freeSpaceMax = _Cnc.KernelEng.MCtrl.BufferSize - (int)(1.0 / timeSlice);
+                int freeSpaceMax = _Cnc.BufferSize - (int)(1.0 / timeSlice);
                 if (freeSpaceMax < 4)
                 {
                     freeSpaceMax = 4;
@@ -393,14 +389,15 @@ namespace IxvoRo.API
                 {
                     //Prepare next position
                     Coord posNext = (Coord)_LoopCyclePosLast.Clone();
+                    ICoord steps = _Cnc.StepsPerUnit;
 
                     GetTrajectories(tail, out Mach3API.TrajPoint tpoint);
                     for (int axis = (int)MotionAxisEnum.X_AXIS; axis <= (int)MotionAxisEnum.C_AXIS; axis++)
                     {
-                        posNext.SetAxis(axis, posNext.GetAxis(axis) + tpoint.Points[axis]);
+                        posNext.Set(axis, posNext.Get(axis) + tpoint.Points[axis] / steps.Get(axis));
                     }
 
-                    if (posNext == _LoopCyclePosLast || GetExternalType() != 0)
+                    if (Array.TrueForAll(tpoint.Points, p => p == 0) || GetExternalType() != 0)
                     {                            
                         SetTrajIndex((tail + 1) & 0xFF);
                         head = GetTrajHead();
@@ -411,7 +408,7 @@ namespace IxvoRo.API
 
                     if (_Cnc != null)
                     {
-                        bool nextMove = _Cnc.KernelEng.MCtrl.NextMove(_Cnc.KernelEng.MCtrl.Center, _LoopCyclePosLast - _Cnc.KernelEng.MCtrl.Center, posNext - _Cnc.KernelEng.MCtrl.Center, timeSlice, _LoopCycleNum);
+                        bool nextMove = _Cnc.SendMovePosTimeNum(_LoopCyclePosLast, posNext, timeSlice, _LoopCycleNum);
 
                         if (nextMove)
                         {
@@ -420,13 +417,13 @@ namespace IxvoRo.API
 
                             _LoopCycleNumList[_LoopCycleNum & 0x3FF] = tpoint.ID;
 
-                            _LoopCyclePosLast.Assign(posNext);
+                            _LoopCyclePosLast.CopyFrom(posNext);
                         }
                         else
                         {
                             _LoopCycleNum = 0;
 
-                            if (!_Cnc.KernelEng.IsRunning)
+                            if (_Cnc.EStop)
                             {
                                 SetMachMessage("ERR2");
                             }
@@ -437,9 +434,9 @@ namespace IxvoRo.API
 
                             _LoopCycle = false;
 
-                            _Cnc.KernelEng.Stop();
+                            _Cnc.SendStop();
                             int timeout = 10;
-                            while (_Cnc.KernelEng.MCtrl.AvailableSpace != _Cnc.KernelEng.MCtrl.BufferSize)
+                            while (_Cnc.BufferFree != _Cnc.BufferSize)
                             {
                                 Thread.Sleep(100);
                                 if (timeout > 0)
@@ -502,7 +499,7 @@ namespace IxvoRo.API
           
         private void OnUpdate()
         {
-            _BufferFree = _Cnc.KernelEng.MCtrl.AvailableSpace;
+            _BufferFree = _Cnc.BufferFree;
             
             UpdatePosition();
             UpdateIO();
@@ -511,27 +508,29 @@ namespace IxvoRo.API
 
         private void UpdatePosition()
         {
-            double dtime = 1.0 / _Cnc.Config.Freq;
+            DateTime tnow = CNCUSBControllerLib.TimeHR.LocalTime;
+            double dtime = (tnow - _PositionTime).TotalSeconds;
+            _PositionTime = tnow;
             
-            _Position = _Cnc.KernelEng.MCtrl.MachinePosition.Clone();
+            _Position = _Cnc.PositionSteps;
 
-            bool isStill = _Cnc.KernelEng.MCtrl.BufferSize == _Cnc.KernelEng.MCtrl.AvailableSpace;
+            bool isStill = _Cnc.BufferSize == _Cnc.BufferFree;
             
             for (int idx = (int)MotionAxisEnum.X_AXIS; idx <= (int)MotionAxisEnum.C_AXIS; idx++)
             {
-                SetAxisIndex(idx, (int)_Position.GetAxis(idx));
+                SetAxisIndex(idx, (int)_Position.Get(idx));
 
                 double vel;
                 if (dtime > float.Epsilon)
                 {
-                    vel = Math.Sign(_Position.GetAxis(idx) - _PositionLast.GetAxis(idx)) / dtime;
+                    vel = (_Position.Get(idx) - _PositionLast.Get(idx)) / dtime;
                 }
                 else
                 {
                     vel = Math.Sign(0.0) / 60000.0;
                 }
 
-                _Velocity.SetAxis(idx, vel);
+                _Velocity.Set(idx, vel);
                 SetStatLast(idx, (int)(vel * 60000.0));
 
                 isStill &= vel == 0.0;
@@ -546,7 +545,7 @@ namespace IxvoRo.API
                     SetExternalStill(false);
                     SetSync(false);
 
-                    if (_Cnc.KernelEng.IsRunning)
+                    if (!_Cnc.EStop)
                     {
                         SetMachMessage("COMPL");
                     }
@@ -563,8 +562,8 @@ namespace IxvoRo.API
             }
             else if (!_IsStill)
             {
-                int used = (int)((_Cnc.KernelEng.MCtrl.BufferSize - _Cnc.KernelEng.MCtrl.AvailableSpace) / (_Cnc.KernelEng.MCtrl.BufferSize / 1000.0));
-                int total = (int)(_Cnc.KernelEng.MCtrl.BufferSize / (_Cnc.KernelEng.MCtrl.BufferSize / 1000.0));
+                int used = (int)((_Cnc.BufferSize - _Cnc.BufferFree) / (_Cnc.BufferSize / 1000.0));
+                int total = (int)(_Cnc.BufferSize / (_Cnc.BufferSize / 1000.0));
                 string line = used.ToString() + "/" + total.ToString() + " ";
                 SetMachMessage("Buffer " + line);
             }
@@ -575,100 +574,100 @@ namespace IxvoRo.API
         
         private void UpdateIO()
         {
-            _Output = _Cnc.KernelEng.MCtrl.OutputState();
+            _Output = _Cnc.Output;
             
             if (GetInputActive(0))
             {
-                SetInputActivated(0, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x1) == 0x1);
+                SetInputActivated(0, ((int)_Cnc.Input & 0x1) == 0x1);
             }
             if (GetInputActive(1))
             {
-                SetInputActivated(1, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x2) == 0x2);
+                SetInputActivated(1, ((int)_Cnc.Input & 0x2) == 0x2);
             }
             if (GetInputActive(2))
             {
-                SetInputActivated(2, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x4) == 0x4);
+                SetInputActivated(2, ((int)_Cnc.Input & 0x4) == 0x4);
             }
             if (GetInputActive(3))
             {
-                SetInputActivated(3, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x8) == 0x8);
+                SetInputActivated(3, ((int)_Cnc.Input & 0x8) == 0x8);
             }
             if (GetInputActive(4))
             {
-                SetInputActivated(4, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x10) == 0x10);
+                SetInputActivated(4, ((int)_Cnc.Input & 0x10) == 0x10);
             }
             if (GetInputActive(5))
             {
-                SetInputActivated(5, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x20) == 0x20);
+                SetInputActivated(5, ((int)_Cnc.Input & 0x20) == 0x20);
             }
             if (GetInputActive(6))
             {
-                SetInputActivated(6, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x40) == 0x40);
+                SetInputActivated(6, ((int)_Cnc.Input & 0x40) == 0x40);
             }
             if (GetInputActive(7))
             {
-                SetInputActivated(7, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x80) == 0x80);
+                SetInputActivated(7, ((int)_Cnc.Input & 0x80) == 0x80);
             }
             if (GetInputActive(8))
             {
-                SetInputActivated(8, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x100) == 0x100);
+                SetInputActivated(8, ((int)_Cnc.Input & 0x100) == 0x100);
             }
             if (GetInputActive(9))
             {
-                SetInputActivated(9, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x200) == 0x200);
+                SetInputActivated(9, ((int)_Cnc.Input & 0x200) == 0x200);
             }
             if (GetInputActive(10))
             {
-                SetInputActivated(10, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x400) == 0x400);
+                SetInputActivated(10, ((int)_Cnc.Input & 0x400) == 0x400);
             }
             if (GetInputActive(11))
             {
-                SetInputActivated(11, ((int)_Cnc.KernelEng.MCtrl.InputState & 0x800) == 0x800);
+                SetInputActivated(11, ((int)_Cnc.Input & 0x800) == 0x800);
             }
             if (GetInputActive(12))
             {
-                SetInputActivated(12, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x1000) == 0x1000);
+                SetInputActivated(12, ((int)_Cnc.ExtIn & 0x1) == 0x1);
             }
             if (GetInputActive(13))
             {
-                SetInputActivated(13, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x2000) == 0x2000);
+                SetInputActivated(13, ((int)_Cnc.ExtIn & 0x2) == 0x2);
             }
             if (GetInputActive(14))
             {
-                SetInputActivated(14, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x4000) == 0x4000);
+                SetInputActivated(14, ((int)_Cnc.ExtIn & 0x4) == 0x4);
             }
             if (GetInputActive(15))
             {
-                SetInputActivated(15, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x8000) == 0x8000);
+                SetInputActivated(15, ((int)_Cnc.ExtIn & 0x8) == 0x8);
             }
             if (GetInputActive(16))
             {
-                SetInputActivated(16, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x10000) == 0x10000);
+                SetInputActivated(16, ((int)_Cnc.ExtIn & 0x10) == 0x10);
             }
             if (GetInputActive(17))
             {
-                SetInputActivated(17, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x20000) == 0x20000);
+                SetInputActivated(17, ((int)_Cnc.ExtIn & 0x20) == 0x20);
             }
             if (GetInputActive(18))
             {
-                SetInputActivated(18, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x40000) == 0x40000);
+                SetInputActivated(18, ((int)_Cnc.ExtIn & 0x40) == 0x40);
             }
             if (GetInputActive(19))
             {
-                SetInputActivated(19, ((int)_Cnc.KernelEng.MCtrl.AuxInputState & 0x80000) == 0x80000);
+                SetInputActivated(19, ((int)_Cnc.ExtIn & 0x80) == 0x80);
             }
 
             if (GetInputActive(20))
             {
-                SetInputActivated(20, _Cnc.KernelEng.EmergencyState);
+                SetInputActivated(20, _Cnc.EStop);
             }
         }
 
         private void UpdateMach()
         {
-            if (_Cnc.KernelEng.MCtrl.ReadPos > 0)
+            if (_Cnc.ExecNum > 0)
             {
-                int line = _LoopCycleNumList[_Cnc.KernelEng.MCtrl.ReadPos & 0x3FF];
+                int line = _LoopCycleNumList[_Cnc.ExecNum & 0x3FF];
                 SetDisplayLine(line);
             }
         }
@@ -679,7 +678,7 @@ namespace IxvoRo.API
         {
             if (_Cnc != null)
             {
-                _Cnc.AddLog(line);
+                _Cnc.Log(line);
             }
         }
         
@@ -692,12 +691,12 @@ namespace IxvoRo.API
 
         public void SetGetDRO(int pFunc)
         {
-            SetDRO = (SetDRO_t)Marshal.GetDelegateForFunctionPointer(new IntPtr(pFunc), typeof(SetDRO_t));
+            GetDRO = (GetDRO_t)Marshal.GetDelegateForFunctionPointer(new IntPtr(pFunc), typeof(GetDRO_t));
         }
         
         public void SetSetDRO(int pFunc)
         {
-            GetDRO = (GetDRO_t)Marshal.GetDelegateForFunctionPointer(new IntPtr(pFunc), typeof(GetDRO_t));
+            SetDRO = (SetDRO_t)Marshal.GetDelegateForFunctionPointer(new IntPtr(pFunc), typeof(SetDRO_t));
         }
 
         public void SetGetLED(int pFunc)
@@ -724,29 +723,24 @@ namespace IxvoRo.API
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                _Cnc = CNC.Open();
+                _Cnc = new CNC();
 
-                bool portOpened = _Cnc.OpenCommController(CommunicationControllerEnum.COMM_CTRL_TYPE_USB);   
+                bool portOpened = _Cnc.Initialize();   
 
                 if (portOpened)
                 {
-                    AddLog((string)"KernelEng.Info.ControllerType[" + (int)Convert.ToUInt32(_Cnc.KernelEng.Info.ControllerType) + "](ESS)");
+                    AddLog((string)"KernelEng.Info.ControllerType[" + _Cnc.ControllerHW + "](ESS)");
 
-                    AddLog((string)"KernelEng.Info.BoardID[" + _Cnc.KernelEng.Info.BoardID + "]");
-                    AddLog((string)"KernelEng.Info.USBSerialNumber[" + _Cnc.KernelEng.Info.USBSerialNumber + "]");
-                    AddLog((string)"KernelEng.Info.USBPIDNumber[" + _Cnc.KernelEng.Info.USBPIDNumber + "]");
-                    AddLog((string)"KernelEng.Info.IP[" + Sup.GetIPAddress(_Cnc.KernelEng.Info.IPv4Address) + "]");
-                    AddLog((string)"KernelEng.Info.MAC[" + Sup.GetMacAddress(_Cnc.KernelEng.Info.MACAddress) + "]");
-                    AddLog((string)"KernelEng.Info.Port[" + _Cnc.KernelEng.Info.SocketPort + "]");
-                    AddLog((string)"KernelEng.Info.IOCount[" + _Cnc.KernelEng.Info.InputCount + "/" + _Cnc.KernelEng.Info.OutputCount + "]");
-                    AddLog((string)"KernelEng.Info.Center[" + _Cnc.KernelEng.MCtrl.Center.ToString(Coord.FormatEnum.ALL, _Cnc.KernelEng.MCtrl.Factor) + "]");
-                    AddLog((string)"KernelEng.Info.Position[" + _Cnc.KernelEng.MCtrl.Position.ToString(Coord.FormatEnum.ALL, _Cnc.KernelEng.MCtrl.Factor) + "/" + _Cnc.KernelEng.MCtrl.MachinePosition.ToString(Coord.FormatEnum.ALL, _Cnc.KernelEng.MCtrl.Factor) + "]");
+                    AddLog((string)"KernelEng.Info.BoardID[" + _Cnc.VersionHW + "]");
+                    AddLog((string)"KernelEng.Info.USBSerialNumber[" + _Cnc.Serial + "]");
+                    AddLog((string)"KernelEng.Info.Position[" + _Cnc.Position.ToString() + "/" + _Cnc.PositionSteps.ToString() + "]");
 
-                    _Cnc.KernelEng.AttachUpdate(OnUpdate);
+                    _Cnc.OnUpdate += OnUpdate;
                 }
                 else
                 {
                     AddLog((string)"Failed to open port");
+                    _Cnc = null;
                 }
             }
             catch
@@ -755,12 +749,7 @@ namespace IxvoRo.API
             }
             finally
             {
-                if (_Cnc != null)
-                {
-                    _ = _MainThreadEvent.Set();
-                    _Cnc.Close();
-                    _Cnc = null;
-                }
+                _ = _MainThreadEvent.Set();
             }
         }
         
@@ -781,7 +770,7 @@ namespace IxvoRo.API
 
             if (_Cnc != null)
             {
-                _Cnc.ShutDown();
+                _Cnc.Dispose();
                 _Cnc = null;
             }
         }
@@ -897,12 +886,6 @@ namespace IxvoRo.API
 
             _ = _MainThreadEvent.WaitOne(5000);
             
-            if (_Cnc != null)
-            {
-                bool started = _Cnc.KernelEng.Start();
-                Thread.Sleep(100);
-            }
-            
             ConfigAxes();
             ConfigInput();
             ConfigOutput();
@@ -911,7 +894,7 @@ namespace IxvoRo.API
             SyncCycle();
 
             //Attach own operations in Mach3 image
-            Mach3API.AttachOperations(_Cnc, this, _Engine);
+            _Cnc?.Mach3FormShow(this, _Engine);
 
             AddLog("INIT2");
         }
@@ -964,6 +947,8 @@ namespace IxvoRo.API
                     break;
                 case Mach3API.NotificationEnum.EX_RUN:
                     text = "Run";
+
+                    StartCycle();
                     break;
                 case Mach3API.NotificationEnum.EX_RESET:
                     text = "Reset";
@@ -1016,7 +1001,7 @@ namespace IxvoRo.API
                 return;
             }
             
-            bool res = _Cnc.ShowConfig();
+            bool res = _Cnc.SettingsShow();
 
             ConfigAxes();
             ConfigInput();
@@ -1143,7 +1128,7 @@ namespace IxvoRo.API
                 }
                 if (((long)_Output & mask) != (target & mask))
                 {
-                    _ = _Cnc.KernelEng.MCtrl.OutputState((uint)target);
+                    _ = _Cnc.SendOutputValNow((uint)target);
 
                     _Output = (uint)target;
                 }
@@ -1162,7 +1147,7 @@ namespace IxvoRo.API
             }
             
             DateTime tnow = CNCUSBControllerLib.TimeHR.LocalTime;
-            _DwellTime = tnow.Ticks + (long)(time * 1000);
+            _DwellTime = tnow.Ticks + (long)(time * TimeSpan.TicksPerSecond);
             SetDwellTime(1);
         }
 
@@ -1177,13 +1162,13 @@ namespace IxvoRo.API
                        
             if (GetEStop())
             {
-                _ = _Cnc.KernelEng.AttachEmergency();
+                _Cnc.SendEStop();
                 
                 return;
             }
-            else if (_Cnc.KernelEng.IsRunning)
+            else if (!_Cnc.EStop)
             {
-                _ = _Cnc.KernelEng.Stop();
+                _Cnc.SendStop();
             }
         }
 
@@ -1198,9 +1183,9 @@ namespace IxvoRo.API
             {
                 speed = 60.0 * GetFeedRate() * GetJogPercent() / 100.0;
 
-                AxisDirEnum axisDir = (AxisDirEnum)(axis * 2.0 + (dir == -1 ? 0 : 1));
+                AxisDirEnum axisDir = (AxisDirEnum)(1u << (axis * 2 + (dir == -1 ? 0 : 1)));
                 
-                bool res = _Cnc.KernelEng.JogOn(MotionOptionEnum.LINES, axisDir, speed);
+                bool res = _Cnc.SendJog(axisDir, speed, false, 0.0, _Cnc.Units);
 
                 AddLog((string)"JogOn[" + axis.ToString() + "," + dir.ToString() + "," + speed.ToString() + "," + Convert.ToString(axisDir));
             }
@@ -1215,7 +1200,7 @@ namespace IxvoRo.API
                 return;
             }
             
-            bool res = _Cnc.KernelEng.JogOff(MotionOptionEnum.LINES, AxisDirEnum.ALL_ZERO, 0.0);
+            _Cnc.SendStop();
         }
 
         public void Purge(short flags)
