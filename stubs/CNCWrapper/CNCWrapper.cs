@@ -199,7 +199,7 @@ namespace IxvoRo.API
             if (it.To != null)
             {
                 double dist = Math.Sqrt(it.Start.Zip(it.To, (s, t) => (t - s) * (t - s)).Sum());
-                it.Duration = it.Time > 0 ? it.Time : dist / it.Speed * 60;
+                it.Duration = it.Time > 0 || dist == 0 ? it.Time : dist / it.Speed * 60;
                 for (int i = 0; i < Axes && it.Duration > 0; i++)
                 {
                     it.Vel[i] = (it.To[i] - it.Start[i]) / it.Duration;
