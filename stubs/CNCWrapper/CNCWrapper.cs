@@ -32,7 +32,6 @@ namespace IxvoRo.API
         private static int _ExecNum;
         private static uint _Output, _ExtOut;
         private static double[] _Pos = new double[Axes], _WorkOffset = new double[Axes], _ToolOffset = new double[Axes];
-
         private static readonly double[] _Zero = new double[Axes];
         private static readonly double[] _Steps = { 400, 400, 400, 100, 100, 100, 400, 400, 400 };
         private static readonly double[] _Names = "XYZABCUVW".Select(ch => (double)ch).ToArray();
@@ -42,7 +41,6 @@ namespace IxvoRo.API
         private static readonly double[] _InitSpeed = Enumerable.Repeat(100.0, Axes).ToArray();
         private static readonly double[] _MaxSpeed = Enumerable.Repeat(3000.0, Axes).ToArray();
         private static readonly double[] _Acceleration = Enumerable.Repeat(500.0, Axes).ToArray();
-
         public static string VersionHW => "2.10";
         public static string VersionHWRequired => "2.10";
         public static string VersionSW => "2.10.1807.2601";
@@ -94,15 +92,8 @@ namespace IxvoRo.API
             }
         }
 
-        public static void SetOnUpdate(OnUpdateDelegate onUpdate)
-        {
-            _OnUpdate = onUpdate;
-        }
-
-        public static bool GetRequiredVersion()
-        {
-            return new Version(VersionHW) >= new Version(VersionHWRequired);
-        }
+        public static void SetOnUpdate(OnUpdateDelegate onUpdate) => _OnUpdate = onUpdate;
+        public static bool GetRequiredVersion() => new Version(VersionHW) >= new Version(VersionHWRequired);
 
         public static void Log(string line)
         {
@@ -120,10 +111,7 @@ namespace IxvoRo.API
         }
 
         // There is no settings dialog without the controller's program: nothing is changed.
-        public static bool MachConfig()
-        {
-            return false;
-        }
+        public static bool MachConfig() => false;
 
         private static void Run()
         {
@@ -241,21 +229,11 @@ namespace IxvoRo.API
             return true;
         }
 
-        private static double Factor(int units)
-        {
-            return units == 1 ? 25.4 : 1;
-        }
-
-        private static double[] Mm(int units, params double[] values)
-        {
-            return values.Select(v => v * Factor(units)).ToArray();
-        }
+        private static double Factor(int units) => units == 1 ? 25.4 : 1;
+        private static double[] Mm(int units, params double[] values) => values.Select(v => v * Factor(units)).ToArray();
 
         // One bit per axis (AxisEnum)
-        private static double[] Masked(int axisMask, double[] old, double value)
-        {
-            return old.Select((v, i) => (axisMask & (1 << i)) != 0 ? value : v).ToArray();
-        }
+        private static double[] Masked(int axisMask, double[] old, double value) => old.Select((v, i) => (axisMask & (1 << i)) != 0 ? value : v).ToArray();
 
         private static void Get(double[] values, int units, out int u, out double x, out double y, out double z, out double a, out double b, out double c, out double uu, out double v, out double w)
         {
@@ -282,27 +260,10 @@ namespace IxvoRo.API
         public static void GetAxisInitSpeed(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) => Get(_InitSpeed, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
         public static void GetAxisMaxSpeed(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) => Get(_MaxSpeed, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
         public static void GetAxisAcceleration(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) => Get(_Acceleration, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
-
-        public static void GetPosition(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w)
-        {
-            lock (_Lock) Get(_Pos, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
-        }
-
-        public static void GetPositionSteps(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w)
-        {
-            lock (_Lock) Get(_Pos.Zip(_Steps, (p, s) => Math.Round(p * s)).ToArray(), 0, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
-        }
-
-        public static void GetWorkOffset(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w)
-        {
-            lock (_Lock) Get(_WorkOffset, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
-        }
-
-        public static void GetToolOffset(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w)
-        {
-            lock (_Lock) Get(_ToolOffset, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w);
-        }
-
+        public static void GetPosition(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) { lock (_Lock) Get(_Pos, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w); }
+        public static void GetPositionSteps(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) { lock (_Lock) Get(_Pos.Zip(_Steps, (p, s) => Math.Round(p * s)).ToArray(), 0, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w); }
+        public static void GetWorkOffset(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) { lock (_Lock) Get(_WorkOffset, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w); }
+        public static void GetToolOffset(ref int u, ref double x, ref double y, ref double z, ref double a, ref double b, ref double c, ref double uu, ref double v, ref double w) { lock (_Lock) Get(_ToolOffset, Millimeters, out u, out x, out y, out z, out a, out b, out c, out uu, out v, out w); }
         public static int BufferSize => 256;
         public static int BufferCount { get { lock (_Lock) return _Queue.Count; } }
         public static int BufferCountNow { get { lock (_Lock) return _Queue.Count + (_Current != null ? 1 : 0); } }
@@ -359,10 +320,7 @@ namespace IxvoRo.API
             }
         }
 
-        private static uint Bit(uint bits, int n, bool on)
-        {
-            return on ? bits | (1u << n) : bits & ~(1u << n);
-        }
+        private static uint Bit(uint bits, int n, bool on) => on ? bits | (1u << n) : bits & ~(1u << n);
 
         // OutputEnum: 1 off, 2 on
         public static bool SendOutput(int output, int value, bool now) => Send(() => _Output = Bit(_Output, output, value == 2), now);
@@ -375,11 +333,9 @@ namespace IxvoRo.API
         public static bool SendExtValOut(int port, byte[] value, bool now) => Send(() => { for (int i = 0; i < value.Length && port + i < 4; i++) _ExtOut = _ExtOut & ~(0xFFu << 8 * (port + i)) | (uint)value[i] << 8 * (port + i); }, now);
         public static bool SendTXOut(int port, byte[] value, bool now) => value.Length <= 256 && Send(() => Log("TX" + port + ": " + BitConverter.ToString(value)), now);
         public static bool SendI2COut(int port, byte[] value, bool now) => value.Length <= 64 && Send(() => Log("I2C" + port + ": " + BitConverter.ToString(value)), now);
-
         public static bool SendStart() => Send(new Item());
         public static bool SendEnd() => Send(new Item());
         public static bool SendDwell(double dwell) => Send(new Item { Time = dwell });
-
         public static bool SendSetPos(int units, double x, double y, double z, double a, double b, double c, double u, double v, double w) => Send(() => _Pos = Mm(units, x, y, z, a, b, c, u, v, w), false);
         public static bool SendSetPos(int axisMask, double value, int units) => Send(() => _Pos = Masked(axisMask, _Pos, value * Factor(units)), false);
         public static bool SendToolOffset(int units, double x, double y, double z, double a, double b, double c, double u, double v, double w) => Send(() => _ToolOffset = Mm(units, x, y, z, a, b, c, u, v, w), false);
