@@ -1,7 +1,7 @@
 // Stand-in for CNCWrapper, the controller library through which IxvoRo.API.CNC talks to the CNC USB motion
 // controller (a device these machines lack). It simulates one controller in memory: a nine-axis position in mm,
 // a motion queue that a thread consumes every 10 ms at the given speed (units per minute, no acceleration),
-// outputs, offsets, E-stop, stop and pause. Inputs read as not active. Its licence answer is always "not valid".
+// outputs, offsets, E-stop, stop and pause. Inputs are off until SetInput. Its licence answer is always "not valid".
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -274,12 +274,13 @@ namespace IxvoRo.API
         public static bool EStop => _EStop;
         public static bool Pause => _Pause;
 
-        // No inputs are wired to the stand-in: raw states are all off, the read states follow the invert masks.
+        // No limit or jog switches are wired to the stand-in; inputs are what SetInput set; the read states follow the invert masks.
         public static uint LimitRaw => 0;
         public static uint Limit => LimitRaw ^ (uint)LimitInvert;
         public static uint JogRaw => 0;
         public static uint Jog => JogRaw ^ (uint)InputInvert;
-        private const uint InputRaw = 0;
+        private static uint InputRaw;
+        public static void SetInput(uint raw) { lock (_Lock) { InputRaw = raw; _Changed = true; } }
         public static uint Ctrl => InputRaw ^ (uint)InputInvert;
         public static uint ExtIn => InputRaw ^ (uint)InputInvert;
         public static uint Input => InputRaw ^ (uint)InputInvert;

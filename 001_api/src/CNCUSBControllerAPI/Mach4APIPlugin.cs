@@ -50,7 +50,7 @@ namespace IxvoRo.API {
 			private uint _ErrorState;
 			
 			private uint[] _Input   = new uint[CNC.MC_PORT_PIN_NUM];
-			private uint[] _Limit   = new uint[CNC.MC_CORE_AXES_NUM];
+			private uint[] _Limit   = new uint[2 * CNC.MC_CORE_AXES_NUM + 1];
 			private uint[] _Jog     = new uint[CNC.MC_CORE_AXES_NUM];
 			private uint[] _Ctrl    = new uint[4];
 			private uint[] _ExtIn   = new uint[4];
@@ -101,7 +101,7 @@ namespace IxvoRo.API {
 					Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
 					
 					if (_Cnc != null) {
-						int runs = Mach4API.mcInCycle(_Instance, CNC.GetAxisFrequency(_Cnc));
+						int runs = Mach4API.mcInCycle(_Instance, _Cnc.InterpolationTime);
 						
 						int stopCode = Mach4API.mcCntGetLastStopCode(_Instance);
 						
@@ -111,10 +111,10 @@ namespace IxvoRo.API {
 				
 				private void SyncCycle() {
 					if (_Cnc != null) {
-						ICoord posCur = CNC.GetCPos_Off(_Cnc);
+						ICoord posCur = _Cnc.PositionSteps;
 						
-						for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
-							int result = Mach4API.mcCntSetMotorCPos(_Instance, m, CNC.VArray.GetValue(posCur, m));
+						for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
+							int result = Mach4API.mcCntSetMotorCPos(_Instance, m, posCur.Get(m));
 						}
 						
 						int result1 = Mach4API.mcCntSetLastPositions(_Instance);
@@ -147,7 +147,7 @@ namespace IxvoRo.API {
 					_LoopBusy = true;
 					_IsAlive++;
 					
-					int _FreeLimit = CNC.GetBfrSize(_Cnc) - 2 * (int)(1.0d / CNC.GetAxisFrequency(_Cnc));
+					int _FreeLimit = _Cnc.BufferSize - 2 * (int)(1.0d / _Cnc.InterpolationTime);
 					if (_FreeLimit < 8) { _FreeLimit = 8; }
 					
 					Mach4API.execution_info exInfo = new Mach4API.execution_info();
@@ -179,13 +179,10 @@ namespace IxvoRo.API {
 							
 							_LoopCycleFirst = false;
 							
-							_LoopCyclePosLast = (Coord)CNC.ICoord.Duplicate(CNC.GetCPos_Off(_Cnc));
+							_LoopCyclePosLast = (Coord)_Cnc.PositionSteps.Clone();
 							
 							_LoopCycleNum      = 0;
 							Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
-							
-							bool moveAlways = CNC.GetMoveAlways(_Cnc);
-							bool moveSingle = CNC.SetMoveSingle(_Cnc, 0.001d);
 						}
 						
 						switch (exInfo.exType) {
@@ -201,22 +198,22 @@ namespace IxvoRo.API {
 										break;
 									}
 									
-									var posEx = CNC.ICoord.Duplicate(_LoopCyclePosLast);
+									var posEx = _LoopCyclePosLast.Clone();
 									
 									for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m++) {
 										var moInfo = exInfo.exMotors[m];
 										
 										if (moInfo.enabled && moInfo.axisId != CNC.MC_SPINDLE_AXIS) {
-											CNC.ICache.SetValue(posEx, moInfo.axisId, moInfo.posAbsFract);
+											posEx.Set(moInfo.axisId, moInfo.posAbsFract);
 										}
 									}
 									
-									if (CNC.ICoord.IsEqual(posEx, _LoopCyclePosLast)) {
+									if (posEx.Equals(_LoopCyclePosLast)) {
 										_LoopCycleTypeLast = exInfo.exType;
 										break;
 									}
 									
-									bool moveRes = CNC.CnCCheck.MoveLine(_Cnc, CNC.ICToC(_LoopCyclePosLast, CNC.GetCuts(_Cnc)), CNC.ICToC(posEx, CNC.GetCuts(_Cnc)), exInfo.exCycleTime, _LoopCycleNum);
+									bool moveRes = _Cnc.SendMovePosTimeNum(CNC.ICToC(_LoopCyclePosLast, _Cnc.StepsPerUnit), CNC.ICToC(posEx, _Cnc.StepsPerUnit), exInfo.exCycleTime, _LoopCycleNum);
 									
 									if (moveRes) {
 										_LoopCycleNum += 1;
@@ -224,11 +221,11 @@ namespace IxvoRo.API {
 										
 										_LoopCycleNumList[_LoopCycleNum % CNC.MC_MOTORCYCLE_NUM] = exInfo.exLine;
 										
-										CNC.ICache.Duplicate(_LoopCyclePosLast, posEx);
+										_LoopCyclePosLast.CopyFrom(posEx);
 									} else {
 										_LoopCycleNum = -1;
 										
-										if (!CNC.IsCnCLooped(_Cnc)) {
+										if (!_Cnc.EStop) {
 											int resultCnd = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_CND_NOTSUPPORTED);
 										} else {
 											int resultDng = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED);
@@ -237,7 +234,7 @@ namespace IxvoRo.API {
 										_LoopStop = true;
 										_LoopStopStop = true;
 										
-										CNC.CnCCheck.Stop(_Cnc);
+										_Cnc.SendStop();
 									}
 									
 									_LoopCycleTypeLast = exInfo.exType;
@@ -255,10 +252,10 @@ namespace IxvoRo.API {
 					if (_HomeExec) {
 						TimeSpan _HomeDelta = DateTime.Now - _HomeTime;
 						if (_HomeDelta.TotalMilliseconds > 100) {
-							if (CNC.GetBfrFree(_Cnc) == CNC.GetBfrSize(_Cnc)) {
+							if (_Cnc.BufferFree == _Cnc.BufferSize) {
 								_HomeExec = false;
 								
-								for (int axis = 0; axis < CNC.MC_CORE_AXES_NUM; axis += 4) {
+								for (int axis = 0; axis < CNC.MC_CORE_AXES_NUM; axis += 1) {
 									int result = Mach4API.mcAxisHomeComplete(_Instance, axis);
 								}
 								
@@ -275,10 +272,10 @@ namespace IxvoRo.API {
 						if (_LoopStopStop) {
 							_LoopStopStop = false;
 							
-							CNC.CnCCheck.Stop(_Cnc);
+							_Cnc.SendStop();
 							
 							int stopTime = 0;
-							while (CNC.GetBfrFree(_Cnc) != CNC.GetBfrSize(_Cnc)) {
+							while (_Cnc.BufferFree != _Cnc.BufferSize) {
 								Thread.Sleep(1);
 								if (stopTime++ > 1000) { break; }
 							}
@@ -303,7 +300,7 @@ namespace IxvoRo.API {
 					if (!_PluginEnabled) { return; }			
 					
 					#region Reset axes
-					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
 						int result = Mach4API.mcAxisDerefAll(_Instance, m);
 						int result2 = Mach4API.mcAxisUnmapMotors(_Instance, m);
 						int result3 = Mach4API.mcAxisSetEnable(_Instance, m, 0);
@@ -311,21 +308,18 @@ namespace IxvoRo.API {
 					#endregion
 					
 					#region Reset mocs
-					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += CNC.MC_ALLMOTOR_NUM) {
+					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
 						int result = Mach4API.mcMotorUnmap(_Instance, m);
 					}
 					#endregion
 					
 					#region Config axes
 					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m++) {
-						int enabled = CNC.GetAxisEnable(_Instance, m);
+						AxisEnum axisEnum = (AxisEnum)(ushort)(1 << m);
+						MotorFuncEnum motorFunc = (MotorFuncEnum)(byte)_Cnc.MotorFunc.Get(m);
+						bool dir = (_Cnc.MotorReverse.Get(m) == (int)CNC.DirEnums.DIR_CCW);
 						
-						AxisEnum axisEnum = (AxisEnum)(ushort)CNC.VArray.GetValue(CNC.GetMoAxis(_Cnc), m);
-						MotorFuncEnum motorFunc = (MotorFuncEnum)(byte)CNC.VArray.GetValue(CNC.GetMoFunc(_Cnc), m);
-						double dim = CNC.VArray.GetValue(CNC.GetMoDim(_Cnc), m);
-						bool dir = (CNC.VArray.GetValue(CNC.GetMoDir(_Cnc), m) == (int)CNC.DirEnums.DIR_CCW);
-						
-						bool enable = (axisEnum != AxisEnum.AXIS_UNKNOWN) || (motorFunc == MotorFuncEnum.MOTOR_SPINDLE);
+						bool enable = (axisEnum != AxisEnum.None);
 						
 						double cuts = 1.0d;
 						double speed = CNC.MIN_VEL;
@@ -337,24 +331,24 @@ namespace IxvoRo.API {
 						int mo = -1;
 						
 						if (enable) {
-							if (axisEnum != AxisEnum.AXIS_UNKNOWN) { mo = CNC.AxisToMOC((ushort)axisEnum, CNC.MC_SPINDLE_AXIS-1); }
-							else if (motorFunc != MotorFuncEnum.MOTOR_UNUSED) { mo = (((byte)motorFunc) & 0x5f) - 1; }
+							if (axisEnum != AxisEnum.None) { mo = CNC.AxisToMOC((ushort)axisEnum, CNC.MC_SPINDLE_AXIS-1); }
+							else if (motorFunc != MotorFuncEnum.None) { mo = (((byte)motorFunc) & 0x5f) - 1; }
 							else { mo = 0; }
 							
 							if (mo != -1) {
 								int r0 = Mach4API.mcAxisGetAxisInfo(_Instance, mo);
 								int r1 = Mach4API.mcAxisGetPluginDOF(_Instance, mo, m);
 								
-								cuts = CNC.VArray.GetValue(CNC.GetCuts(_Cnc), mo);
+								cuts = _Cnc.StepsPerUnit.Get(mo);
 								if (cuts <= 0.0d) { cuts = CNC.MIN_CUTS; }
 								
-								speed = CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo) * cuts / 60.0d;
+								speed = _Cnc.AxisMaxSpeed.Get(mo) * cuts / 60.0d;
 								if (speed <= 0.0d) { speed = (CNC.MIN_SPEED * cuts) / 60.0d; }
 								
-								accel = CNC.VArray.GetValue(CNC.GetAccel(_Cnc), mo) * cuts;
-								backlash = CNC.VArray.GetValue(CNC.GetBacklash(_Cnc), mo) * cuts;
-								slmax = (int)(CNC.VArray.GetValue(CNC.GetSLmax(_Cnc), mo) * cuts);
-								slmin = (int)(CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo) * cuts);
+								accel = _Cnc.AxisAcceleration.Get(mo) * cuts;
+								backlash = _Cnc.AxisBacklash.Get(mo) * cuts;
+								slmax = (int)(_Cnc.AxisLimit2.Get(mo) * cuts);
+								slmin = (int)(_Cnc.AxisLimit1.Get(mo) * cuts);
 								
 								Mach4API.axisinfo pAxisInfo;
 								int r2 = Mach4API.mcAxisGetInfoStruct(_Instance, mo, out pAxisInfo);
@@ -364,18 +358,18 @@ namespace IxvoRo.API {
 								pAxisInfo.OutOfBandAxis = false;
 								pAxisInfo.VelocityMode = false;
 								pAxisInfo.BufferJog = false;
-								pAxisInfo.SoftlimitEnabled = (CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo) == (int)CNC.BIStateEnum.BIS_ON);
+								pAxisInfo.SoftlimitEnabled = (_Cnc.AxisSoftLimit.Get(mo) == (int)CNC.BIStateEnum.BIS_ON);
 								pAxisInfo.SoftlimitUsed = false;
-								pAxisInfo.SoftMaxLimit = CNC.VArray.GetValue(CNC.GetSLmax(_Cnc), mo);
-								pAxisInfo.SoftMinLimit = CNC.VArray.GetValue(CNC.GetSLmin(_Cnc), mo);
-								pAxisInfo.HomeOrder = (int)CNC.VArray.GetValue(CNC.GetHomeOrder(_Cnc), mo);
+								pAxisInfo.SoftMaxLimit = _Cnc.AxisLimit2.Get(mo);
+								pAxisInfo.SoftMinLimit = _Cnc.AxisLimit1.Get(mo);
+								pAxisInfo.HomeOrder = (int)_Cnc.AxisHomeSeq.Get(mo);
 								
 								if (pAxisInfo.HomeOrder > 0) {
 									pAxisInfo.HomeInPlace = false;
-									pAxisInfo.HomeDir = (CNC.VArray.GetValue(CNC.GetHomeDir(_Cnc), mo) > 0.0d) ? 1 : -1;
-									pAxisInfo.HomeOffset = CNC.VArray.GetValue(CNC.GetHomeOffset(_Cnc), mo);
-									if (CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo) > 0.0001) {
-										pAxisInfo.HomeSpeedPercent = 100.0d * CNC.VArray.GetValue(CNC.GetHomeSpeed(_Cnc), mo) / CNC.VArray.GetValue(CNC.GetSpeed(_Cnc), mo);
+									pAxisInfo.HomeDir = (_Cnc.AxisHomeDir.Get(mo) > 0.0d) ? 1 : -1;
+									pAxisInfo.HomeOffset = _Cnc.AxisHomeSetPosition.Get(mo);
+									if (_Cnc.AxisMaxSpeed.Get(mo) > 0.0001) {
+										pAxisInfo.HomeSpeedPercent = 100.0d * _Cnc.AxisHomeSpeed.Get(mo) / _Cnc.AxisMaxSpeed.Get(mo);
 									} else {
 										pAxisInfo.HomeSpeedPercent = 100;
 									}
@@ -451,7 +445,7 @@ namespace IxvoRo.API {
 					int unmapped1 = Mach4API.mcSignalUnmap(port);
 					int enabled1 = Mach4API.mcSignalEnable(port, 0);
 					
-					if (CNC.IsWheelLimited(_Cnc))
+					if (!_Cnc.LimitSingleInput)
 					{
 						Mach4API.mcAxisGetPortPin(_Instance, Mach4API.ISIG_MOTOR0_PLUS, out port);
 						Mach4API.mcSignalMap(port, _Limit[0]);
@@ -665,7 +659,7 @@ namespace IxvoRo.API {
 					Mach4API.mcSignalEnable(port, 1);
 					Mach4API.mcSignalSetActiveLow(port, 0);
 					
-					if (CNC.GetSolenoidUsed(_Cnc))
+					if (_Cnc.MotorEnable)
 					{
 						int r13 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_SOLENOID, out port);
 						
@@ -680,7 +674,7 @@ namespace IxvoRo.API {
 			#region Other Functions
 				
 				private void OnUpdate() {
-					_BufferFree = CNC.GetBfrFree(_Cnc);
+					_BufferFree = _Cnc.BufferFree;
 					
 					if (!_PluginEnabled) { return; }
 					
@@ -690,24 +684,24 @@ namespace IxvoRo.API {
 				}
 				
 				private void UpdatePosition() {
-					double dt = CNC.GetAxisTime_sec();
+					double dt = Mach4API.GetTime();
 					
-					_Position = CNC.ICoord.Duplicate(CNC.GetCPos_Off(_Cnc));
+					_Position = _Cnc.PositionSteps.Clone();
 					
-					bool still = CNC.GetBfrFree(_Cnc) == CNC.GetBfrSize(_Cnc);
+					bool still = _Cnc.BufferFree == _Cnc.BufferSize;
 					
-					for (int m = 0; m < CNC.ALL_AXES_NUM; m += CNC.MC_ALLMOTOR_NUM) {
-						int result = Mach4API.mcCntSetMotorCPos(_Instance, m, CNC.VArray.GetValue(_Position, m));
+					for (int m = 0; m < CNC.ALL_AXES_NUM; m += 1) {
+						int result = Mach4API.mcCntSetMotorCPos(_Instance, m, _Position.Get(m));
 						
 						if (dt > 0.0001) {
-							CNC.VArray.SetValue(_Velocity, m, Math.Abs(CNC.VArray.GetValue(_Position, m) - CNC.VArray.GetValue(_PositionLast, m)) / dt);
+							_Velocity.Set(m, Math.Abs(_Position.Get(m) - _PositionLast.Get(m)) / dt);
 						} else {
-							CNC.VArray.SetValue(_Velocity, m, 0.0d);
+							_Velocity.Set(m, 0.0d);
 						}
 						
-						int result2 = Mach4API.mcCntSetMotorVelocity(_Instance, m, CNC.VArray.GetValue(_Velocity, m));
+						int result2 = Mach4API.mcCntSetMotorVelocity(_Instance, m, _Velocity.Get(m));
 						
-						still &= CNC.VArray.GetValue(_Velocity, m) == 0.0d;
+						still &= _Velocity.Get(m) == 0.0d;
 					}
 					
 					if (still != _IsStill) {
@@ -730,43 +724,43 @@ namespace IxvoRo.API {
 						}
 					} else if (!_IsStill) {					
 						string message;
-						int cut = (int)((CNC.GetBfrSize(_Cnc) - CNC.GetBfrFree(_Cnc)) / (CNC.GetBfrSize(_Cnc) / 1000.0d));
-						int total = (int)(CNC.GetBfrSize(_Cnc) / (CNC.GetBfrSize(_Cnc) / 1000.0d));
+						int cut = (int)((_Cnc.BufferSize - _Cnc.BufferFree) / (_Cnc.BufferSize / 1000.0d));
+						int total = (int)(_Cnc.BufferSize / (_Cnc.BufferSize / 1000.0d));
 						message = string.Concat(cut.ToString(), " / ", total.ToString(), "");
 						
 						int resultTravel = Mach4API.mcCntSetErrorMsg(_Instance, "TravelQ: " + message);
 					}
 					
-					_PositionLast = CNC.ICoord.Duplicate(_Position);
-					_VelocityLast = CNC.ICoord.Duplicate(_Velocity);
+					_PositionLast = _Position.Clone();
+					_VelocityLast = _Velocity.Clone();
 				}
 				
 				private void UpdateIO() {
-					int r0 = Mach4API.mcIoSetState(_EStopState, CNC.GetEStop(_Cnc));
-					int r1 = Mach4API.mcIoSetState(_PauseState, CNC.GetPause(_Cnc));
-					int r2 = Mach4API.mcIoSetState(_ErrorState, CNC.GetError(_Cnc));
+					int r0 = Mach4API.mcIoSetState(_EStopState, _Cnc.EStop);
+					int r1 = Mach4API.mcIoSetState(_PauseState, _Cnc.Pause);
+					int r2 = Mach4API.mcIoSetState(_ErrorState, _Cnc.Error);
 					
-					uint input = CNC.GetInput(_Cnc);
+					uint input = _Cnc.Input;
 					for (int i = 0; i < _Input.Length; i += 1) {
 						int result = Mach4API.mcIoSetState(_Input[i], (input & (uint)Math.Pow(2, i)) != 0);
 					}
 					
-					uint limit = CNC.GetLimit(_Cnc);
+					uint limit = _Cnc.Limit;
 					for (int i = 0; i < _Limit.Length; i += 1) {
 						int result = Mach4API.mcIoSetState(_Limit[i], (limit & (uint)Math.Pow(2, i)) != 0);
 					}
 					
-					uint jog = CNC.GetJogInput(_Cnc);
+					uint jog = _Cnc.Jog;
 					for (int i = 0; i < _Jog.Length; i += 1) {
 						int result = Mach4API.mcIoSetState(_Jog[i], (jog & (uint)Math.Pow(2, i)) != 0);
 					}
 					
-					uint ctrl = CNC.GetCtrl(_Cnc);
+					uint ctrl = _Cnc.Ctrl;
 					for (int i = 0; i < _Ctrl.Length; i += 1) {
 						int result = Mach4API.mcIoSetState(_Ctrl[i], (ctrl & (uint)Math.Pow(2, i)) != 0);
 					}
 					
-					uint extIn = CNC.GetExtIn(_Cnc);
+					uint extIn = _Cnc.ExtIn;
 					for (int i = 0; i < _ExtIn.Length; i += 1) {
 						int result = Mach4API.mcIoSetState(_ExtIn[i], (extIn & (uint)Math.Pow(2, i)) != 0);
 					}
@@ -782,32 +776,25 @@ namespace IxvoRo.API {
 				
 				private void MainThreadFunc() {
 					try {
-						CNC.SetStateSilent(false);
+						_Cnc = new CNC();
 						
-						CNC.OpenLogs();
-						
-						CNC.SetStateDebug(true);
-						
-						CNC.InitStates();
-						
-						_Cnc = CNC.OpenMach4();
-						
-						bool hasCnc = CNC.IsCnCEnabled(_Cnc);
+						bool hasCnc = _Cnc.Initialize();
 						if (hasCnc) {
 							#region CnC phase
 							
 							AddLog("CnC file");
-							AddLog(string.Format("Name: {0}", CNC.GetCnCFile(_Cnc)));
-							AddLog(string.Format("Units: {0} (imperial) | {1} (metric)", CNC.GetUnitsImperial(_Cnc), CNC.GetUnitsMetric(_Cnc)));
-							AddLog(string.Format("Pos: {0} ; {1}", CNC.GetLineNum(_Cnc), CNC.GetLineTotal(_Cnc)));
-							AddLog(string.Format("Loop: {0}", (object)CNC.IsCnCLooped(_Cnc)));
-							AddLog(string.Format("Jog: {0}", (object)CNC.IsJogging(_Cnc)));
-							AddLog(string.Format("Buffers: ({0} / {1})", (object)CNC.GetBfrFree(_Cnc), (object)CNC.GetBfrSize(_Cnc)));
-							AddLog(string.Format("Cuts: {0}", CNC.ICoordToStr(CNC.GetCuts(_Cnc))));
-							AddLog(string.Format("Pos_Off: {0}", CNC.GetPos_Off(_Cnc)));
-							AddLog(string.Format("CPos_Off: {0}", CNC.GetCPos_Off(_Cnc)));
+							AddLog(string.Format("Name: {0}", _Cnc.ControllerHW));
+							AddLog(string.Format("Units: {0} (imperial) | {1} (metric)", _Cnc.Units == UnitsEnum.Inches, _Cnc.Units == UnitsEnum.Millimeters));
+							AddLog(string.Format("Pos: {0} ; {1}", _Cnc.ExecNum, _Cnc.BufferCount));
+							AddLog(string.Format("Loop: {0}", (object)_Cnc.EStop));
+							AddLog(string.Format("Jog: {0}", (object)(_Cnc.Jog != 0)));
+							AddLog(string.Format("Buffers: ({0} / {1})", (object)_Cnc.BufferFree, (object)_Cnc.BufferSize));
+							AddLog(string.Format("Cuts: {0}", _Cnc.StepsPerUnit));
+							AddLog(string.Format("Pos_Off: {0}", _Cnc.Position));
+							AddLog(string.Format("CPos_Off: {0}", _Cnc.PositionSteps));
 							
-							CNC.Run(_Cnc, new OnUpdateDelegate(OnUpdate));
+							_Cnc.OnUpdate += new OnUpdateDelegate(OnUpdate);
+							OnUpdate();
 							#endregion
 						} else {
 							AddLog("GCode file is not opened.");
@@ -817,10 +804,6 @@ namespace IxvoRo.API {
 					} finally {
 						if (_Cnc != null) {
 							bool signaled = _MainThreadEvent.Set();
-							
-							CNC.CloseMach4(_Cnc);
-							
-							_Cnc = null;
 						}
 					}
 				}
@@ -834,6 +817,7 @@ namespace IxvoRo.API {
 			#region Loading
 			public int mcPluginLoad(uint hPlug, [MarshalAs(UnmanagedType.Bool)] bool debug) {
 				_HPlug = hPlug;
+				Mach4API.GetTimeInit();
 				
 				bool mainReturn = _MainThreadEvent.Reset();
 				Thread mainThread = new Thread(new ThreadStart(MainThreadFunc));
@@ -843,7 +827,7 @@ namespace IxvoRo.API {
 				bool blockTime = _MainThreadEvent.WaitOne(500);
 				
 				if (_Cnc != null) {
-					bool active = CNC.IsActive(_Cnc);
+					bool active = !_Cnc.Error;
 					Thread.Sleep(1000);
 				}
 				
@@ -855,7 +839,7 @@ namespace IxvoRo.API {
 			
 			public int mcPluginUnload(uint id) {
 				if (_Cnc != null) {
-					CNC.CloseLogs(_Cnc);
+					_Cnc.Dispose();
 					_Cnc = null;
 				}
 				
@@ -931,7 +915,7 @@ namespace IxvoRo.API {
 			
 			public int mcPluginConfig(int mInst) {
 				if (_Cnc != null) {
-					bool enabled = CNC.IsEnabled(_Cnc);
+					bool enabled = _Cnc.MotorEnable;
 					
 					if (_PluginEnabled) {
 						ConfigAxes();
@@ -952,7 +936,7 @@ namespace IxvoRo.API {
 			}
 			
 			private int Msg(int mInst, int msg, int param1, int param2, bool async) {
-				AddLog(string.Format("CNCUSBController POV: ({0}) ({1}) ({2}) ({3}) ({4} ; {5})", ((!async) ? "sync" : "async"), mInst, CNC.GetMsg_Str(msg), msg, param1, param2));
+				AddLog(string.Format("CNCUSBController POV: ({0}) ({1}) ({2}) ({3}) ({4} ; {5})", ((!async) ? "sync" : "async"), mInst, Mach4API.MSG2Str(msg), msg, param1, param2));
 				
 				if (msg == CNC.Verbose.VERBOSE_INITIALIZE) {
 					_PluginEnabled = true;
@@ -993,9 +977,9 @@ namespace IxvoRo.API {
 						
 						Thread.Sleep(10);
 						
-						if (!CNC.GetEStop(_Cnc)) { break; }
+						if (!_Cnc.EStop) { break; }
 						
-						CNC.CnCCheck.Close(_Cnc);
+						_Cnc.SendStop();
 						break;
 				
 					/* Motor Events (FSM) */
@@ -1029,9 +1013,9 @@ namespace IxvoRo.API {
 							
 							_HomeExec = true;
 							
-							ICoord oldPos = CNC.GetPos_Off(_Cnc);
+							ICoord oldPos = _Cnc.Position;
 							
-							bool reset = CNC.Reset(_Cnc, oldPos);
+							bool reset = _Cnc.SendSetPos(oldPos);
 							
 							int result2 = Mach4API.mcAxisHomeComplete(mInst, m);
 							

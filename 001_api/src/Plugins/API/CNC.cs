@@ -13,7 +13,7 @@ namespace IxvoRo.API
     [ComVisible(true)]
     [Guid("3a38ba3d-d7f2-4b1d-afb9-4165e5bb5400")]
     [ClassInterface(ClassInterfaceType.AutoDual), ComSourceInterfaces(typeof(ICNCEvents))]
-    public class CNC : MarshalByRefObject, ICNC, IDisposable
+    public partial class CNC : MarshalByRefObject, ICNC, IDisposable
     {
         [DispId(101)]
         public event OnUpdateDelegate OnUpdate;
