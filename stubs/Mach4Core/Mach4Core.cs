@@ -131,6 +131,12 @@ namespace IxvoRo.API
 			}
 		}
 
+		// The plug-in's last message for Mach4's status line
+		public static String mcCntGetErrorMsg(int mInst)
+		{
+			lock(_Lock) { return _Message; }
+		}
+
 		/* Plug-in, device and I/O */
 
 		public static int mcPluginRegister(UInt32 hPlug, String name, String desc, int version)
