@@ -116,7 +116,7 @@ namespace IxvoRo.API
         private static void Run()
         {
             Stopwatch watch = Stopwatch.StartNew();
-            double last = 0;
+            double last = 0, reported = 0;
             while (true)
             {
                 Thread.Sleep(10);
@@ -133,8 +133,10 @@ namespace IxvoRo.API
                     _Changed = false;
                 }
                 last = now;
-                if (changed)
+                // Like the controller's status reports: at each change, and at least every 100 ms.
+                if (changed || now - reported >= 0.1)
                 {
+                    reported = now;
                     _OnUpdate?.Invoke();
                 }
             }
