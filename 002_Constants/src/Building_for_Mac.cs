@@ -174,7 +174,7 @@ namespace IxvoRo {
       return result;
     }
     public static Setting Load() {
-      Setting result = Constants.SettingLoader.Load(Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901)));
+      Setting result = Load(Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901)));
       return result;
     }
     public static Setting Load(string fn) {
@@ -385,7 +385,7 @@ namespace IxvoRo {
       }
     }
     public static string GetShapeLabel(Constants.ToolType shape) {
-      string name = Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOfValue(shape) , shape);
+      string name = Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(shape) , shape);
       switch (shape) {
         case Constants.ToolType.Unknown:
           return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313771) , name);
@@ -471,7 +471,7 @@ namespace Constants {
       this.Y = y;
     }
     public override bool Equals(object obj) {
-      return obj is PointValue && PointComparer.AreEqual(this , (PointValue)obj);
+      return obj is IntPoint2 && PointComparer.AreEqual(this , (IntPoint2)obj);
     }
     public bool Equals(IntPoint2 other) {
       return this.X == other.X && this.Y == other.Y;

@@ -31,5 +31,10 @@ namespace Constants
 		public const string ProgramPausedText = "Program is paused!";
 
 		public const string ResumeQuestionText = "Do you want to resume program?";
+
+		public static string Translate(int languageIdx, string key, string fallback)
+		{
+			return AppState.PathResolver.GetText(languageIdx, key, fallback);
+		}
 	}
 }

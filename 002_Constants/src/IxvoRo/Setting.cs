@@ -151,15 +151,15 @@ namespace IxvoRo
         }
         public void SetAxisOffset(MachinePosition pos)
         {
-            Axis1Offset = new Length(pos.GetAxis(AxisId.X).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis2Offset = new Length(pos.GetAxis(AxisId.Y).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis3Offset = new Length(pos.GetAxis(AxisId.Z).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis4Offset = new Length(pos.GetAxis(AxisId.A).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis5Offset = new Length(pos.GetAxis(AxisId.B).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis6Offset = new Length(pos.GetAxis(AxisId.C).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis7Offset = new Length(pos.GetAxis(AxisId.D).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis8Offset = new Length(pos.GetAxis(AxisId.E).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis9Offset = new Length(pos.GetAxis(AxisId.U).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
+            Axis1Offset = new Length((double)pos.GetAxis(AxisId.X).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
+            Axis2Offset = new Length((double)pos.GetAxis(AxisId.Y).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
+            Axis3Offset = new Length((double)pos.GetAxis(AxisId.Z).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
+            Axis4Offset = new Length((double)pos.GetAxis(AxisId.A).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
+            Axis5Offset = new Length((double)pos.GetAxis(AxisId.B).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
+            Axis6Offset = new Length((double)pos.GetAxis(AxisId.C).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
+            Axis7Offset = new Length((double)pos.GetAxis(AxisId.D).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
+            Axis8Offset = new Length((double)pos.GetAxis(AxisId.E).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
+            Axis9Offset = new Length((double)pos.GetAxis(AxisId.U).ConvertTo(GCodeDefinitions.Units.tl), GCodeDefinitions.Units.tl);
 
             AppState.ProbeService.SetOffset(new PositionCommand(AxisOffset, 0));
         }
@@ -414,7 +414,7 @@ namespace IxvoRo
                 spezMin = spuMin;
             double spedMax = axisMaxSpeed.GetXYZABCDEU(GCodeDefinitions.Units.mms).MaxSet();
             if (spedMax == 0)
-                spezMin = spuMin;
+                spedMax = spuMin;
 
             double res = Math.Min(spuMin, spezMin);
 

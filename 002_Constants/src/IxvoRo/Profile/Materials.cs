@@ -53,16 +53,16 @@ namespace IxvoRo
 
         public static String GetKindLabel(MaterialKindEnum kind)
         {
-            String fallback; fallback = global::Constants.ResourceLookup.bknv(global::Constants.SingletonHolder212.bnfi(kind), kind);
+            String fallback; fallback = global::Constants.ResourceLookup.GetName(global::Constants.SingletonHolder212.TypeOf(kind), kind);
             switch (kind)
             {
-                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313115), fallback);
-                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313156), fallback);
-                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313191), fallback);
-                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313232), fallback);
-                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313275), fallback);
-                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313312), fallback);
-                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313347), fallback);
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313347), fallback);
                 default: return fallback;
             }
         }
@@ -83,7 +83,7 @@ namespace IxvoRo
 
         public Material Clone()
         {
-            Material copy; copy = global::Constants.SingletonHolder3623.bxxc();
+            Material copy; copy = global::Constants.SingletonHolder3623.CreateMaterial();
             copy.CopyFrom(this);
             return copy;
         }
@@ -92,13 +92,13 @@ namespace IxvoRo
         {
             switch ((Int32)kind - global::Constants.ResourceLoader.GetInt32(342260))
             {
-                case 0: return global::Constants.Sentinel332.bzbp();
-                case 1: return global::Constants.WoodColor.bupy();
-                case 2: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342264));
-                case 3: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342268));
-                case 4: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342272));
+                case 0: return global::Constants.Sentinel332.GetColor();
+                case 1: return global::Constants.WoodColor.GetColor();
+                case 2: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342264));
+                case 3: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342268));
+                case 4: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342272));
             }
-            return global::Constants.FallbackColor.bupw();
+            return global::Constants.FallbackColor.GetColor();
         }
         public static String GetKindHint(MaterialKindEnum kind)
         {

@@ -673,28 +673,6 @@ namespace Constants
         }
     }
 
-    internal sealed class PositionCommand : CommandPacket
-    {
-        protected MachinePosition position;
-        protected byte code;
-
-        public PositionCommand(MachinePosition position, byte code) : base((ControlCode)(byte)ResourceLoader.GetInt32(303584))
-        {
-            this.position = position;
-            this.code = code;
-        }
-
-        public MachinePosition Position
-        {
-            get { return position; }
-        }
-
-        public byte Code
-        {
-            get { return code; }
-        }
-    }
-
     internal sealed partial class ProfileSequence : CommandPacket
     {
         protected ProfileFlags tracking;

@@ -6,8 +6,7 @@ using Constants;
 
 namespace IxvoRo
 {
-    [DataContract(Namespace = "")]
-    sealed internal class Setting
+    internal sealed partial class Setting
     {
         public Setting()
         {
