@@ -376,33 +376,33 @@ namespace IxvoRo {
     public Constants.Length WOffset;
     public Constants.MachinePosition ToolChangePosition {
       get {
-        return new Constants.MachinePosition((double)Constants.Length.Convert(this.ToolChangeX.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349348))) , (double)Constants.Length.Convert(this.ToolChangeY.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349352))) , (double)Constants.Length.Convert(this.ToolChangeZ.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349356))) , (double)Constants.Length.Convert(this.ToolChangeA.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349360))) , (double)Constants.Length.Convert(this.ToolChangeB.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349364))) , (double)Constants.Length.Convert(this.ToolChangeC.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349368))) , (double)Constants.Length.Convert(this.ToolChangeU.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349372))) , (double)Constants.Length.Convert(this.ToolChangeV.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349376))) , (double)Constants.Length.Convert(this.ToolChangeW.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349380))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349384));
+        return new Constants.MachinePosition((double)this.ToolChangeX.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349348)) , (double)this.ToolChangeY.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349352)) , (double)this.ToolChangeZ.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349356)) , (double)this.ToolChangeA.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349360)) , (double)this.ToolChangeB.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349364)) , (double)this.ToolChangeC.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349368)) , (double)this.ToolChangeU.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349372)) , (double)this.ToolChangeV.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349376)) , (double)this.ToolChangeW.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349380)) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349384));
       }
     }
     public Constants.MachinePosition OffsetPosition {
       get {
-        return new Constants.MachinePosition((double)Constants.Length.Convert(this.XOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349388))) , (double)Constants.Length.Convert(this.YOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349392))) , (double)Constants.Length.Convert(this.ZOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349396))) , (double)Constants.Length.Convert(this.AOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349400))) , (double)Constants.Length.Convert(this.BOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349404))) , (double)Constants.Length.Convert(this.COffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349408))) , (double)Constants.Length.Convert(this.UOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349412))) , (double)Constants.Length.Convert(this.VOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349416))) , (double)Constants.Length.Convert(this.WOffset.Convert((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349420))) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349424));
+        return new Constants.MachinePosition((double)this.XOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349388)) , (double)this.YOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349392)) , (double)this.ZOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349396)) , (double)this.AOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349400)) , (double)this.BOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349404)) , (double)this.COffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349408)) , (double)this.UOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349412)) , (double)this.VOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349416)) , (double)this.WOffset.ConvertTo((Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349420)) , (Constants.GCodeDefinitions.Units)(byte)Constants.ResourceLoader.GetInt32(349424));
       }
     }
     public static string GetShapeLabel(Constants.ToolType shape) {
       string name = Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOfValue(shape) , shape);
       switch (shape) {
         case Constants.ToolType.Unknown:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313771) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313771) , name);
         case Constants.ToolType.EndMill:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313804) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313804) , name);
         case Constants.ToolType.BallNose:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313837) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313837) , name);
         case Constants.ToolType.VBit:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313872) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313872) , name);
         case Constants.ToolType.Conical:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313899) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313899) , name);
         case Constants.ToolType.Ogee:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313932) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313932) , name);
         case Constants.ToolType.Drill:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313959) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313959) , name);
         case Constants.ToolType.Other:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnit.Current) , Constants.ResourceHolder.GetString(313988) , name);
+          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313988) , name);
         default:
           return name;
       }

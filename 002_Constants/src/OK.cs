@@ -123,7 +123,7 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(decimal.ToDouble(this.offsetNumericUpDown.Value), DefaultUnit.Millimeter);
+				return new Length(decimal.ToDouble(this.offsetNumericUpDown.Value), GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		protected override void Dispose(bool disposing)
@@ -234,11 +234,11 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(this.leftOriginInput.Value, DefaultUnit.Millimeter);
+				return Length.FromDecimal(this.leftOriginInput.Value, GCodeDefinitions.Units.Millimeters);
 			}
 			set
 			{
-				this.leftOriginInput.Value = value.ToDecimal(DefaultUnit.Millimeter);
+				this.leftOriginInput.Value = value.ToDecimal(GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		public int RightCount
@@ -256,11 +256,11 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(this.rightOriginInput.Value, DefaultUnit.Millimeter);
+				return Length.FromDecimal(this.rightOriginInput.Value, GCodeDefinitions.Units.Millimeters);
 			}
 			set
 			{
-				this.rightOriginInput.Value = value.ToDecimal(DefaultUnit.Millimeter);
+				this.rightOriginInput.Value = value.ToDecimal(GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		protected override void Dispose(bool disposing)

@@ -138,12 +138,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.firstValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.firstValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.firstValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.firstValueNumericUpDown)), Holder113.GetMaximum(this.firstValueNumericUpDown)));
 			}
 		}
@@ -152,12 +152,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.secondValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.secondValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.secondValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.secondValueNumericUpDown)), Holder113.GetMaximum(this.secondValueNumericUpDown)));
 			}
 		}
@@ -166,12 +166,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.thirdValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.thirdValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.thirdValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.thirdValueNumericUpDown)), Holder113.GetMaximum(this.thirdValueNumericUpDown)));
 			}
 		}
@@ -180,12 +180,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.fourthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fourthValueNumericUpDown)), Holder113.GetMaximum(this.fourthValueNumericUpDown)));
 			}
 		}
@@ -194,12 +194,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fifthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fifthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.fifthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fifthValueNumericUpDown)), Holder113.GetMaximum(this.fifthValueNumericUpDown)));
 			}
 		}
@@ -208,12 +208,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.sixthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.sixthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.sixthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.sixthValueNumericUpDown)), Holder113.GetMaximum(this.sixthValueNumericUpDown)));
 			}
 		}
@@ -246,12 +246,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eighthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eighthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.eighthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.eighthValueNumericUpDown)), Holder113.GetMaximum(this.eighthValueNumericUpDown)));
 			}
 		}
@@ -260,12 +260,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.ninthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.ninthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.ninthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.ninthValueNumericUpDown)), Holder113.GetMaximum(this.ninthValueNumericUpDown)));
 			}
 		}
@@ -454,12 +454,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eleventhValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eleventhValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.eleventhValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.eleventhValueNumericUpDown)), Holder113.GetMaximum(this.eleventhValueNumericUpDown)));
 			}
 		}
@@ -574,12 +574,12 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourteenthValueNumericUpDown)), DefaultUnit.Current);
+				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourteenthValueNumericUpDown)), DefaultUnits.Current);
 			}
 			set
 			{
 				NumericUpDown numericUpDown = this.fourteenthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnit.Current);
+				Length length = value.ConvertTo(DefaultUnits.Current);
 				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fourteenthValueNumericUpDown)), Holder113.GetMaximum(this.fourteenthValueNumericUpDown)));
 			}
 		}

@@ -88,7 +88,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.ConvertTo(NumericReader.GetValue(this.startPointNumericUpDown), DefaultUnit.Current);
+				return Length.FromDecimal(NumericReader.GetValue(this.startPointNumericUpDown), DefaultUnits.Current);
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.ConvertTo(NumericReader.GetValue(this.endPointNumericUpDown), DefaultUnit.Current);
+				return Length.FromDecimal(NumericReader.GetValue(this.endPointNumericUpDown), DefaultUnits.Current);
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.ConvertTo(NumericReader.GetValue(this.centerPointNumericUpDown), DefaultUnit.Current);
+				return Length.FromDecimal(NumericReader.GetValue(this.centerPointNumericUpDown), DefaultUnits.Current);
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.ConvertTo(NumericReader.GetValue(this.offsetNumericUpDown), DefaultUnit.Current);
+				return Length.FromDecimal(NumericReader.GetValue(this.offsetNumericUpDown), DefaultUnits.Current);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.ConvertTo(NumericReader.GetValue(this.stepNumericUpDown), DefaultUnit.Current);
+				return Length.FromDecimal(NumericReader.GetValue(this.stepNumericUpDown), DefaultUnits.Current);
 			}
 		}
 

@@ -203,47 +203,47 @@ namespace Constants {
 
 		public MachinePosition ForwardPath {
 			get {
-				Length firstPart = Length.qbq(Length.qbr((double) direction, Length.qbq(Length.qbo(centerX, startOffsetX))),
+				Length firstPart = Length.Add(Length.Multiply((double) direction, Length.Subtract(centerX, startOffsetX)),
 				                              startOffsetY);
-				Length secondPart = Length.qbq(Length.qbr((double) direction, Length.qbo(centerY, startOffsetY)),
+				Length secondPart = Length.Add(Length.Multiply((double) direction, Length.Subtract(centerY, startOffsetY)),
 				                               startOffsetX);
-				Length depthPart = Length.qbq(startOffsetZ, Length.qbs(Length.qbo(endOffsetZ, startOffsetZ), sweepAngle));
-				MachinePosition result = MachinePosition.pyu(startPosition,
-				                                             MachinePosition.pzx(MachinePosition.pyq(endPosition, startPosition),
+				Length depthPart = Length.Add(startOffsetZ, Length.Divide(Length.Subtract(endOffsetZ, startOffsetZ), sweepAngle));
+				MachinePosition result = MachinePosition.Add(startPosition,
+				                                             MachinePosition.Divide(MachinePosition.Subtract(endPosition, startPosition),
 				                                                                 sweepAngle));
-				result.pyu(ToPlaneVector(Plane, secondPart, firstPart, depthPart));
+				result.Add(ToPlaneVector(Plane, secondPart, firstPart, depthPart));
 				return result;
 			}
 		}
 
 		public MachinePosition ReversePath {
 			get {
-				Length firstPart = Length.qbq(Length.qbr((double) -direction, Length.qbq(Length.qbo(centerX, endOffsetX))),
+				Length firstPart = Length.Add(Length.Multiply((double) -direction, Length.Subtract(centerX, endOffsetX)),
 				                              endOffsetY);
-				Length secondPart = Length.qbq(Length.qbr((double) -direction, Length.qbo(centerY, endOffsetY)),
+				Length secondPart = Length.Add(Length.Multiply((double) -direction, Length.Subtract(centerY, endOffsetY)),
 				                               endOffsetX);
-				Length depthPart = Length.qbo(endOffsetZ, Length.qbs(Length.qbo(endOffsetZ, startOffsetZ), sweepAngle));
-				MachinePosition result = MachinePosition.pyq(endPosition,
-				                                             MachinePosition.pzx(MachinePosition.pyq(endPosition, startPosition),
+				Length depthPart = Length.Subtract(endOffsetZ, Length.Divide(Length.Subtract(endOffsetZ, startOffsetZ), sweepAngle));
+				MachinePosition result = MachinePosition.Subtract(endPosition,
+				                                             MachinePosition.Divide(MachinePosition.Subtract(endPosition, startPosition),
 				                                                                 sweepAngle));
-				result.pyu(ToPlaneVector(Plane, secondPart, firstPart, depthPart));
+				result.Add(ToPlaneVector(Plane, secondPart, firstPart, depthPart));
 				return result;
 			}
 		}
 
 		public Vector3 ForwardBounds {
 			get {
-				Length first = Length.qbr(Length.qbr((double) direction, Length.qbq(Length.qbq(Length.qbo(centerX, startOffsetX), 8))));
-				Length second = Length.qbr(Length.qbr((double) direction, Length.qbo(Length.qbq(Length.qbo(centerY, startOffsetY), 8))));
-				if ((double) Length.qbq(first) == 0.0) {
-					first = Length.qbr(Length.qbo(Length.qbq(Length.qbo(centerY, startOffsetY), 8)));
+				Length first = Length.Multiply((double) direction, Length.Round(Length.Subtract(centerX, startOffsetX), 8));
+				Length second = Length.Multiply((double) direction, Length.Negate(Length.Round(Length.Subtract(centerY, startOffsetY), 8)));
+				if ((double) first == 0.0) {
+					first = Length.Negate(Length.Round(Length.Subtract(centerY, startOffsetY), 8));
 				}
-				if ((double) Length.qbq(second) == 0.0) {
-					second = Length.qbr(Length.qbo(Length.qbq(Length.qbo(centerX, startOffsetX), 8)));
+				if ((double) second == 0.0) {
+					second = Length.Negate(Length.Round(Length.Subtract(centerX, startOffsetX), 8));
 				}
 				Length depth;
 				if (sweepAngle != 0.0) {
-					depth = Length.qbr(Length.qbs(Length.qbo(Length.qbq(Length.qbo(endOffsetZ, startOffsetZ), 8)), sweepAngle));
+					depth = Length.Divide(Length.Negate(Length.Round(Length.Subtract(endOffsetZ, startOffsetZ), 8)), sweepAngle);
 				} else {
 					depth = new Length(0.0, GCodeDefinitions.Units.None);
 				}
@@ -253,17 +253,17 @@ namespace Constants {
 
 		public Vector3 ReverseBounds {
 			get {
-				Length first = Length.qbr(Length.qbr((double) direction, Length.qbq(Length.qbq(Length.qbo(centerX, endOffsetX), 8))));
-				Length second = Length.qbr(Length.qbr((double) direction, Length.qbo(Length.qbq(Length.qbo(centerY, endOffsetY), 8))));
-				if ((double) Length.qbq(first) == 0.0) {
-					first = Length.qbr(Length.qbq(Length.qbq(Length.qbo(centerY, endOffsetY), 8)));
+				Length first = Length.Multiply((double) direction, Length.Round(Length.Subtract(centerX, endOffsetX), 8));
+				Length second = Length.Multiply((double) direction, Length.Negate(Length.Round(Length.Subtract(centerY, endOffsetY), 8)));
+				if ((double) first == 0.0) {
+					first = Length.Round(Length.Subtract(centerY, endOffsetY), 8);
 				}
-				if ((double) Length.qbq(second) == 0.0) {
-					second = Length.qbr(Length.qbq(Length.qbq(Length.qbo(centerX, endOffsetX), 8)));
+				if ((double) second == 0.0) {
+					second = Length.Round(Length.Subtract(centerX, endOffsetX), 8);
 				}
 				Length depth;
 				if (sweepAngle != 0.0) {
-					depth = Length.qbr(Length.qbs(Length.qbq(Length.qbq(Length.qbo(endOffsetZ, startOffsetZ), 8)), sweepAngle));
+					depth = Length.Divide(Length.Round(Length.Subtract(endOffsetZ, startOffsetZ), 8), sweepAngle);
 				} else {
 					depth = new Length(0.0, GCodeDefinitions.Units.None);
 				}
@@ -271,44 +271,44 @@ namespace Constants {
 			}
 		}
 
-		public MachinePosition ForwardSubdivision {
+		public PositionList ForwardSubdivision {
 			get {
-				double tolerance = DefaultUnit.cfac.InterpolationTolerance.qbq(GCodeDefinitions.Units.Millimeters).Value;
+				double tolerance = DefaultUnits.Settings.InterpolationTolerance.ConvertTo(GCodeDefinitions.Units.Millimeters).Value;
 				if (tolerance <= 0.0) {
 					tolerance = 0.1;
 				}
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
-				                             Math.Abs((double) Length.qbq(startTangent.qbq(GCodeDefinitions.Units.Millimeters))));
+				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
 				steps = Math.Max(steps, Math.Max((int) fpp.bohw(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
 					return PositionList.qff(EndPosition, MachinePosition.Zero, false, false);
 				}
 				double angleStep = fxi.boxl(Direction2) * (SweepAngle / (steps - 1));
-				double depthStep = (double) Length.qbq(Length.qbs(Length.qbo(EndOffsetZ, StartOffsetZ), (double) (steps - 1)));
-				MachinePosition positionStep = MachinePosition.pzx(MachinePosition.pyq(EndPosition, StartPosition),
+				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
+				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
 				return PositionList.qff(this, 1.0, MachinePosition.Zero, false, false, false, angleStep, depthStep,
 				                        positionStep);
 			}
 		}
 
-		public MachinePosition ReverseSubdivision {
+		public PositionList ReverseSubdivision {
 			get {
-				double tolerance = DefaultUnit.cfac.InterpolationTolerance.qbq(GCodeDefinitions.Units.Millimeters).Value;
+				double tolerance = DefaultUnits.Settings.InterpolationTolerance.ConvertTo(GCodeDefinitions.Units.Millimeters).Value;
 				if (tolerance <= 0.0) {
 					tolerance = 0.1;
 				}
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
-				                             Math.Abs((double) Length.qbq(startTangent.qbq(GCodeDefinitions.Units.Millimeters))));
+				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
 				steps = Math.Max(steps, Math.Max((int) fpp.bohw(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
 					return PositionList.qff(StartPosition, MachinePosition.Zero, false, false);
 				}
 				double angleStep = fxi.boxl(Direction2) * (SweepAngle / (steps - 1));
-				double depthStep = (double) Length.qbq(Length.qbs(Length.qbo(EndOffsetZ, StartOffsetZ), (double) (steps - 1)));
-				MachinePosition positionStep = MachinePosition.pzx(MachinePosition.pyq(EndPosition, StartPosition),
+				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
+				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
 				return PositionList.qff(this, (double) (steps - 2), MachinePosition.Zero, false, false, false, angleStep,
 				                        depthStep, positionStep);
@@ -317,44 +317,44 @@ namespace Constants {
 
 		public Length SegmentLength {
 			get {
-				var length = Math.Sqrt(Math.Pow((double) Length.qbq(Length.qbo(EndOffsetX, StartOffsetX)), 2.0)
-				                       + Math.Pow((double) Length.qbq(Length.qbo(EndOffsetY, StartOffsetY)), 2.0) +
-				                       Math.Pow((double) Length.qbq(Length.qbo(EndOffsetZ, StartOffsetZ)), 2.0));
+				var length = Math.Sqrt(Math.Pow((double) Length.Subtract(EndOffsetX, StartOffsetX), 2.0)
+				                       + Math.Pow((double) Length.Subtract(EndOffsetY, StartOffsetY), 2.0) +
+				                       Math.Pow((double) Length.Subtract(EndOffsetZ, StartOffsetZ), 2.0));
 				return new Length(length, EndOffsetX.Units);
 			}
 		}
 
 		public Vector3 SegmentVector {
 			get {
-				return new Vector3((double) Length.qbq(Length.qbs(Length.qbq(EndOffsetX, StartOffsetX), 2.0)),
-				                   (double) Length.qbq(Length.qbs(Length.qbq(EndOffsetY, StartOffsetY), 2.0)),
-				                   (double) Length.qbq(Length.qbs(Length.qbq(EndOffsetZ, StartOffsetZ), 2.0)),
+				return new Vector3((double) Length.Divide(Length.Add(EndOffsetX, StartOffsetX), 2.0),
+				                   (double) Length.Divide(Length.Add(EndOffsetY, StartOffsetY), 2.0),
+				                   (double) Length.Divide(Length.Add(EndOffsetZ, StartOffsetZ), 2.0),
 				                   EndOffsetX.Units);
 			}
 		}
 
 		public Length ChordAngle {
 			get {
-				return new Length(Math.Atan2((double) Length.qbq(Length.qbo(EndOffsetY, StartOffsetY)),
-				                             (double) Length.qbq(Length.qbo(EndOffsetX, StartOffsetX))), EndOffsetX.Units);
+				return new Length(Math.Atan2((double) Length.Subtract(EndOffsetY, StartOffsetY),
+				                             (double) Length.Subtract(EndOffsetX, StartOffsetX)), EndOffsetX.Units);
 			}
 		}
 
 		public Length CenterOffset {
 			get {
-				return new Length(Math.Sqrt(Math.Pow((double) Length.qbq(StartTangent), 2.0)
-				                            - Math.Pow((double) Length.qbq(Length.qbs(SegmentLength, 2.0)), 2.0)),
+				return new Length(Math.Sqrt(Math.Pow((double) StartTangent, 2.0)
+				                            - Math.Pow((double) Length.Divide(SegmentLength, 2.0), 2.0)),
 				                  EndOffsetX.Units);
 			}
 		}
 
 		public Length CenterDisplacement {
 			get {
-				var displacement = (double) Length.qbq(Length.qbr(
-					Length.qbq(Length.qbq(
-						Length.qbs(Length.qbo(centerX, SegmentVector.X), -System.Math.Sin((double) Length.qbq(ChordAngle))),
-						-fxi.boxl(Direction2) * Math.Abs((double) Length.qbq(StartTangent)))),
-					Length.qbs(SegmentLength, 2.0)));
+				var displacement = (
+					(double) (
+						Length.Divide(Length.Subtract(centerX, SegmentVector.X), -System.Math.Sin((double) ChordAngle)))
+						+ -fxi.boxl(Direction2) * Math.Abs((double) StartTangent))
+					* (double) Length.Divide(SegmentLength, 2.0);
 				return new Length(displacement, EndOffsetX.Units);
 			}
 		}

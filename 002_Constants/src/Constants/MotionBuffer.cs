@@ -167,7 +167,7 @@ namespace Constants {
 
 		public Length PointSum {
 			get {
-				return Length.qbq(minPoint, maxPoint);
+				return Length.Add(minPoint, maxPoint);
 			}
 		}
 

@@ -107,7 +107,7 @@ namespace Constants {
 
 		public bool IsPause {
 			get { return Kind == GCodeDefinitions.CommandCode.PROGRAM_PAUSE || Kind == GCodeDefinitions.CommandCode.MESSAGE || Kind == GCodeDefinitions.CommandCode.CHANGE_TOOL
-				     && (DefaultUnit.cfac.ToolChange_Pause || DefaultUnit.cfac.ToolChange_PauseSpindle); }
+				     && (DefaultUnits.Settings.ToolChange_Pause || DefaultUnits.Settings.ToolChange_PauseSpindle); }
 		}
 
 		public bool IsToolChange {
@@ -121,7 +121,7 @@ namespace Constants {
 				       this.Kind == GCodeDefinitions.CommandCode.MEASURE_OFFSET || this.Kind == GCodeDefinitions.CommandCode.HOME_AXES ||
 				       this.Kind == GCodeDefinitions.CommandCode.SET_POSITION || this.Kind == GCodeDefinitions.CommandCode.SET_ORIGIN_OFFSET ||
 				       this.Kind == GCodeDefinitions.CommandCode.SET_AXIS_OFFSET || this.Kind == GCodeDefinitions.CommandCode.SET_COORDINATE_OFFSET ||
-				       this.Kind == GCodeDefinitions.CommandCode.CHANGE_TOOL && DefaultUnit.cfac.ToolChange_Pos != ToolChangePosition.NotSet;
+				       this.Kind == GCodeDefinitions.CommandCode.CHANGE_TOOL && DefaultUnits.Settings.ToolChange_Pos != ToolChangePosition.NotSet;
 			}
 		}
 
@@ -154,7 +154,7 @@ namespace Constants {
 				                                       AsFeedMove.EndPosition.X, AsFeedMove.EndPosition.Y,
 				                                       AsFeedMove.EndPosition.Z);
 				text = text + "   r:" +
-				       AsArcMove.StartTangent.qbq(GCodeDefinitions.Units.Millimeters).Value.ToString("#0.00");
+				       AsArcMove.StartTangent.ConvertTo(GCodeDefinitions.Units.Millimeters).Value.ToString("#0.00");
 			} else if (AsFeedMove != null) {
 				text = text + "   p1:" + string.Format(CultureInfo.InvariantCulture,
 				                                       "X{0:0.00} Y{1:0.00} Z{2:0.00} A{3:0.00} B{4:0.00} C{5:0.00} U{6:0.00} V{7:0.00} W{8:0.00}",

@@ -27,8 +27,8 @@ namespace Constants
         }
         public Length Duration
         {
-            get { return Length.FromValue(NumericReader.GetValue(durationInput), DefaultUnit.Value); }
-            set { NumericWriter.SetValue(durationInput, value.ToValue(DefaultUnit.Value)); }
+            get { return Length.FromDecimal(NumericReader.GetValue(durationInput), DefaultUnits.Current); }
+            set { NumericWriter.SetValue(durationInput, value.ToDecimal(DefaultUnits.Current)); }
         }
         /// <summary>
         /// Clean up any resources being used.

@@ -8,7 +8,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1StoredPos5), (double)Length.ToValue(Axis2StoredPos5), (double)Length.ToValue(Axis3StoredPos5), (double)Length.ToValue(Axis4StoredPos5), (double)Length.ToValue(Axis5StoredPos5), (double)Length.ToValue(Axis6StoredPos5), (double)Length.ToValue(Axis7StoredPos5), (double)Length.ToValue(Axis8StoredPos5), (double)Length.ToValue(Axis9StoredPos5), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344396), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1StoredPos5, (double)Axis2StoredPos5, (double)Axis3StoredPos5, (double)Axis4StoredPos5, (double)Axis5StoredPos5, (double)Axis6StoredPos5, (double)Axis7StoredPos5, (double)Axis8StoredPos5, (double)Axis9StoredPos5, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344396), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -16,7 +16,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1StoredPos6), (double)Length.ToValue(Axis2StoredPos6), (double)Length.ToValue(Axis3StoredPos6), (double)Length.ToValue(Axis4StoredPos6), (double)Length.ToValue(Axis5StoredPos6), (double)Length.ToValue(Axis6StoredPos6), (double)Length.ToValue(Axis7StoredPos6), (double)Length.ToValue(Axis8StoredPos6), (double)Length.ToValue(Axis9StoredPos6), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344400), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1StoredPos6, (double)Axis2StoredPos6, (double)Axis3StoredPos6, (double)Axis4StoredPos6, (double)Axis5StoredPos6, (double)Axis6StoredPos6, (double)Axis7StoredPos6, (double)Axis8StoredPos6, (double)Axis9StoredPos6, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344400), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -24,7 +24,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1StoredPos7), (double)Length.ToValue(Axis2StoredPos7), (double)Length.ToValue(Axis3StoredPos7), (double)Length.ToValue(Axis4StoredPos7), (double)Length.ToValue(Axis5StoredPos7), (double)Length.ToValue(Axis6StoredPos7), (double)Length.ToValue(Axis7StoredPos7), (double)Length.ToValue(Axis8StoredPos7), (double)Length.ToValue(Axis9StoredPos7), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344404), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1StoredPos7, (double)Axis2StoredPos7, (double)Axis3StoredPos7, (double)Axis4StoredPos7, (double)Axis5StoredPos7, (double)Axis6StoredPos7, (double)Axis7StoredPos7, (double)Axis8StoredPos7, (double)Axis9StoredPos7, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344404), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -32,7 +32,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1StoredPos8), (double)Length.ToValue(Axis2StoredPos8), (double)Length.ToValue(Axis3StoredPos8), (double)Length.ToValue(Axis4StoredPos8), (double)Length.ToValue(Axis5StoredPos8), (double)Length.ToValue(Axis6StoredPos8), (double)Length.ToValue(Axis7StoredPos8), (double)Length.ToValue(Axis8StoredPos8), (double)Length.ToValue(Axis9StoredPos8), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344408), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1StoredPos8, (double)Axis2StoredPos8, (double)Axis3StoredPos8, (double)Axis4StoredPos8, (double)Axis5StoredPos8, (double)Axis6StoredPos8, (double)Axis7StoredPos8, (double)Axis8StoredPos8, (double)Axis9StoredPos8, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344408), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -40,7 +40,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1StoredPos9), (double)Length.ToValue(Axis2StoredPos9), (double)Length.ToValue(Axis3StoredPos9), (double)Length.ToValue(Axis4StoredPos9), (double)Length.ToValue(Axis5StoredPos9), (double)Length.ToValue(Axis6StoredPos9), (double)Length.ToValue(Axis7StoredPos9), (double)Length.ToValue(Axis8StoredPos9), (double)Length.ToValue(Axis9StoredPos9), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344412), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1StoredPos9, (double)Axis2StoredPos9, (double)Axis3StoredPos9, (double)Axis4StoredPos9, (double)Axis5StoredPos9, (double)Axis6StoredPos9, (double)Axis7StoredPos9, (double)Axis8StoredPos9, (double)Axis9StoredPos9, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344412), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1HomeSpeed), (double)Length.ToValue(Axis2HomeSpeed), (double)Length.ToValue(Axis3HomeSpeed), (double)Length.ToValue(Axis4HomeSpeed), (double)Length.ToValue(Axis5HomeSpeed), (double)Length.ToValue(Axis6HomeSpeed), (double)Length.ToValue(Axis7HomeSpeed), (double)Length.ToValue(Axis8HomeSpeed), (double)Length.ToValue(Axis9HomeSpeed), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344948), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1HomeSpeed, (double)Axis2HomeSpeed, (double)Axis3HomeSpeed, (double)Axis4HomeSpeed, (double)Axis5HomeSpeed, (double)Axis6HomeSpeed, (double)Axis7HomeSpeed, (double)Axis8HomeSpeed, (double)Axis9HomeSpeed, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344948), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -128,7 +128,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1HomeSetPosition), (double)Length.ToValue(Axis2HomeSetPosition), (double)Length.ToValue(Axis3HomeSetPosition), (double)Length.ToValue(Axis4HomeSetPosition), (double)Length.ToValue(Axis5HomeSetPosition), (double)Length.ToValue(Axis6HomeSetPosition), (double)Length.ToValue(Axis7HomeSetPosition), (double)Length.ToValue(Axis8HomeSetPosition), (double)Length.ToValue(Axis9HomeSetPosition), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344960), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1HomeSetPosition, (double)Axis2HomeSetPosition, (double)Axis3HomeSetPosition, (double)Axis4HomeSetPosition, (double)Axis5HomeSetPosition, (double)Axis6HomeSetPosition, (double)Axis7HomeSetPosition, (double)Axis8HomeSetPosition, (double)Axis9HomeSetPosition, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344960), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -136,7 +136,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(Axis1HomeGoTo), (double)Length.ToValue(Axis2HomeGoTo), (double)Length.ToValue(Axis3HomeGoTo), (double)Length.ToValue(Axis4HomeGoTo), (double)Length.ToValue(Axis5HomeGoTo), (double)Length.ToValue(Axis6HomeGoTo), (double)Length.ToValue(Axis7HomeGoTo), (double)Length.ToValue(Axis8HomeGoTo), (double)Length.ToValue(Axis9HomeGoTo), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344964), SettingContext.FromSetting(this));
+				return new MachinePosition((double)Axis1HomeGoTo, (double)Axis2HomeGoTo, (double)Axis3HomeGoTo, (double)Axis4HomeGoTo, (double)Axis5HomeGoTo, (double)Axis6HomeGoTo, (double)Axis7HomeGoTo, (double)Axis8HomeGoTo, (double)Axis9HomeGoTo, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344964), SettingContext.FromSetting(this));
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(ToolChange_Pos_UserDefinedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344968))), (double)Length.ToValue(ToolChange_Pos_UserDefinedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344972))), (double)Length.ToValue(ToolChange_Pos_UserDefinedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344976))), ResourceLoader.GetDouble(344980), ResourceLoader.GetDouble(344988), ResourceLoader.GetDouble(344996), ResourceLoader.GetDouble(345004), ResourceLoader.GetDouble(345012), ResourceLoader.GetDouble(345020), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345028));
+				return new MachinePosition((double)ToolChange_Pos_UserDefinedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344968)), (double)ToolChange_Pos_UserDefinedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344972)), (double)ToolChange_Pos_UserDefinedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(344976)), ResourceLoader.GetDouble(344980), ResourceLoader.GetDouble(344988), ResourceLoader.GetDouble(344996), ResourceLoader.GetDouble(345004), ResourceLoader.GetDouble(345012), ResourceLoader.GetDouble(345020), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345028));
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(ToolChange_MoveUnloadedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345032))), (double)Length.ToValue(ToolChange_MoveUnloadedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345036))), (double)Length.ToValue(ToolChange_MoveUnloadedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345040))), ResourceLoader.GetDouble(345044), ResourceLoader.GetDouble(345052), ResourceLoader.GetDouble(345060), ResourceLoader.GetDouble(345068), ResourceLoader.GetDouble(345076), ResourceLoader.GetDouble(345084), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345092));
+				return new MachinePosition((double)ToolChange_MoveUnloadedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345032)), (double)ToolChange_MoveUnloadedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345036)), (double)ToolChange_MoveUnloadedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345040)), ResourceLoader.GetDouble(345044), ResourceLoader.GetDouble(345052), ResourceLoader.GetDouble(345060), ResourceLoader.GetDouble(345068), ResourceLoader.GetDouble(345076), ResourceLoader.GetDouble(345084), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345092));
 			}
 		}
 
@@ -160,7 +160,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(ToolChange_MoveLoadedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345096))), (double)Length.ToValue(ToolChange_MoveLoadedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345100))), (double)Length.ToValue(ToolChange_MoveLoadedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345104))), ResourceLoader.GetDouble(345108), ResourceLoader.GetDouble(345116), ResourceLoader.GetDouble(345124), ResourceLoader.GetDouble(345132), ResourceLoader.GetDouble(345140), ResourceLoader.GetDouble(345148), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345156));
+				return new MachinePosition((double)ToolChange_MoveLoadedX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345096)), (double)ToolChange_MoveLoadedY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345100)), (double)ToolChange_MoveLoadedZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345104)), ResourceLoader.GetDouble(345108), ResourceLoader.GetDouble(345116), ResourceLoader.GetDouble(345124), ResourceLoader.GetDouble(345132), ResourceLoader.GetDouble(345140), ResourceLoader.GetDouble(345148), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345156));
 			}
 		}
 
@@ -168,7 +168,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(ToolChange_MoveUnloadedX2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345160))), (double)Length.ToValue(ToolChange_MoveUnloadedY2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345164))), (double)Length.ToValue(ToolChange_MoveUnloadedZ2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345168))), ResourceLoader.GetDouble(345172), ResourceLoader.GetDouble(345180), ResourceLoader.GetDouble(345188), ResourceLoader.GetDouble(345196), ResourceLoader.GetDouble(345204), ResourceLoader.GetDouble(345212), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345220));
+				return new MachinePosition((double)ToolChange_MoveUnloadedX2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345160)), (double)ToolChange_MoveUnloadedY2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345164)), (double)ToolChange_MoveUnloadedZ2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345168)), ResourceLoader.GetDouble(345172), ResourceLoader.GetDouble(345180), ResourceLoader.GetDouble(345188), ResourceLoader.GetDouble(345196), ResourceLoader.GetDouble(345204), ResourceLoader.GetDouble(345212), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345220));
 			}
 		}
 
@@ -176,7 +176,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				return new MachinePosition((double)Length.ToValue(ToolChange_MoveLoadedX2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345224))), (double)Length.ToValue(ToolChange_MoveLoadedY2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345228))), (double)Length.ToValue(ToolChange_MoveLoadedZ2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345232))), ResourceLoader.GetDouble(345236), ResourceLoader.GetDouble(345244), ResourceLoader.GetDouble(345252), ResourceLoader.GetDouble(345260), ResourceLoader.GetDouble(345268), ResourceLoader.GetDouble(345276), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345284));
+				return new MachinePosition((double)ToolChange_MoveLoadedX2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345224)), (double)ToolChange_MoveLoadedY2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345228)), (double)ToolChange_MoveLoadedZ2.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345232)), ResourceLoader.GetDouble(345236), ResourceLoader.GetDouble(345244), ResourceLoader.GetDouble(345252), ResourceLoader.GetDouble(345260), ResourceLoader.GetDouble(345268), ResourceLoader.GetDouble(345276), (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345284));
 			}
 		}
 
@@ -220,7 +220,7 @@ namespace IxvoRo
 
 		public MachinePosition CameraSensor_OffsetCalc()
 		{
-			return OffsetCalculator.Calculate(this, new Length(DefaultUnit.Position.Z, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345368)));
+			return OffsetCalculator.Calculate(this, new Length(DefaultUnits.Position.Z, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(345368)));
 		}
 
 		public MachinePosition CameraSensor_OffsetCalc(Length z)
@@ -232,7 +232,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				if ((int)DefaultUnit.Mode != ResourceLoader.GetInt32(345376))
+				if ((int)DefaultUnits.Mode != ResourceLoader.GetInt32(345376))
 				{
 					if (Transformation_ParamA0 == ResourceLoader.GetDouble(345380) && Transformation_ParamB0 == ResourceLoader.GetDouble(345388) && Transformation_ParamC0 == ResourceLoader.GetDouble(345396) && Transformation_ParamA1 == ResourceLoader.GetDouble(345404) && Transformation_ParamB1 == ResourceLoader.GetDouble(345412))
 					{

@@ -123,15 +123,15 @@ namespace IxvoRo
         {
             switch (axis)
             {
-                case GCodeDefinitions.AXIS.X: return GCodeDefinitions.Units.mm;
-                case GCodeDefinitions.AXIS.Y: return GCodeDefinitions.Units.mm;
-                case GCodeDefinitions.AXIS.Z: return GCodeDefinitions.Units.mm;
+                case GCodeDefinitions.AXIS.X: return GCodeDefinitions.Units.Millimeters;
+                case GCodeDefinitions.AXIS.Y: return GCodeDefinitions.Units.Millimeters;
+                case GCodeDefinitions.AXIS.Z: return GCodeDefinitions.Units.Millimeters;
                 case GCodeDefinitions.AXIS.A: return GCodeDefinitions.Units.deg;
                 case GCodeDefinitions.AXIS.B: return GCodeDefinitions.Units.deg;
                 case GCodeDefinitions.AXIS.C: return GCodeDefinitions.Units.deg;
-                case GCodeDefinitions.AXIS.D: return GCodeDefinitions.Units.mm;
-                case GCodeDefinitions.AXIS.E: return GCodeDefinitions.Units.mm;
-                case GCodeDefinitions.AXIS.U: return GCodeDefinitions.Units.mm;
+                case GCodeDefinitions.AXIS.D: return GCodeDefinitions.Units.Millimeters;
+                case GCodeDefinitions.AXIS.E: return GCodeDefinitions.Units.Millimeters;
+                case GCodeDefinitions.AXIS.U: return GCodeDefinitions.Units.Millimeters;
                 default: return GCodeDefinitions.Units.sn;
             }
         }
@@ -151,15 +151,15 @@ namespace IxvoRo
         }
         public void SetAxisOffset(MachinePosition pos)
         {
-            Axis1Offset = new Length(pos.GetAxis(AxisId.X).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis2Offset = new Length(pos.GetAxis(AxisId.Y).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis3Offset = new Length(pos.GetAxis(AxisId.Z).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis4Offset = new Length(pos.GetAxis(AxisId.A).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis5Offset = new Length(pos.GetAxis(AxisId.B).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis6Offset = new Length(pos.GetAxis(AxisId.C).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis7Offset = new Length(pos.GetAxis(AxisId.D).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis8Offset = new Length(pos.GetAxis(AxisId.E).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
-            Axis9Offset = new Length(pos.GetAxis(AxisId.U).ConvertTo(GCodeDefinitions.Units.deg), GCodeDefinitions.Units.deg);
+            Axis1Offset = new Length(pos.GetAxis(AxisId.X).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis2Offset = new Length(pos.GetAxis(AxisId.Y).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis3Offset = new Length(pos.GetAxis(AxisId.Z).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis4Offset = new Length(pos.GetAxis(AxisId.A).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis5Offset = new Length(pos.GetAxis(AxisId.B).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis6Offset = new Length(pos.GetAxis(AxisId.C).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis7Offset = new Length(pos.GetAxis(AxisId.D).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis8Offset = new Length(pos.GetAxis(AxisId.E).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
+            Axis9Offset = new Length(pos.GetAxis(AxisId.U).ConvertTo(GCodeDefinitions.Units.deg).Value, GCodeDefinitions.Units.deg);
 
             AppState.ProbeService.SetOffset(new PositionCommand(AxisOffset, 0));
         }
@@ -180,8 +180,8 @@ namespace IxvoRo
         {
             get
             {
-                MachinePosition pos = DefaultUnit.Position;
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                MachinePosition pos = DefaultUnits.Position;
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -197,8 +197,8 @@ namespace IxvoRo
         {
             get
             {
-                MachinePosition pos = DefaultUnit.ToolOffset;
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                MachinePosition pos = DefaultUnits.ToolOffset;
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -207,7 +207,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG92Offset();
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -216,7 +216,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(1);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -225,7 +225,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(2);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -234,7 +234,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(3);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -243,7 +243,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(4);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -252,7 +252,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(5);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -261,7 +261,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(6);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -270,7 +270,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(7);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -279,7 +279,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(8);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -288,7 +288,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetG54_G59Offset(9);
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -297,7 +297,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetParkG28();
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -306,7 +306,7 @@ namespace IxvoRo
             get
             {
                 MachinePosition pos = AppState.Scheduler.GetParkG30();
-                return pos.GetXYZABCDEU(GCodeDefinitions.Units.tl).ToString();
+                return pos.ConvertTo(GCodeDefinitions.Units.tl).ToString();
             }
             set { }
         }
@@ -314,7 +314,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_input;
+                return DefaultUnits.st_input;
             }
             set { }
         }
@@ -322,7 +322,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_limit_raw;
+                return DefaultUnits.st_limit_raw;
             }
             set { }
         }
@@ -330,7 +330,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_jog_raw;
+                return DefaultUnits.st_jog_raw;
             }
             set { }
         }
@@ -338,7 +338,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_ctrl;
+                return DefaultUnits.st_ctrl;
             }
             set { }
         }
@@ -346,7 +346,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_output;
+                return DefaultUnits.st_output;
             }
             set { }
         }
@@ -354,7 +354,7 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_input_ext;
+                return DefaultUnits.st_input_ext;
             }
             set { }
         }
@@ -362,15 +362,15 @@ namespace IxvoRo
         {
             get
             {
-                return DefaultUnit.st_output_ext;
+                return DefaultUnits.st_output_ext;
             }
             set { }
         }
         public static uint CalcLimitDelay()
         {
-            if ((int)DefaultUnit.NumOfAxis == 3)
+            if ((int)DefaultUnits.NumOfAxis == 3)
                 return 4;
-            else if ((int)DefaultUnit.NumOfAxis == 9)
+            else if ((int)DefaultUnits.NumOfAxis == 9)
                 return 12;
             else
                 return 8;
@@ -382,13 +382,13 @@ namespace IxvoRo
                 return 1000.0;
             else if (Double.IsNaN(stepsPerMM))
                 return 1.0;
-            else if ((int)DefaultUnit.NumOfAxis == 3)
+            else if ((int)DefaultUnits.NumOfAxis == 3)
             {
                 double freqMax = 50000.0;
                 double res = (530000.0 * freqMax) / stepsPerMM;
                 return res;
             }
-            else if ((int)DefaultUnit.NumOfAxis == 9)
+            else if ((int)DefaultUnits.NumOfAxis == 9)
             {
                 double freqMax = 32000.0;
                 double res = (950000.0 * freqMax) / stepsPerMM;
@@ -404,15 +404,15 @@ namespace IxvoRo
         public double CalcMaxSpeedMM_Max()
         {
             MachinePosition stepsPerUnit = MachinePosition.From(AxisStepsPerUnit, this.LanguageIdx);
-            Length y = new Length(stepsPerUnit.GetXYZABCDEU(GCodeDefinitions.Units.spu).YAxis(), GCodeDefinitions.Units.spu);
+            Length y = new Length(stepsPerUnit.ConvertTo(GCodeDefinitions.Units.spu).Y, GCodeDefinitions.Units.spu);
             double spuMin = CalcMaxSpeedMM((double)y);
 
             MachinePosition aset = MachinePosition.From(AxisMaxSpeed, this.LanguageIdx);
-            MachinePosition axisMaxSpeed = aset.GetXYZABCDEU(GCodeDefinitions.Units.mms);
-            double spezMin = axisMaxSpeed.GetXYZABCDEU(GCodeDefinitions.Units.mms).MinSet();
+            MachinePosition axisMaxSpeed = aset.ConvertTo(GCodeDefinitions.Units.mms);
+            double spezMin = axisMaxSpeed.ConvertTo(GCodeDefinitions.Units.mms).MinSet();
             if (spezMin == 0)
                 spezMin = spuMin;
-            double spedMax = axisMaxSpeed.GetXYZABCDEU(GCodeDefinitions.Units.mms).MaxSet();
+            double spedMax = axisMaxSpeed.ConvertTo(GCodeDefinitions.Units.mms).MaxSet();
             if (spedMax == 0)
                 spezMin = spuMin;
 
@@ -434,9 +434,9 @@ namespace IxvoRo
                 CalcMaxSpeedMM((double)Axis9StepsPerUnit.ConvertTo(GCodeDefinitions.Units.spu)),
                 GCodeDefinitions.Units.spu, this.LanguageIdx
                 ), this.LanguageIdx);
-            MachinePosition maxSpeed = maxSpeedAxes.GetXYZABCDEU(GCodeDefinitions.Units.mms);
+            MachinePosition maxSpeed = maxSpeedAxes.ConvertTo(GCodeDefinitions.Units.mms);
 
-            MachinePosition axisMaxSpeed = MachinePosition.From(AxisMaxSpeed, this.LanguageIdx).GetXYZABCDEU(GCodeDefinitions.Units.mms);
+            MachinePosition axisMaxSpeed = MachinePosition.From(AxisMaxSpeed, this.LanguageIdx).ConvertTo(GCodeDefinitions.Units.mms);
             MachinePosition res = MachinePosition.MinObeyZero(maxSpeed, axisMaxSpeed);
 
             return res;

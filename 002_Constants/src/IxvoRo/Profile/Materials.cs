@@ -33,9 +33,9 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342228))),
-                    (Double)global::Constants.Length.qbq(this.YSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342232))),
-                    (Double)global::Constants.Length.qbq(this.ZSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342236))),
+                    (Double)this.XSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342228)),
+                    (Double)this.YSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342232)),
+                    (Double)this.ZSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342236)),
                     (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342240));
             }
         }
@@ -44,9 +44,9 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342244))),
-                    (Double)global::Constants.Length.qbq(this.YPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342248))),
-                    (Double)global::Constants.Length.qbq(this.ZPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342252))),
+                    (Double)this.XPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342244)),
+                    (Double)this.YPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342248)),
+                    (Double)this.ZPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342252)),
                     (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342256));
             }
         }
@@ -56,13 +56,13 @@ namespace IxvoRo
             String fallback; fallback = global::Constants.ResourceLookup.bknv(global::Constants.SingletonHolder212.bnfi(kind), kind);
             switch (kind)
             {
-                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313115), fallback);
-                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313156), fallback);
-                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313191), fallback);
-                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313232), fallback);
-                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313275), fallback);
-                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313312), fallback);
-                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313347), fallback);
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313347), fallback);
                 default: return fallback;
             }
         }

@@ -422,12 +422,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown13.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown13.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown13;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown13.Increment), numericUpDown13.DecimalPlaces);
             }
         }
@@ -436,12 +436,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown16.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown16.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown16;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown16.Increment), numericUpDown16.DecimalPlaces);
             }
         }
@@ -522,12 +522,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown9.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown9.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown9;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown9.Increment), numericUpDown9.DecimalPlaces);
             }
         }
@@ -536,12 +536,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown15.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown15.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown15;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown15.Increment), numericUpDown15.DecimalPlaces);
             }
         }
@@ -550,12 +550,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown12.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown12.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown12;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown12.Increment), numericUpDown12.DecimalPlaces);
             }
         }
@@ -564,12 +564,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown11.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown11.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown11;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown11.Increment), numericUpDown11.DecimalPlaces);
             }
         }
@@ -578,12 +578,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown10.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown10.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown10;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown10.Increment), numericUpDown10.DecimalPlaces);
             }
         }
@@ -604,12 +604,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown4.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown4.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown4;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown4.Increment), numericUpDown4.DecimalPlaces);
             }
         }
@@ -882,12 +882,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown2.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown2.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown2;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown2.Increment), numericUpDown2.DecimalPlaces);
             }
         }
@@ -968,12 +968,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown6.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.cbve(numericUpDown6.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown6;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown6.Increment), numericUpDown6.DecimalPlaces);
             }
         }

@@ -30,14 +30,14 @@ namespace Constants
         {
             get
             {
-                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnit.cfad);
+                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
                 return result;
             }
             set
             {
-                numericUpDownX.Value = MathFunctions.bqnn((double)value.qdb(DefaultUnit.cfad));
-                numericUpDownY.Value = MathFunctions.bqnn((double)value.cgkk(DefaultUnit.cfad));
-                numericUpDownZ.Value = MathFunctions.bqnn((double)value.cgkl(DefaultUnit.cfad));
+                numericUpDownX.Value = MathFunctions.bqnn((double)value.GetX(DefaultUnits.Current));
+                numericUpDownY.Value = MathFunctions.bqnn((double)value.GetY(DefaultUnits.Current));
+                numericUpDownZ.Value = MathFunctions.bqnn((double)value.GetZ(DefaultUnits.Current));
             }
         }
 

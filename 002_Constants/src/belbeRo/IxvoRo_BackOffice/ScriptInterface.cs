@@ -145,22 +145,22 @@ namespace IxvoRo.Scripts
 
         internal void LoadFromSource()
         {
-            this._Units = (UnitsEnum)global::Constants.DefaultUnit.cfad;
-            _X = global::Constants.DefaultUnit.cfbk.pyu(global::Constants.DefaultUnit.cfad);
-            _Y = global::Constants.DefaultUnit.cfbk.cgjg(global::Constants.DefaultUnit.cfad);
-            _Z = global::Constants.DefaultUnit.cfbk.cgjh(global::Constants.DefaultUnit.cfad);
-            _A = global::Constants.DefaultUnit.cfbk.pyz(global::Constants.DefaultUnit.cfad);
-            _B = global::Constants.DefaultUnit.cfbk.pzc(global::Constants.DefaultUnit.cfad);
-            _C = global::Constants.DefaultUnit.cfbk.pzf(global::Constants.DefaultUnit.cfad);
-            _U = global::Constants.DefaultUnit.cfbk.pzi(global::Constants.DefaultUnit.cfad);
-            _V = global::Constants.DefaultUnit.cfbk.pzl(global::Constants.DefaultUnit.cfad);
-            _W = global::Constants.DefaultUnit.cfbk.pzo(global::Constants.DefaultUnit.cfad);
-            _FeedRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Feed).qbq(global::Constants.DefaultUnit.cfad));
-            _TraverseRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf & (global::Constants.DefaultUnit.cfac.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340412) ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Traverse).qbq(global::Constants.DefaultUnit.cfad));
-            _Flood = (Byte)global::Constants.DefaultUnit.cfex == global::Constants.ResourceLoader.GetInt32(340416);
-            _Mist = (Byte)global::Constants.DefaultUnit.cfey == global::Constants.ResourceLoader.GetInt32(340420);
-            _SpindleCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340424);
-            _SpindleCCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340428);
+            this._Units = (UnitsEnum)global::Constants.DefaultUnits.Current;
+            _X = global::Constants.DefaultUnits.Position.GetX(global::Constants.DefaultUnits.Current);
+            _Y = global::Constants.DefaultUnits.Position.GetY(global::Constants.DefaultUnits.Current);
+            _Z = global::Constants.DefaultUnits.Position.GetZ(global::Constants.DefaultUnits.Current);
+            _A = global::Constants.DefaultUnits.Position.GetA(global::Constants.DefaultUnits.Current);
+            _B = global::Constants.DefaultUnits.Position.GetB(global::Constants.DefaultUnits.Current);
+            _C = global::Constants.DefaultUnits.Position.GetC(global::Constants.DefaultUnits.Current);
+            _U = global::Constants.DefaultUnits.Position.GetU(global::Constants.DefaultUnits.Current);
+            _V = global::Constants.DefaultUnits.Position.GetV(global::Constants.DefaultUnits.Current);
+            _W = global::Constants.DefaultUnits.Position.GetW(global::Constants.DefaultUnits.Current);
+            _FeedRate = (Double)(global::Constants.DefaultUnits.SpeedOverride ? global::Constants.DefaultUnits.SpeedOverrideValue : global::Constants.DefaultUnits.Settings.Feed).ConvertTo(global::Constants.DefaultUnits.Current);
+            _TraverseRate = (Double)(global::Constants.DefaultUnits.SpeedOverride & (global::Constants.DefaultUnits.Settings.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340412) ? global::Constants.DefaultUnits.SpeedOverrideValue : global::Constants.DefaultUnits.Settings.Traverse).ConvertTo(global::Constants.DefaultUnits.Current);
+            _Flood = (Byte)global::Constants.DefaultUnits.Flood == global::Constants.ResourceLoader.GetInt32(340416);
+            _Mist = (Byte)global::Constants.DefaultUnits.Mist == global::Constants.ResourceLoader.GetInt32(340420);
+            _SpindleCW = (Byte)global::Constants.DefaultUnits.Spindle == global::Constants.ResourceLoader.GetInt32(340424);
+            _SpindleCCW = (Byte)global::Constants.DefaultUnits.Spindle == global::Constants.ResourceLoader.GetInt32(340428);
         }
     }
 
@@ -503,15 +503,15 @@ namespace IxvoRo.Scripts
         internal void CopyFrom(global::Constants.Move2 state)
         {
             _Units = (UnitsEnum)state.Options.msz;
-            _X = state.path.pyu(state.Options.msz);
-            _Y = state.path.cgjg(state.Options.msz);
-            _Z = state.path.cgjh(state.Options.msz);
-            _A = state.path.pyz(state.Options.msz);
-            _B = state.path.pzc(state.Options.msz);
-            _C = state.path.pzf(state.Options.msz);
-            _U = state.path.pzi(state.Options.msz);
-            _V = state.path.pzl(state.Options.msz);
-            _W = state.path.pzo(state.Options.msz);
+            _X = state.path.GetX(state.Options.msz);
+            _Y = state.path.GetY(state.Options.msz);
+            _Z = state.path.GetZ(state.Options.msz);
+            _A = state.path.GetA(state.Options.msz);
+            _B = state.path.GetB(state.Options.msz);
+            _C = state.path.GetC(state.Options.msz);
+            _U = state.path.GetU(state.Options.msz);
+            _V = state.path.GetV(state.Options.msz);
+            _W = state.path.GetW(state.Options.msz);
             if (state.IsTraverse)
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340536);
@@ -520,8 +520,8 @@ namespace IxvoRo.Scripts
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340540);
             }
-            _FeedRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mte);
-            _TraverseRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mtd);
+            _FeedRate = (global::System.Double)state.Options.mte;
+            _TraverseRate = (global::System.Double)state.Options.mtd;
             _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.GetInt32(340544);
             _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.GetInt32(340548);
             _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340552);

@@ -98,8 +98,8 @@ namespace Constants
         {
             Enabled = ResourceLoader.GetInt32(301204) != 0;
             mode = (GCodeDefinitions.Plane)(byte)ResourceLoader.GetInt32(301208);
-            startSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301212));
-            endSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301216));
+            startSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301212));
+            endSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301216));
             homed = ResourceLoader.GetInt32(301220) != 0;
             Enabled = ResourceLoader.GetInt32(301224) != 0;
             Reversed = ResourceLoader.GetInt32(301228) != 0;
@@ -109,8 +109,8 @@ namespace Constants
         {
             Enabled = ResourceLoader.GetInt32(301232) != 0;
             mode = (GCodeDefinitions.Plane)(byte)ResourceLoader.GetInt32(301236);
-            startSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301240));
-            endSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301244));
+            startSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301240));
+            endSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301244));
             homed = ResourceLoader.GetInt32(301248) != 0;
             Enabled = ResourceLoader.GetInt32(301252) != 0;
             Reversed = ResourceLoader.GetInt32(301256) != 0;
@@ -128,7 +128,7 @@ namespace Constants
                         MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.End, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)));
                 }
                 startSpeed = new Length(move.AsFeedMove.StartSpeed, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301272));
-                if ((double)Length.ToScalar(startSpeed) == ResourceLoader.GetDouble(301276))
+                if ((double)startSpeed == ResourceLoader.GetDouble(301276))
                 {
                     if ((byte)((byte)axisKind & ResourceLoader.GetInt32(301284)) == ResourceLoader.GetInt32(301288))
                     {
@@ -485,7 +485,7 @@ namespace Constants
             mode = move.Options.Plane;
             direction = move.AsArcMove.Direction;
             sweep = move.AsArcMove.SweepAngle;
-            radius = (double)Length.ToScalar(move.AsArcMove.Radius.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302404)));
+            radius = (double)move.AsArcMove.Radius.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302404));
 
             Length firstOffset;
             Length secondOffset;
