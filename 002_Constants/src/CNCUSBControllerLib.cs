@@ -734,7 +734,6 @@ namespace Constants {
 	}
 
 	delegate void StatusChangedHandler(object sender, StatusEventArgs args);
-	delegate bool ProgressCallback(long current, long count, string msg, int update);
 	delegate bool LoopCallback(int loop, int count);
 	delegate void CancelCallback();
 	enum ChangeReason : int {
@@ -1244,24 +1243,6 @@ namespace Constants {
 		Towers = 3,
 		
 		TowersWithRotation = 4,
-	}
-
-	enum ToolChangePosition : int {
-		NotSet = 0,
-		
-		AtZeroZ = 1,
-		
-		AtG28 = 2,
-		
-		AtG30 = 3,
-		
-		AtPark1 = 4,
-		
-		AtPark2 = 5,
-		
-		FromToolTable = 6,
-		
-		UserDefined = 7,
 	}
 
 	enum ViewAngle : int {

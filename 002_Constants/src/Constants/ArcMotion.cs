@@ -280,15 +280,15 @@ namespace Constants {
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
 				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
-				steps = Math.Max(steps, Math.Max((int) fpp.bohw(Math.Abs(sweepAngle) / stepAngle), 1));
+				steps = Math.Max(steps, Math.Max((int) fpp.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
-					return PositionList.qff(EndPosition, MachinePosition.Zero, false, false);
+					return PositionList.Interpolate(EndPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.boxl(Direction2) * (SweepAngle / (steps - 1));
+				double angleStep = fxi.Sign(Direction2) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
-				return PositionList.qff(this, 1.0, MachinePosition.Zero, false, false, false, angleStep, depthStep,
+				return PositionList.Interpolate(this, 1.0, MachinePosition.Zero, false, angleStep, depthStep,
 				                        positionStep);
 			}
 		}
@@ -302,15 +302,15 @@ namespace Constants {
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
 				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
-				steps = Math.Max(steps, Math.Max((int) fpp.bohw(Math.Abs(sweepAngle) / stepAngle), 1));
+				steps = Math.Max(steps, Math.Max((int) fpp.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
-					return PositionList.qff(StartPosition, MachinePosition.Zero, false, false);
+					return PositionList.Interpolate(StartPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.boxl(Direction2) * (SweepAngle / (steps - 1));
+				double angleStep = fxi.Sign(Direction2) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
-				return PositionList.qff(this, (double) (steps - 2), MachinePosition.Zero, false, false, false, angleStep,
+				return PositionList.Interpolate(this, (double) (steps - 2), MachinePosition.Zero, true, angleStep,
 				                        depthStep, positionStep);
 			}
 		}
@@ -353,7 +353,7 @@ namespace Constants {
 				var displacement = (
 					(double) (
 						Length.Divide(Length.Subtract(centerX, SegmentVector.X), -System.Math.Sin((double) ChordAngle)))
-						+ -fxi.boxl(Direction2) * Math.Abs((double) StartTangent))
+						+ -fxi.Sign(Direction2) * Math.Abs((double) StartTangent))
 					* (double) Length.Divide(SegmentLength, 2.0);
 				return new Length(displacement, EndOffsetX.Units);
 			}

@@ -78,7 +78,7 @@ namespace Constants {
 			get {
 				TimeSpan timeSpan = DateTime.Now - createdAt;
 				{
-					var elapsed = dut.bkqh(ref timeSpan);
+					var elapsed = dut.TotalMilliseconds(ref timeSpan);
 					return elapsed < 50;
 				}
 			}

@@ -61,7 +61,7 @@ namespace Constants {
 
 		public ShapeStyle Options {
 			get {
-				if (ShapeStyle.mua(options, null)) {
+				if (options == null) {
 					options = new ShapeStyle();
 				}
 				return options;
@@ -130,7 +130,7 @@ namespace Constants {
 			set {
 				kind = value;
 				if (Options.label != null) {
-					this.Options = this.Options.cgdt();
+					this.Options = this.Options.Clone();
 					this.Options.label = null;
 				}
 			}
@@ -145,7 +145,7 @@ namespace Constants {
 		}
 
 		public override string ToString() {
-			var text = PropertyKeyConverter.brpj(Kind);
+			var text = PropertyKeyConverter.ToText(Kind);
 			if (AsArcMove != null) {
 				text = text + "   p1:" + string.Format(CultureInfo.InvariantCulture, "X{0:0.00} Y{1:0.00} Z{2:0.00}",
 				                                       AsFeedMove.StartPosition.X, AsFeedMove.StartPosition.Y,

@@ -502,16 +502,16 @@ namespace IxvoRo.Scripts
         }
         internal void CopyFrom(global::Constants.Move2 state)
         {
-            _Units = (UnitsEnum)state.Options.msz;
-            _X = state.path.GetX(state.Options.msz);
-            _Y = state.path.GetY(state.Options.msz);
-            _Z = state.path.GetZ(state.Options.msz);
-            _A = state.path.GetA(state.Options.msz);
-            _B = state.path.GetB(state.Options.msz);
-            _C = state.path.GetC(state.Options.msz);
-            _U = state.path.GetU(state.Options.msz);
-            _V = state.path.GetV(state.Options.msz);
-            _W = state.path.GetW(state.Options.msz);
+            _Units = (UnitsEnum)state.Options.Units;
+            _X = state.path.GetX(state.Options.Units);
+            _Y = state.path.GetY(state.Options.Units);
+            _Z = state.path.GetZ(state.Options.Units);
+            _A = state.path.GetA(state.Options.Units);
+            _B = state.path.GetB(state.Options.Units);
+            _C = state.path.GetC(state.Options.Units);
+            _U = state.path.GetU(state.Options.Units);
+            _V = state.path.GetV(state.Options.Units);
+            _W = state.path.GetW(state.Options.Units);
             if (state.IsTraverse)
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340536);
@@ -520,13 +520,13 @@ namespace IxvoRo.Scripts
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340540);
             }
-            _FeedRate = (global::System.Double)state.Options.mte;
-            _TraverseRate = (global::System.Double)state.Options.mtd;
-            _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.GetInt32(340544);
-            _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.GetInt32(340548);
-            _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340552);
-            _SpindleCCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340556);
-            _SpindleSpeed = state.Options.mtp;
+            _FeedRate = (global::System.Double)state.Options.FeedSpeed;
+            _TraverseRate = (global::System.Double)state.Options.RapidSpeed;
+            _Flood = (Byte)state.Options.Flood == global::Constants.ResourceLoader.GetInt32(340544);
+            _Mist = (Byte)state.Options.Mist == global::Constants.ResourceLoader.GetInt32(340548);
+            _SpindleCW = (Byte)state.Options.SpindleDirection == global::Constants.ResourceLoader.GetInt32(340552);
+            _SpindleCCW = (Byte)state.Options.SpindleDirection == global::Constants.ResourceLoader.GetInt32(340556);
+            _SpindleSpeed = state.Options.SpindleSpeed;
             _Dwell = global::Constants.ResourceLoader.GetDouble(340560);
         }
         /// <summary>

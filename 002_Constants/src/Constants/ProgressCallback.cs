@@ -1,0 +1,3 @@
+namespace Constants {
+	delegate bool ProgressCallback(long current, long count, string msg, int update);
+}
