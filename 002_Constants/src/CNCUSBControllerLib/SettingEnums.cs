@@ -156,24 +156,6 @@ namespace Constants {
 		Slave9 = 0x19,
 	}
 
-	enum ToolChangePosition : int {
-		NotSet = 0,
-		
-		AtZeroZ = 1,
-		
-		AtG28 = 2,
-		
-		AtG30 = 3,
-		
-		AtPark1 = 4,
-		
-		AtPark2 = 5,
-		
-		FromToolTable = 6,
-		
-		UserDefined = 7,
-	}
-
 	enum ToolType : int {
 		Unknown = 0,
 		EndMill = 1,

@@ -18,7 +18,7 @@ namespace Constants {
 	}
 
 	internal static class CameraGeometry {
-		public static Vector3 FromSetting(Setting setting) => setting.CameraSensor_Offset1;
+		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_X;
 	}
 
 	internal static class DateFormatter {
@@ -27,6 +27,10 @@ namespace Constants {
 
 	internal static class DoubleFormatter {
 		public static string Format(ref double value, IFormatProvider provider) => value.ToString(provider);
+	}
+
+	internal static class dut {
+		public static double TotalMilliseconds(ref TimeSpan span) => span.TotalMilliseconds;
 	}
 
 	internal static class ErrorFactory {
@@ -73,16 +77,24 @@ namespace Constants {
 		public static FileStream Open(string path, FileMode mode, FileAccess access) => new FileStream(path, mode, access);
 	}
 
-	internal static class G28ColorSource {
-		public static Color GetColor() => Color.Blue;
+	internal static class fpp {
+		public static double Ceiling(double value) => Math.Ceiling(value);
 	}
 
-	internal static class GWordColorSource {
+	internal static class fxi {
+		public static int Sign(sbyte value) => Math.Sign(value);
+	}
+
+	internal static class G28ColorSource {
 		public static Color GetColor() => Color.Blue;
 	}
 
 	internal static class GridColorSource {
 		public static Color GetColor() => Color.DimGray;
+	}
+
+	internal static class GWordColorSource {
+		public static Color GetColor() => Color.Blue;
 	}
 
 	internal static class HistoryColorSource {
@@ -102,7 +114,7 @@ namespace Constants {
 	}
 
 	internal static class Holder373 {
-		public static Vector3 FromSetting(Setting setting) => setting.CameraSensor_Offset2;
+		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_Y;
 	}
 
 	internal static class IndexedColor {
@@ -141,16 +153,12 @@ namespace Constants {
 		public static Color GetColor() => Color.Gray;
 	}
 
-	internal static class MWordColorSource {
-		public static Color GetColor() => Color.Green;
-	}
-
 	internal static class MachineLabelReader {
 		public static int Read(Setting setting) => setting.LanguageIdx;
 	}
 
-	internal static class OSTFWordColorSource {
-		public static Color GetColor() => Color.DarkOrange;
+	internal static class MWordColorSource {
+		public static Color GetColor() => Color.Green;
 	}
 
 	internal static class ObjectFormatter {
@@ -159,6 +167,10 @@ namespace Constants {
 
 	internal static class OffsetCalculator {
 		public static MachinePosition Calculate(Setting setting, Length z) => setting.CameraSensor_OffsetCalc(z);
+	}
+
+	internal static class OSTFWordColorSource {
+		public static Color GetColor() => Color.DarkOrange;
 	}
 
 	internal static class Park1ColorSource {
@@ -179,6 +191,10 @@ namespace Constants {
 
 	internal static class PointComparer {
 		public static bool AreEqual(IntPoint2 a, IntPoint2 b) => a.Equals(b);
+	}
+
+	internal static class PropertyKeyConverter {
+		public static string ToText(object value) => value.ToString();
 	}
 
 	internal static class ResourceLookup {
