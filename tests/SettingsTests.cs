@@ -116,5 +116,21 @@ namespace Tests
             Assert.Equal("first", Setting.Load(file + ".bak").Description);
             Assert.Equal("second", Setting.Load(file).Description);
         }
+
+        [Fact]
+        public void SetAxisOffsetKeepsLinearAxesInTheLinearUnitAndHandsTheOffsetOn()
+        {
+            cvs probe = new cvs();
+            SetAppState("probeService", probe);
+            Setting setting = new Setting();
+
+            setting.SetAxisOffset(new MachinePosition(1, 2, 3, 90, 0, 0, 0, 0, 0, GCodeDefinitions.Units.Inches));
+
+            Assert.Equal(GCodeDefinitions.Units.tl, setting.Axis1Offset.Units);
+            Assert.Equal(25.4, setting.Axis1Offset.Value, 6);
+            Assert.Equal(76.2, setting.Axis3Offset.Value, 6);
+            Assert.Equal(90, setting.Axis4Offset.Value, 6);
+            Assert.Equal(25.4, ((PositionCommand)probe.Outgoing.Single()).Position.X, 6);
+        }
     }
 }
