@@ -1,6 +1,20 @@
 using System;
+using System.Collections.Generic;
+using IxvoRo.Scripts;
 
 namespace Constants {
+	internal static class AReader {
+		public static double GetA(State state) => state.A;
+	}
+
+	internal static class BReader {
+		public static double GetB(State state) => state.B;
+	}
+
+	internal static class CReader {
+		public static double GetC(State state) => state.C;
+	}
+
 	internal static class dut {
 		public static double TotalMilliseconds(ref TimeSpan span) => span.TotalMilliseconds;
 	}
@@ -15,5 +29,77 @@ namespace Constants {
 
 	internal static class PropertyKeyConverter {
 		public static string ToText(object value) => value.ToString();
+	}
+
+	internal static class SingletonHolder0102 {
+		public static double GetTraverseRate(State state) => state.TraverseRate;
+	}
+
+	internal static class SingletonHolder0362 {
+		public static double GetFeedRate(State state) => state.FeedRate;
+	}
+
+	internal static class SingletonHolder2182 {
+		public static void CopyFrom(Cmd target, Cmd source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder2442 {
+		public static void CopyFrom(Cmd target, Move2 source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder2702 {
+		public static void CopyFrom(Cmd target, State source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder3173 {
+		public static UnitsEnum GetUnits(State state) => state.Units;
+	}
+
+	internal static class SingletonHolder3222 {
+		public static bool GetSpindleCCW(State state) => state.SpindleCCW;
+	}
+
+	internal static class SingletonHolder3482 {
+		public static bool GetSpindleCW(State state) => state.SpindleCW;
+	}
+
+	internal static class SingletonHolder3742 {
+		public static bool GetMist(State state) => state.Mist;
+	}
+
+	internal static class SingletonHolder3752 {
+		public static void Add<T>(List<T> list, T item) => list.Add(item);
+	}
+
+	internal static class SingletonHolder4002 {
+		public static bool GetFlood(State state) => state.Flood;
+	}
+
+	internal static class SingletonHolder4012 {
+		public static int Count<T>(List<T> list) => list.Count;
+	}
+
+	internal static class UReader {
+		public static double GetU(State state) => state.U;
+	}
+
+	internal static class VReader {
+		public static double GetV(State state) => state.V;
+	}
+
+	internal static class WReader {
+		public static double GetW(State state) => state.W;
+	}
+
+	internal static class XReader {
+		public static double GetX(State state) => state.X;
+	}
+
+	internal static class YReader {
+		public static double GetY(State state) => state.Y;
+	}
+
+	internal static class ZReader {
+		public static double GetZ(State state) => state.Z;
 	}
 }

@@ -211,12 +211,12 @@ namespace IxvoRo.Scripts
         public Cmd(Cmd cmd)
             : this()
         {
-            global::Constants.SingletonHolder2182.bwff(this, cmd);
+            global::Constants.SingletonHolder2182.CopyFrom(this, cmd);
         }
         internal Cmd(global::Constants.Move2 state)
             : this()
         {
-            global::Constants.SingletonHolder2442.bwhi(this, state);
+            global::Constants.SingletonHolder2442.CopyFrom(this, state);
         }
         /// <summary>
         /// Creates a new instance by the desired machine state
@@ -225,7 +225,7 @@ namespace IxvoRo.Scripts
         public Cmd(State state)
             : this()
         {
-            global::Constants.SingletonHolder2702.bwji(this, state);
+            global::Constants.SingletonHolder2702.CopyFrom(this, state);
         }
 
         /// <summary>
@@ -471,8 +471,8 @@ namespace IxvoRo.Scripts
         /// <returns></returns>
         public Cmd Create()
         {
-            Cmd copy; copy = global::Constants.SingletonHolder2962.bwlk();
-            global::Constants.SingletonHolder2182.bwfg(copy, this);
+            Cmd copy; copy = new Cmd();
+            global::Constants.SingletonHolder2182.CopyFrom(copy, this);
             return copy;
         }
         /// <summary>
@@ -481,22 +481,22 @@ namespace IxvoRo.Scripts
         /// <param name="state">State to copy from</param>
         public void CopyFrom(State state)
         {
-            _Units = global::Constants.SingletonHolder3173.bxtm(state);
-            _X = global::Constants.XReader.bvmw(state);
-            _Y = global::Constants.YReader.bvkw(state);
-            _Z = global::Constants.ZReader.bviu(state);
-            _A = global::Constants.AReader.bvgu(state);
-            _B = global::Constants.BReader.bveu(state);
-            _C = global::Constants.CReader.bvcu(state);
-            _U = global::Constants.UReader.bvas(state);
-            _V = global::Constants.VReader.buyq(state);
-            _W = global::Constants.WReader.buto(state);
-            _FeedRate = global::Constants.SingletonHolder0362.bwxo(state);
-            _TraverseRate = global::Constants.SingletonHolder0102.bwvm(state);
-            _Flood = global::Constants.SingletonHolder4002.bwtk(state);
-            _Mist = global::Constants.SingletonHolder3742.bwrk(state);
-            _SpindleCW = global::Constants.SingletonHolder3482.bwpk(state);
-            _SpindleCCW = global::Constants.SingletonHolder3222.bwnk(state);
+            _Units = global::Constants.SingletonHolder3173.GetUnits(state);
+            _X = global::Constants.XReader.GetX(state);
+            _Y = global::Constants.YReader.GetY(state);
+            _Z = global::Constants.ZReader.GetZ(state);
+            _A = global::Constants.AReader.GetA(state);
+            _B = global::Constants.BReader.GetB(state);
+            _C = global::Constants.CReader.GetC(state);
+            _U = global::Constants.UReader.GetU(state);
+            _V = global::Constants.VReader.GetV(state);
+            _W = global::Constants.WReader.GetW(state);
+            _FeedRate = global::Constants.SingletonHolder0362.GetFeedRate(state);
+            _TraverseRate = global::Constants.SingletonHolder0102.GetTraverseRate(state);
+            _Flood = global::Constants.SingletonHolder4002.GetFlood(state);
+            _Mist = global::Constants.SingletonHolder3742.GetMist(state);
+            _SpindleCW = global::Constants.SingletonHolder3482.GetSpindleCW(state);
+            _SpindleCCW = global::Constants.SingletonHolder3222.GetSpindleCCW(state);
             _SpindleSpeed = global::Constants.ResourceLoader.GetDouble(340520);
             _Dwell = global::Constants.ResourceLoader.GetDouble(340528);
         }
@@ -575,14 +575,14 @@ namespace IxvoRo.Scripts
         /// <param name="cmd">Command to add</param>
         public void Add(Cmd cmd)
         {
-            global::Constants.SingletonHolder3752.bwrm(_List, cmd);
+            global::Constants.SingletonHolder3752.Add(_List, cmd);
         }
         /// <summary>
         /// Gets the number of commands in the buffer
         /// </summary>
         public int Count
         {
-            get { return global::Constants.SingletonHolder4012.bwtm(_List); }
+            get { return global::Constants.SingletonHolder4012.Count(_List); }
         }
         /// <summary>
         /// Gets the desired command from the buffer
