@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -7,8 +8,13 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Xml;
 using IxvoRo;
+using IxvoRo.Scripts;
 
 namespace Constants {
+	internal static class AReader {
+		public static double GetA(State state) => state.A;
+	}
+
 	internal static class AttributeReader {
 		public static object[] GetCustomAttributes(MemberInfo member, Type type, bool inherit) => member.GetCustomAttributes(type, inherit);
 	}
@@ -17,8 +23,16 @@ namespace Constants {
 		public static string Format(ref bool value, IFormatProvider provider) => value.ToString(provider);
 	}
 
+	internal static class BReader {
+		public static double GetB(State state) => state.B;
+	}
+
 	internal static class CameraGeometry {
 		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_X;
+	}
+
+	internal static class CReader {
+		public static double GetC(State state) => state.C;
 	}
 
 	internal static class DateFormatter {
@@ -27,20 +41,6 @@ namespace Constants {
 
 	internal static class DoubleFormatter {
 		public static string Format(ref double value, IFormatProvider provider) => value.ToString(provider);
-using System.Collections.Generic;
-using IxvoRo.Scripts;
-
-namespace Constants {
-	internal static class AReader {
-		public static double GetA(State state) => state.A;
-	}
-
-	internal static class BReader {
-		public static double GetB(State state) => state.B;
-	}
-
-	internal static class CReader {
-		public static double GetC(State state) => state.C;
 	}
 
 	internal static class dut {
@@ -331,6 +331,14 @@ namespace Constants {
 		public static Color GetColor() => Color.LightGreen;
 	}
 
+	internal static class SingletonHolder0102 {
+		public static double GetTraverseRate(State state) => state.TraverseRate;
+	}
+
+	internal static class SingletonHolder0362 {
+		public static double GetFeedRate(State state) => state.FeedRate;
+	}
+
 	internal static class SingletonHolder0392 {
 		public static void AddFile(FileList files, string file) => files.Add(file);
 	}
@@ -347,12 +355,36 @@ namespace Constants {
 		public static Type TypeOf(object value) => value.GetType();
 	}
 
+	internal static class SingletonHolder2182 {
+		public static void CopyFrom(Cmd target, Cmd source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder2442 {
+		public static void CopyFrom(Cmd target, Move2 source) => target.CopyFrom(source);
+	}
+
 	internal static class SingletonHolder247 {
 		public static bool IsNullOrEmpty(string text) => string.IsNullOrEmpty(text);
 	}
 
 	internal static class SingletonHolder2663 {
 		public static Color GetColor() => Color.DarkGray;
+	}
+
+	internal static class SingletonHolder2702 {
+		public static void CopyFrom(Cmd target, State source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder3173 {
+		public static UnitsEnum GetUnits(State state) => state.Units;
+	}
+
+	internal static class SingletonHolder3222 {
+		public static bool GetSpindleCCW(State state) => state.SpindleCCW;
+	}
+
+	internal static class SingletonHolder3482 {
+		public static bool GetSpindleCW(State state) => state.SpindleCW;
 	}
 
 	internal static class SingletonHolder3513 {
@@ -367,6 +399,14 @@ namespace Constants {
 		public static CultureInfo GetInvariantCulture() => CultureInfo.InvariantCulture;
 	}
 
+	internal static class SingletonHolder3742 {
+		public static bool GetMist(State state) => state.Mist;
+	}
+
+	internal static class SingletonHolder3752 {
+		public static void Add<T>(List<T> list, T item) => list.Add(item);
+	}
+
 	internal static class SingletonHolder3823 {
 		public static string FormatDecimal(ref decimal value, IFormatProvider provider) => value.ToString(provider);
 	}
@@ -377,6 +417,14 @@ namespace Constants {
 
 	internal static class SingletonHolder3983 {
 		public static void WriteStartElement(XmlWriter writer, string name) => writer.WriteStartElement(name);
+	}
+
+	internal static class SingletonHolder4002 {
+		public static bool GetFlood(State state) => state.Flood;
+	}
+
+	internal static class SingletonHolder4012 {
+		public static int Count<T>(List<T> list) => list.Count;
 	}
 
 	internal static class SingletonHolder4063 {
@@ -455,12 +503,24 @@ namespace Constants {
 		public static Type FromHandle(RuntimeTypeHandle handle) => Type.GetTypeFromHandle(handle);
 	}
 
+	internal static class UReader {
+		public static double GetU(State state) => state.U;
+	}
+
+	internal static class VReader {
+		public static double GetV(State state) => state.V;
+	}
+
 	internal static class WireSkinColorSource {
 		public static Color GetColor() => Color.LightYellow;
 	}
 
 	internal static class WoodColor {
 		public static Color GetColor() => Color.BurlyWood;
+	}
+
+	internal static class WReader {
+		public static double GetW(State state) => state.W;
 	}
 
 	internal static class WriterFactory {
@@ -485,64 +545,6 @@ namespace Constants {
 
 	internal static class XmlStringWriter {
 		public static void WriteString(XmlWriter writer, string text) => writer.WriteString(text);
-	internal static class SingletonHolder0102 {
-		public static double GetTraverseRate(State state) => state.TraverseRate;
-	}
-
-	internal static class SingletonHolder0362 {
-		public static double GetFeedRate(State state) => state.FeedRate;
-	}
-
-	internal static class SingletonHolder2182 {
-		public static void CopyFrom(Cmd target, Cmd source) => target.CopyFrom(source);
-	}
-
-	internal static class SingletonHolder2442 {
-		public static void CopyFrom(Cmd target, Move2 source) => target.CopyFrom(source);
-	}
-
-	internal static class SingletonHolder2702 {
-		public static void CopyFrom(Cmd target, State source) => target.CopyFrom(source);
-	}
-
-	internal static class SingletonHolder3173 {
-		public static UnitsEnum GetUnits(State state) => state.Units;
-	}
-
-	internal static class SingletonHolder3222 {
-		public static bool GetSpindleCCW(State state) => state.SpindleCCW;
-	}
-
-	internal static class SingletonHolder3482 {
-		public static bool GetSpindleCW(State state) => state.SpindleCW;
-	}
-
-	internal static class SingletonHolder3742 {
-		public static bool GetMist(State state) => state.Mist;
-	}
-
-	internal static class SingletonHolder3752 {
-		public static void Add<T>(List<T> list, T item) => list.Add(item);
-	}
-
-	internal static class SingletonHolder4002 {
-		public static bool GetFlood(State state) => state.Flood;
-	}
-
-	internal static class SingletonHolder4012 {
-		public static int Count<T>(List<T> list) => list.Count;
-	}
-
-	internal static class UReader {
-		public static double GetU(State state) => state.U;
-	}
-
-	internal static class VReader {
-		public static double GetV(State state) => state.V;
-	}
-
-	internal static class WReader {
-		public static double GetW(State state) => state.W;
 	}
 
 	internal static class XReader {
