@@ -33,9 +33,9 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342228))),
-                    (Double)global::Constants.Length.qbq(this.YSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342232))),
-                    (Double)global::Constants.Length.qbq(this.ZSize.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342236))),
+                    (Double)this.XSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342228)),
+                    (Double)this.YSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342232)),
+                    (Double)this.ZSize.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342236)),
                     (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342240));
             }
         }
@@ -44,25 +44,25 @@ namespace IxvoRo
             get
             {
                 return new global::Constants.Vector3(
-                    (Double)global::Constants.Length.qbq(this.XPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342244))),
-                    (Double)global::Constants.Length.qbq(this.YPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342248))),
-                    (Double)global::Constants.Length.qbq(this.ZPosition.qbq((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342252))),
+                    (Double)this.XPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342244)),
+                    (Double)this.YPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342248)),
+                    (Double)this.ZPosition.ConvertTo((global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342252)),
                     (global::Constants.GCodeDefinitions.Units)global::Constants.ResourceLoader.GetInt32(342256));
             }
         }
 
         public static String GetKindLabel(MaterialKindEnum kind)
         {
-            String fallback; fallback = global::Constants.ResourceLookup.bknv(global::Constants.SingletonHolder212.bnfi(kind), kind);
+            String fallback; fallback = global::Constants.ResourceLookup.GetName(global::Constants.SingletonHolder212.TypeOf(kind), kind);
             switch (kind)
             {
-                case MaterialKindEnum.Unknown: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313115), fallback);
-                case MaterialKindEnum.Wood: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313156), fallback);
-                case MaterialKindEnum.Plastic: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313191), fallback);
-                case MaterialKindEnum.Aluminum: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313232), fallback);
-                case MaterialKindEnum.Steel: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313275), fallback);
-                case MaterialKindEnum.Foam: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313312), fallback);
-                case MaterialKindEnum.Other: return global::Constants.Messages.atog(global::Constants.MachineLabelReader.bqwh(global::Constants.DefaultUnit.cfac), global::Constants.ResourceHolder.GetString(313347), fallback);
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313347), fallback);
                 default: return fallback;
             }
         }
@@ -83,7 +83,7 @@ namespace IxvoRo
 
         public Material Clone()
         {
-            Material copy; copy = global::Constants.SingletonHolder3623.bxxc();
+            Material copy; copy = global::Constants.SingletonHolder3623.CreateMaterial();
             copy.CopyFrom(this);
             return copy;
         }
@@ -92,13 +92,13 @@ namespace IxvoRo
         {
             switch ((Int32)kind - global::Constants.ResourceLoader.GetInt32(342260))
             {
-                case 0: return global::Constants.Sentinel332.bzbp();
-                case 1: return global::Constants.WoodColor.bupy();
-                case 2: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342264));
-                case 3: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342268));
-                case 4: return global::Constants.IndexedColor.caui(global::Constants.ResourceLoader.GetInt32(342272));
+                case 0: return global::Constants.Sentinel332.GetColor();
+                case 1: return global::Constants.WoodColor.GetColor();
+                case 2: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342264));
+                case 3: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342268));
+                case 4: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342272));
             }
-            return global::Constants.FallbackColor.bupw();
+            return global::Constants.FallbackColor.GetColor();
         }
         public static String GetKindHint(MaterialKindEnum kind)
         {
