@@ -41,41 +41,15 @@ namespace Constants {
 			get { return units; }
 		}
 
-		public double X {
-			get { return axes[0]; }
-		}
-
-		public double Y {
-			get { return axes[1]; }
-		}
-
-		public double Z {
-			get { return axes[2]; }
-		}
-
-		public double A {
-			get { return axes[3]; }
-		}
-
-		public double B {
-			get { return axes[4]; }
-		}
-
-		public double C {
-			get { return axes[5]; }
-		}
-
-		public double U {
-			get { return axes[6]; }
-		}
-
-		public double V {
-			get { return axes[7]; }
-		}
-
-		public double W {
-			get { return axes[8]; }
-		}
+		public double X => axes[0];
+		public double Y => axes[1];
+		public double Z => axes[2];
+		public double A => axes[3];
+		public double B => axes[4];
+		public double C => axes[5];
+		public double U => axes[6];
+		public double V => axes[7];
+		public double W => axes[8];
 
 		private double Get(int axis, GCodeDefinitions.Units target) {
 			if (axis >= 3 && axis <= 5) {
@@ -84,41 +58,15 @@ namespace Constants {
 			return new Length(axes[axis], units).ConvertTo(target).Value;
 		}
 
-		public double GetX(GCodeDefinitions.Units target) {
-			return Get(0, target);
-		}
-
-		public double GetY(GCodeDefinitions.Units target) {
-			return Get(1, target);
-		}
-
-		public double GetZ(GCodeDefinitions.Units target) {
-			return Get(2, target);
-		}
-
-		public double GetA(GCodeDefinitions.Units target) {
-			return Get(3, target);
-		}
-
-		public double GetB(GCodeDefinitions.Units target) {
-			return Get(4, target);
-		}
-
-		public double GetC(GCodeDefinitions.Units target) {
-			return Get(5, target);
-		}
-
-		public double GetU(GCodeDefinitions.Units target) {
-			return Get(6, target);
-		}
-
-		public double GetV(GCodeDefinitions.Units target) {
-			return Get(7, target);
-		}
-
-		public double GetW(GCodeDefinitions.Units target) {
-			return Get(8, target);
-		}
+		public double GetX(GCodeDefinitions.Units target) => Get(0, target);
+		public double GetY(GCodeDefinitions.Units target) => Get(1, target);
+		public double GetZ(GCodeDefinitions.Units target) => Get(2, target);
+		public double GetA(GCodeDefinitions.Units target) => Get(3, target);
+		public double GetB(GCodeDefinitions.Units target) => Get(4, target);
+		public double GetC(GCodeDefinitions.Units target) => Get(5, target);
+		public double GetU(GCodeDefinitions.Units target) => Get(6, target);
+		public double GetV(GCodeDefinitions.Units target) => Get(7, target);
+		public double GetW(GCodeDefinitions.Units target) => Get(8, target);
 
 		public Length GetAxis(AxisId axis) {
 			return new Length(axes[(int) axis], axis >= AxisId.A && axis <= AxisId.C ? GCodeDefinitions.Units.deg : units);
