@@ -32,7 +32,23 @@ namespace Constants
         {
             base.OnUnsubscribeControlEvents(c);
             TrackBar trackBar = (TrackBar)c;
-            Holder092.bpjv(trackBar, new EventHandler(aryo));
+            trackBar.ValueChanged -= new EventHandler(aryo);
+        }
+
+        private void aryn(object sender, EventArgs e)
+        {
+            if (Owner != null)
+            {
+                TrackBarControl.BackColor = Owner.BackColor;
+            }
+        }
+
+        private void aryo(object sender, EventArgs e)
+        {
+            if (ValueChanged != null)
+            {
+                ValueChanged(this, e);
+            }
         }
     }
 }

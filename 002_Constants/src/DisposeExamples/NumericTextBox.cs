@@ -1,10 +1,11 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace Constants
 {
-    internal sealed partial class NumericTextBox : TextBox
+    internal sealed partial class ColoredTextBox : TextBox
     {
         private const int WM_CHAR = 258;
 
@@ -20,9 +21,11 @@ namespace Constants
 
         private Color highlightColor;
 
-        public delegate void ValueEnteredHandler(object sender, double num);
+        private Color hoverColor;
 
-        public bool AllowEdit
+        public delegate void CommittedHandler(object sender, double num);
+
+        public bool Selectable
         {
             get
             {
@@ -79,7 +82,7 @@ namespace Constants
             }
         }
 
-        public Color HighlightColor
+        public Color FocusColor
         {
             get
             {
@@ -91,9 +94,9 @@ namespace Constants
             }
         }
 
-        public event ValueEnteredHandler ValueEntered;
+        public event CommittedHandler Committed;
 
-        public NumericTextBox()
+        public ColoredTextBox()
         {
             allowEdit = ResourceLoader.GetInt32(133492) != 0;
             disabledColor = fyr.bpaf();
@@ -129,9 +132,9 @@ namespace Constants
             if (c == ResourceLoader.GetInt32(133308))
             {
                 decimal num;
-                if (arye(Text, out num) && ValueEntered != null)
+                if (arye(Text, out num) && Committed != null)
                 {
-                    ValueEntered(this, ValueConverter.cbve(num));
+                    Committed(this, ValueConverter.ToDouble(num));
                 }
             }
         }
@@ -151,6 +154,58 @@ namespace Constants
             args[ResourceLoader.GetInt32(133324)] = this;
             args[ResourceLoader.GetInt32(133328)] = e;
             BeginInvoke(new EventHandler(aryi), args);
+        }
+
+        public Color HoverColor
+        {
+            get
+            {
+                return hoverColor;
+            }
+            set
+            {
+                hoverColor = value;
+            }
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            if (base.Enabled && !highlighted)
+            {
+                base.BackColor = hoverColor;
+            }
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            Highlighted = highlighted;
+        }
+
+        private void arye(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = !allowEdit;
+        }
+
+        private void arye(object sender, EventArgs e)
+        {
+            Invalidate();
+        }
+
+        private bool arye(string text, out decimal num)
+        {
+            return decimal.TryParse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out num);
+        }
+
+        private void aryf(object sender, EventArgs e)
+        {
+            Highlighted = highlighted;
+        }
+
+        private void aryi(object sender, EventArgs e)
+        {
+            base.OnSizeChanged(e);
         }
     }
 }

@@ -74,6 +74,26 @@ namespace Constants
 				editor.CaptionLabel.Text = text.Trim('\0');
 			}
 		}
+		private void ArrangeControls(object sender, EventArgs e)
+		{
+			radio.SetBounds(0, 0, radio.Width, Height);
+			editor.SetBounds(radio.Width, 0, Width - radio.Width, Height);
+			base.OnSizeChanged(e);
+		}
+		private void EditorCommitted(object sender, double num)
+		{
+			if (Changed != null)
+			{
+				Changed(this, num);
+			}
+		}
+		private void RadioClick(object sender, EventArgs e)
+		{
+			if (Clicked != null)
+			{
+				Clicked(this, e);
+			}
+		}
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -35,5 +35,14 @@ namespace Constants
 				base.WndProc(ref m);
 			}
 		}
+		private void DrawOverlay()
+		{
+			bitmapGraphics.Clear(Color.Transparent);
+			if (!string.IsNullOrEmpty(Caption))
+			{
+				TextRenderer.DrawText(bitmapGraphics, Caption, textBox.Font, new Point(Indent, 1), SystemColors.GrayText);
+			}
+			textBoxGraphics.DrawImageUnscaled(bitmap, 0, 0);
+		}
 	}
 }

@@ -129,6 +129,27 @@ namespace Constants
 			}
 		}
 		public event ColoredTextBox.CommittedHandler Committed;
+		private void ArrangeControls(object sender, EventArgs e)
+		{
+			input.SetBounds(0, 0, Width, Height);
+			captionLabel.Height = input.ClientSize.Height;
+			base.OnSizeChanged(e);
+		}
+		private void InputCommitted(object sender, double num)
+		{
+			if (Committed != null)
+			{
+				Committed(this, num);
+			}
+		}
+		private void InputEnter(object sender, EventArgs e)
+		{
+			input.Highlighted = true;
+		}
+		private void InputLeave(object sender, EventArgs e)
+		{
+			input.Highlighted = false;
+		}
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

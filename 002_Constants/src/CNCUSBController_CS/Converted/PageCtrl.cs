@@ -16,6 +16,10 @@ namespace Constants
 		private OptionItem seventhOption;
 		private OptionItem eighthOption;
 		private OptionItem ninthOption;
+		public OptionGroup()
+		{
+			InitializeComponent();
+		}
 		public event ColoredTextBox.CommittedHandler Changed;
 		public event EventHandler Clicked;
 		protected override void OnSizeChanged(EventArgs e)
@@ -120,6 +124,29 @@ namespace Constants
 			set
 			{
 				firstOption = value;
+			}
+		}
+		private void ArrangeOptions(object sender, EventArgs e)
+		{
+			int height = panel.ClientSize.Height / panel.Controls.Count;
+			for (int i = 0; i < panel.Controls.Count; i++)
+			{
+				panel.Controls[i].SetBounds(0, i * height, panel.ClientSize.Width, height);
+			}
+			base.OnSizeChanged(e);
+		}
+		private void OptionChanged(object sender, double num)
+		{
+			if (Changed != null)
+			{
+				Changed(sender, num);
+			}
+		}
+		private void OptionClicked(object sender, EventArgs e)
+		{
+			if (Clicked != null)
+			{
+				Clicked(sender, e);
 			}
 		}
 		protected override void Dispose(bool disposing)

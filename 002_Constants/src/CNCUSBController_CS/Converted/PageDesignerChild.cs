@@ -64,6 +64,10 @@ namespace Constants
 				}
 			}
 		}
+		private void LabelClick(object sender, System.EventArgs e)
+		{
+			State = sender == leftLabel ? StateLabelPanel.LabelState.Left : sender == middleLabel ? StateLabelPanel.LabelState.Middle : StateLabelPanel.LabelState.Right;
+		}
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -38,6 +38,13 @@ namespace Constants
 				clockwiseButton.CheckedChanged += DirectionChanged;
 			}
 		}
+		private void DirectionChanged(object sender, EventArgs e)
+		{
+			if (SelectionChanged != null)
+			{
+				SelectionChanged(this, e);
+			}
+		}
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

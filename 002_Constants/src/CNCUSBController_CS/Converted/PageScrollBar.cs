@@ -111,7 +111,10 @@ namespace Constants
 					blinking = false;
 				}
 				IntervalIndex = 0;
-				blinkTimer.Interval = Intervals[IntervalIndex];
+				if (blinking)
+				{
+					blinkTimer.Interval = Intervals[IntervalIndex];
+				}
 				blinkTimer.Enabled = blinking;
 				Mode = ColorIndicator.IndicatorMode.Tertiary;
 			}
@@ -164,6 +167,21 @@ namespace Constants
 				return;
 			}
 			e.Graphics.DrawEllipse(new Pen(Color.Gray, 1f), 0, 0, Width - 1, Height - 1);
+		}
+		private void BlinkTimerTick(object sender, System.EventArgs e)
+		{
+			Mode = Mode == ColorIndicator.IndicatorMode.Primary ? ColorIndicator.IndicatorMode.Tertiary : ColorIndicator.IndicatorMode.Primary;
+			IntervalIndex = (IntervalIndex + 1) % Intervals.Length;
+			blinkTimer.Interval = Intervals[IntervalIndex];
+		}
+		private static Color BlendColors(Color first, Color second, int firstWeight, int secondWeight)
+		{
+			int total = firstWeight + secondWeight;
+			return Color.FromArgb((first.R * firstWeight + second.R * secondWeight) / total, (first.G * firstWeight + second.G * secondWeight) / total, (first.B * firstWeight + second.B * secondWeight) / total);
+		}
+		private static Color MixColors(Color first, Color second)
+		{
+			return BlendColors(first, second, 1, 1);
 		}
 		public enum IndicatorMode
 		{

@@ -28,5 +28,12 @@ namespace Constants
 			RadioSelector radioSelector = (RadioSelector)c;
 			radioSelector.SelectionChanged -= new EventHandler(RadioSelectionChanged);
 		}
+		private void RadioSelectionChanged(object sender, EventArgs e)
+		{
+			if (SelectionChanged != null)
+			{
+				SelectionChanged(this, e);
+			}
+		}
 	}
 }

@@ -21,5 +21,9 @@ namespace Constants
 			IntPtr handle = base.Handle;
 			base.BeginInvoke(new EventHandler(DeferredSizeChanged), new object[2] { this, e });
 		}
+		private void DeferredSizeChanged(object sender, EventArgs e)
+		{
+			base.OnSizeChanged(e);
+		}
 	}
 }

@@ -1,0 +1,9 @@
+namespace Constants
+{
+	internal sealed partial class ParentControl
+	{
+		private void InitializeComponent()
+		{
+		}
+	}
+}
