@@ -100,6 +100,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FontPickerRaisesFontChangedOnlyWhenTheUserPicks()
+        {
+            FontPickerHost picker = new FontPickerHost();
+            ComboBox box = (ComboBox)picker.Control;
+            IntPtr handle = box.Handle;
+            int changes = 0;
+            picker.FontChanged += (s, e) => changes++;
+            FontFamily family = ((Font)box.Items[box.Items.Count - 1]).FontFamily;
+            picker.SelectedFont = family;
+            Assert.Equal(family.Name, picker.SelectedFont.Name);
+            Assert.Equal(0, changes);
+            box.SelectedIndex = 0;
+            Assert.Equal(1, changes);
+            picker.Dispose();
+        }
+
+        [Fact]
         public void LedBlinksBetweenItsColours()
         {
             using (ColorIndicator led = new ColorIndicator())
