@@ -78,7 +78,7 @@ namespace Constants {
 			get {
 				TimeSpan timeSpan = DateTime.Now - createdAt;
 				{
-					var elapsed = dut.bkqh(ref timeSpan);
+					var elapsed = dut.TotalMilliseconds(ref timeSpan);
 					return elapsed < 50;
 				}
 			}
@@ -167,7 +167,7 @@ namespace Constants {
 
 		public Length PointSum {
 			get {
-				return Length.qbq(minPoint, maxPoint);
+				return Length.Add(minPoint, maxPoint);
 			}
 		}
 

@@ -145,22 +145,22 @@ namespace IxvoRo.Scripts
 
         internal void LoadFromSource()
         {
-            this._Units = (UnitsEnum)global::Constants.DefaultUnit.cfad;
-            _X = global::Constants.DefaultUnit.cfbk.pyu(global::Constants.DefaultUnit.cfad);
-            _Y = global::Constants.DefaultUnit.cfbk.cgjg(global::Constants.DefaultUnit.cfad);
-            _Z = global::Constants.DefaultUnit.cfbk.cgjh(global::Constants.DefaultUnit.cfad);
-            _A = global::Constants.DefaultUnit.cfbk.pyz(global::Constants.DefaultUnit.cfad);
-            _B = global::Constants.DefaultUnit.cfbk.pzc(global::Constants.DefaultUnit.cfad);
-            _C = global::Constants.DefaultUnit.cfbk.pzf(global::Constants.DefaultUnit.cfad);
-            _U = global::Constants.DefaultUnit.cfbk.pzi(global::Constants.DefaultUnit.cfad);
-            _V = global::Constants.DefaultUnit.cfbk.pzl(global::Constants.DefaultUnit.cfad);
-            _W = global::Constants.DefaultUnit.cfbk.pzo(global::Constants.DefaultUnit.cfad);
-            _FeedRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Feed).qbq(global::Constants.DefaultUnit.cfad));
-            _TraverseRate = (Double)global::Constants.Length.qbq((global::Constants.DefaultUnit.cfhf & (global::Constants.DefaultUnit.cfac.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340412) ? global::Constants.DefaultUnit.cfhg : global::Constants.DefaultUnit.cfac.Traverse).qbq(global::Constants.DefaultUnit.cfad));
-            _Flood = (Byte)global::Constants.DefaultUnit.cfex == global::Constants.ResourceLoader.GetInt32(340416);
-            _Mist = (Byte)global::Constants.DefaultUnit.cfey == global::Constants.ResourceLoader.GetInt32(340420);
-            _SpindleCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340424);
-            _SpindleCCW = (Byte)global::Constants.DefaultUnit.cfet == global::Constants.ResourceLoader.GetInt32(340428);
+            this._Units = (UnitsEnum)global::Constants.DefaultUnits.Current;
+            _X = global::Constants.DefaultUnits.Position.GetX(global::Constants.DefaultUnits.Current);
+            _Y = global::Constants.DefaultUnits.Position.GetY(global::Constants.DefaultUnits.Current);
+            _Z = global::Constants.DefaultUnits.Position.GetZ(global::Constants.DefaultUnits.Current);
+            _A = global::Constants.DefaultUnits.Position.GetA(global::Constants.DefaultUnits.Current);
+            _B = global::Constants.DefaultUnits.Position.GetB(global::Constants.DefaultUnits.Current);
+            _C = global::Constants.DefaultUnits.Position.GetC(global::Constants.DefaultUnits.Current);
+            _U = global::Constants.DefaultUnits.Position.GetU(global::Constants.DefaultUnits.Current);
+            _V = global::Constants.DefaultUnits.Position.GetV(global::Constants.DefaultUnits.Current);
+            _W = global::Constants.DefaultUnits.Position.GetW(global::Constants.DefaultUnits.Current);
+            _FeedRate = (Double)(global::Constants.DefaultUnits.SpeedOverride ? global::Constants.DefaultUnits.SpeedOverrideValue : global::Constants.DefaultUnits.Settings.Feed).ConvertTo(global::Constants.DefaultUnits.Current);
+            _TraverseRate = (Double)(global::Constants.DefaultUnits.SpeedOverride & (global::Constants.DefaultUnits.Settings.SpeedOverrideFeedOnly ? 1 : 0) == global::Constants.ResourceLoader.GetInt32(340412) ? global::Constants.DefaultUnits.SpeedOverrideValue : global::Constants.DefaultUnits.Settings.Traverse).ConvertTo(global::Constants.DefaultUnits.Current);
+            _Flood = (Byte)global::Constants.DefaultUnits.Flood == global::Constants.ResourceLoader.GetInt32(340416);
+            _Mist = (Byte)global::Constants.DefaultUnits.Mist == global::Constants.ResourceLoader.GetInt32(340420);
+            _SpindleCW = (Byte)global::Constants.DefaultUnits.Spindle == global::Constants.ResourceLoader.GetInt32(340424);
+            _SpindleCCW = (Byte)global::Constants.DefaultUnits.Spindle == global::Constants.ResourceLoader.GetInt32(340428);
         }
     }
 
@@ -211,12 +211,12 @@ namespace IxvoRo.Scripts
         public Cmd(Cmd cmd)
             : this()
         {
-            global::Constants.SingletonHolder2182.bwff(this, cmd);
+            global::Constants.SingletonHolder2182.CopyFrom(this, cmd);
         }
         internal Cmd(global::Constants.Move2 state)
             : this()
         {
-            global::Constants.SingletonHolder2442.bwhi(this, state);
+            global::Constants.SingletonHolder2442.CopyFrom(this, state);
         }
         /// <summary>
         /// Creates a new instance by the desired machine state
@@ -225,7 +225,7 @@ namespace IxvoRo.Scripts
         public Cmd(State state)
             : this()
         {
-            global::Constants.SingletonHolder2702.bwji(this, state);
+            global::Constants.SingletonHolder2702.CopyFrom(this, state);
         }
 
         /// <summary>
@@ -471,8 +471,8 @@ namespace IxvoRo.Scripts
         /// <returns></returns>
         public Cmd Create()
         {
-            Cmd copy; copy = global::Constants.SingletonHolder2962.bwlk();
-            global::Constants.SingletonHolder2182.bwfg(copy, this);
+            Cmd copy; copy = new Cmd();
+            global::Constants.SingletonHolder2182.CopyFrom(copy, this);
             return copy;
         }
         /// <summary>
@@ -481,37 +481,37 @@ namespace IxvoRo.Scripts
         /// <param name="state">State to copy from</param>
         public void CopyFrom(State state)
         {
-            _Units = global::Constants.SingletonHolder3173.bxtm(state);
-            _X = global::Constants.XReader.bvmw(state);
-            _Y = global::Constants.YReader.bvkw(state);
-            _Z = global::Constants.ZReader.bviu(state);
-            _A = global::Constants.AReader.bvgu(state);
-            _B = global::Constants.BReader.bveu(state);
-            _C = global::Constants.CReader.bvcu(state);
-            _U = global::Constants.UReader.bvas(state);
-            _V = global::Constants.VReader.buyq(state);
-            _W = global::Constants.WReader.buto(state);
-            _FeedRate = global::Constants.SingletonHolder0362.bwxo(state);
-            _TraverseRate = global::Constants.SingletonHolder0102.bwvm(state);
-            _Flood = global::Constants.SingletonHolder4002.bwtk(state);
-            _Mist = global::Constants.SingletonHolder3742.bwrk(state);
-            _SpindleCW = global::Constants.SingletonHolder3482.bwpk(state);
-            _SpindleCCW = global::Constants.SingletonHolder3222.bwnk(state);
+            _Units = global::Constants.SingletonHolder3173.GetUnits(state);
+            _X = global::Constants.XReader.GetX(state);
+            _Y = global::Constants.YReader.GetY(state);
+            _Z = global::Constants.ZReader.GetZ(state);
+            _A = global::Constants.AReader.GetA(state);
+            _B = global::Constants.BReader.GetB(state);
+            _C = global::Constants.CReader.GetC(state);
+            _U = global::Constants.UReader.GetU(state);
+            _V = global::Constants.VReader.GetV(state);
+            _W = global::Constants.WReader.GetW(state);
+            _FeedRate = global::Constants.SingletonHolder0362.GetFeedRate(state);
+            _TraverseRate = global::Constants.SingletonHolder0102.GetTraverseRate(state);
+            _Flood = global::Constants.SingletonHolder4002.GetFlood(state);
+            _Mist = global::Constants.SingletonHolder3742.GetMist(state);
+            _SpindleCW = global::Constants.SingletonHolder3482.GetSpindleCW(state);
+            _SpindleCCW = global::Constants.SingletonHolder3222.GetSpindleCCW(state);
             _SpindleSpeed = global::Constants.ResourceLoader.GetDouble(340520);
             _Dwell = global::Constants.ResourceLoader.GetDouble(340528);
         }
         internal void CopyFrom(global::Constants.Move2 state)
         {
-            _Units = (UnitsEnum)state.Options.msz;
-            _X = state.path.pyu(state.Options.msz);
-            _Y = state.path.cgjg(state.Options.msz);
-            _Z = state.path.cgjh(state.Options.msz);
-            _A = state.path.pyz(state.Options.msz);
-            _B = state.path.pzc(state.Options.msz);
-            _C = state.path.pzf(state.Options.msz);
-            _U = state.path.pzi(state.Options.msz);
-            _V = state.path.pzl(state.Options.msz);
-            _W = state.path.pzo(state.Options.msz);
+            _Units = (UnitsEnum)state.Options.Units;
+            _X = state.path.GetX(state.Options.Units);
+            _Y = state.path.GetY(state.Options.Units);
+            _Z = state.path.GetZ(state.Options.Units);
+            _A = state.path.GetA(state.Options.Units);
+            _B = state.path.GetB(state.Options.Units);
+            _C = state.path.GetC(state.Options.Units);
+            _U = state.path.GetU(state.Options.Units);
+            _V = state.path.GetV(state.Options.Units);
+            _W = state.path.GetW(state.Options.Units);
             if (state.IsTraverse)
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340536);
@@ -520,13 +520,13 @@ namespace IxvoRo.Scripts
             {
                 _Speed = (MotionEnum)global::Constants.ResourceLoader.GetInt32(340540);
             }
-            _FeedRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mte);
-            _TraverseRate = (global::System.Double)global::Constants.Length.qbq(state.Options.mtd);
-            _Flood = (Byte)state.Options.mtn == global::Constants.ResourceLoader.GetInt32(340544);
-            _Mist = (Byte)state.Options.mto == global::Constants.ResourceLoader.GetInt32(340548);
-            _SpindleCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340552);
-            _SpindleCCW = (Byte)state.Options.mtq == global::Constants.ResourceLoader.GetInt32(340556);
-            _SpindleSpeed = state.Options.mtp;
+            _FeedRate = (global::System.Double)state.Options.FeedSpeed;
+            _TraverseRate = (global::System.Double)state.Options.RapidSpeed;
+            _Flood = (Byte)state.Options.Flood == global::Constants.ResourceLoader.GetInt32(340544);
+            _Mist = (Byte)state.Options.Mist == global::Constants.ResourceLoader.GetInt32(340548);
+            _SpindleCW = (Byte)state.Options.SpindleDirection == global::Constants.ResourceLoader.GetInt32(340552);
+            _SpindleCCW = (Byte)state.Options.SpindleDirection == global::Constants.ResourceLoader.GetInt32(340556);
+            _SpindleSpeed = state.Options.SpindleSpeed;
             _Dwell = global::Constants.ResourceLoader.GetDouble(340560);
         }
         /// <summary>
@@ -575,14 +575,14 @@ namespace IxvoRo.Scripts
         /// <param name="cmd">Command to add</param>
         public void Add(Cmd cmd)
         {
-            global::Constants.SingletonHolder3752.bwrm(_List, cmd);
+            global::Constants.SingletonHolder3752.Add(_List, cmd);
         }
         /// <summary>
         /// Gets the number of commands in the buffer
         /// </summary>
         public int Count
         {
-            get { return global::Constants.SingletonHolder4012.bwtm(_List); }
+            get { return global::Constants.SingletonHolder4012.Count(_List); }
         }
         /// <summary>
         /// Gets the desired command from the buffer
