@@ -1,39 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-
-namespace Constants {
-	internal static class Holder092 {
-		public static void bpjv(TrackBar bar, EventHandler handler) => bar.ValueChanged += handler;
-	}
-
-	internal static class InstanceHolder1032 {
-		public static int ccgg(TrackBar bar) => bar.Width;
-	}
-
-	internal static class Sentinel346 {
-		public static void bzcr(ToolStripItem item, EventHandler handler) => item.OwnerChanged += handler;
-	}
-
-	internal static class ValueConverter {
-		public static double ToDouble(decimal value) => (double)value;
-	}
-
-	internal static class fud {
-		public static Color boqx() => SystemColors.Info;
-	}
-
-	internal static class fyr {
-		public static Color bpaf() => SystemColors.Control;
-	}
-
-	internal static class fzw {
-		public static Color bpcr() => SystemColors.Window;
-	}
-
-	internal static class lgx {
-		public static void bzwh(Control control, EventHandler handler) => control.EnabledChanged += handler;
-using System.Collections.Generic;
 using IxvoRo.Scripts;
 
 namespace Constants {
@@ -57,12 +25,40 @@ namespace Constants {
 		public static double Ceiling(double value) => Math.Ceiling(value);
 	}
 
+	internal static class fud {
+		public static Color boqx() => SystemColors.Info;
+	}
+
 	internal static class fxi {
 		public static int Sign(sbyte value) => Math.Sign(value);
 	}
 
+	internal static class fyr {
+		public static Color bpaf() => SystemColors.Control;
+	}
+
+	internal static class fzw {
+		public static Color bpcr() => SystemColors.Window;
+	}
+
+	internal static class Holder092 {
+		public static void bpjv(TrackBar bar, EventHandler handler) => bar.ValueChanged += handler;
+	}
+
+	internal static class InstanceHolder1032 {
+		public static int ccgg(TrackBar bar) => bar.Width;
+	}
+
+	internal static class lgx {
+		public static void bzwh(Control control, EventHandler handler) => control.EnabledChanged += handler;
+	}
+
 	internal static class PropertyKeyConverter {
 		public static string ToText(object value) => value.ToString();
+	}
+
+	internal static class Sentinel346 {
+		public static void bzcr(ToolStripItem item, EventHandler handler) => item.OwnerChanged += handler;
 	}
 
 	internal static class SingletonHolder0102 {
@@ -115,6 +111,10 @@ namespace Constants {
 
 	internal static class UReader {
 		public static double GetU(State state) => state.U;
+	}
+
+	internal static class ValueConverter {
+		public static double ToDouble(decimal value) => (double)value;
 	}
 
 	internal static class VReader {
