@@ -448,8 +448,6 @@ namespace Constants {
 		Both = 2,
 	}
 
-	delegate void ProgressChangedHandler(object sender, ChangeEventArgs e);
-
 	[Flags]
 	enum SpindleFlags : int {
 		None = 0,

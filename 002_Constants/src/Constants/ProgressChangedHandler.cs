@@ -1,0 +1,3 @@
+namespace Constants {
+	delegate void ProgressChangedHandler(object sender, ChangeEventArgs e);
+}
