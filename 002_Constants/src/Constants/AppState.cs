@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace Constants {
 	internal static class AppState {
@@ -181,5 +183,32 @@ namespace Constants {
 		}
 
 		private static DeviceWatcher diagnostics;
+
+		[STAThread]
+		public static void Main(string[] args) {
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			installDir = Path.GetDirectoryName(typeof(AppState).Assembly.Location);
+			string fileName = args.Length > 0 ? Path.GetFullPath(args[0]) : null;
+			if (fileName != null && WindowNative.HandOver(fileName))
+				return;
+			pathResolver = new ResourceIndex();
+			scheduler = new MotionController();
+			probeService = new cvs();
+			moveQueue = new MotionBuffer();
+			pathSource = new NodeRegistry();
+			renderer = new AlarmList();
+			tracker = new cwb();
+			motionHost = new NetworkClient();
+			hardwarePort = new dcw();
+			uiBridge = new dmn();
+			DefaultUnits.Settings = IxvoRo.Setting.Load();
+			reporter = new MainForm2();
+			reporter.LoadFile = fileName;
+			reporter.AllowShow = true;
+			isReady = true;
+			Application.Run(reporter);
+			DefaultUnits.Settings.Save();
+		}
 	}
 }

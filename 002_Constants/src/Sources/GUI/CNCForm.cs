@@ -24,11 +24,11 @@ namespace Constants
         int FileLoadedRetryCounter;
         private MainForm mainForm;
         private ThemeSet themeSet;
-        private OptionsDialog optionsDialog;
+        private SettingsForm3 optionsDialog;
         private LayoutState layoutState;
         Keys armKey1;
         Keys armKey2;
-        string LoadFile;
+        internal string LoadFile;
         private PaletteForm paletteForm;
         private DocumentBuffer documentBuffer;
         private DocumentFormat documentFormat;
@@ -1167,6 +1167,86 @@ namespace Constants
         {
         }
 
+        public MainForm2(bool allowShow)
+        {
+            AllowShow = allowShow;
+            InitializeComponent();
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (LoadFile != null)
+            {
+                OpenProgram(LoadFile, false);
+            }
+        }
+
+        internal void OpenProgram(string fileName, Stream stream, bool remember, bool directOpen, SpeedStep step)
+        {
+            listView1.BeginUpdate();
+            listView1.Items.Clear();
+            using (StreamReader reader = stream != null ? new StreamReader(stream) : new StreamReader(fileName))
+            {
+                string line;
+                while ((line = reader.ReadLine()) != null)
+                {
+                    listView1.Items.Add(new ListViewItem(new string[] { (listView1.Items.Count + 1).ToString(), line }));
+                }
+            }
+            listView1.EndUpdate();
+            Text = "CNC USB Controller - " + Path.GetFileName(fileName);
+            statusLabel1.Text = fileName;
+            LastDirectOpen = directOpen;
+            speedStep = step;
+            if (remember)
+            {
+                DefaultUnits.Settings.LastFileOpen = fileName;
+                DefaultUnits.Settings.RecentFiles.Remove(fileName);
+                DefaultUnits.Settings.RecentFiles.Insert(0, fileName);
+            }
+        }
+
+        // A file that is not there (yet) is kept in LoadFile and tried again by timer1 a few times.
+        internal void OpenProgram(string fileName, bool retry)
+        {
+            LoadFile = null;
+            if (PathChecker.Exists(fileName))
+            {
+                FileLoadedRetryCounter = 0;
+                OpenProgram(fileName, (Stream)null, true, true, speedStep);
+                return;
+            }
+            if (retry && FileLoadedRetryCounter < 10)
+            {
+                FileLoadedRetryCounter++;
+                LoadFile = fileName;
+                timer1.Start();
+                return;
+            }
+            FileLoadedRetryCounter = 0;
+            statusLabel1.Text = "File not found: " + fileName;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Stop();
+            OpenProgram(LoadFile, true);
+        }
+
+        private void openMenuItem_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                OpenProgram(openFileDialog.FileName, (Stream)null, true, false, speedStep);
+            }
+        }
+
+        private void exitMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         protected override void SetVisibleCore(bool value)
         {
             base.SetVisibleCore(value && AllowShow);
@@ -1179,7 +1259,7 @@ namespace Constants
                 WindowNative.LocalBuffer buffer = (WindowNative.LocalBuffer)Marshal.PtrToStructure(m.LParam, typeof(WindowNative.LocalBuffer));
                 string fileName = InstanceHolder2572.ccse(Holder363.bqff(buffer.Handle));
 
-                if (PathChecker.bmac(fileName))
+                if (PathChecker.Exists(fileName))
                 {
                     OpenProgram(fileName, (Stream)null, ResourceLoader.GetInt32(168364) != 0, ResourceLoader.GetInt32(168368) != 0, (SpeedStep)ResourceLoader.GetInt32(168372));
                     return;
