@@ -189,6 +189,7 @@ namespace Constants {
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			installDir = Path.GetDirectoryName(typeof(AppState).Assembly.Location);
+			Directory.CreateDirectory(Path.Combine(installDir, userDataDir));
 			string fileName = args.Length > 0 ? Path.GetFullPath(args[0]) : null;
 			if (fileName != null && WindowNative.HandOver(fileName))
 				return;
