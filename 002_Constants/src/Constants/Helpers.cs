@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -93,6 +94,9 @@ namespace Constants {
 	internal static class Holder138 {
 		public static int GetLength(string text) => text.Length;
 	}
+	internal static class Holder363 {
+		public static string bqff(IntPtr text) => Marshal.PtrToStringAuto(text);
+	}
 	internal static class Holder373 {
 		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_Y;
 	}
@@ -113,6 +117,9 @@ namespace Constants {
 	}
 	internal static class InstanceHolder2312 {
 		public static string GetFullPath(string path) => Path.GetFullPath(path);
+	}
+	internal static class InstanceHolder2572 {
+		public static string ccse(string text) => text.Trim();
 	}
 	internal static class InstanceHolder321 {
 		public static void CopyFile(string source, string target, bool overwrite) => File.Copy(source, target, overwrite);
@@ -353,6 +360,9 @@ namespace Constants {
 	}
 	internal static class Token108 {
 		public static bool StringEquals(string a, string b, StringComparison comparison) => string.Equals(a, b, comparison);
+	}
+	internal static class Token160 {
+		public static string bsdn() => Environment.MachineName;
 	}
 	internal static class Token168 {
 		public static double Round(double value, int digits) => Math.Round(value, digits);
