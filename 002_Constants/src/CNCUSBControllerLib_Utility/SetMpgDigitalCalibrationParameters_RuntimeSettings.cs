@@ -9,9 +9,9 @@ namespace Constants
         static RuntimeSettings()
         {
             RuntimeSettings.state = ResourceLoader.GetInt32(284272);
-            RuntimeSettings.entries = CacheLoader.bqqt();
-            RuntimeSettings.signal = Token041.bruf(ResourceLoader.GetInt32(284276) != 0);
-            RuntimeSettings.syncRoot = Holder084.bpjf();
+            RuntimeSettings.entries = CacheLoader.Create();
+            RuntimeSettings.signal = Token041.Create(ResourceLoader.GetInt32(284276) != 0);
+            RuntimeSettings.syncRoot = Holder084.Create();
         }
 
         private static int state;
@@ -23,7 +23,7 @@ namespace Constants
         {
             public HostWindow()
             {
-                Holder226.bpum(this, ResourceLoader.GetInt32(284280) != 0);
+                Holder226.SetShowInTaskbar(this, ResourceLoader.GetInt32(284280) != 0);
             }
         }
     }

@@ -4,8 +4,10 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using IxvoRo;
 using IxvoRo.Scripts;
@@ -13,6 +15,10 @@ using IxvoRo.Scripts;
 namespace Constants {
 	internal static class AReader {
 		public static double GetA(State state) => state.A;
+	}
+
+	internal static class AssemblyLoader {
+		public static Assembly LoadFrom(string path) => Assembly.LoadFrom(path);
 	}
 
 	internal static class AttributeReader {
@@ -25,6 +31,10 @@ namespace Constants {
 
 	internal static class BReader {
 		public static double GetB(State state) => state.B;
+	}
+
+	internal static class CacheLoader {
+		public static Dictionary<int, string> Create() => new Dictionary<int, string>();
 	}
 
 	internal static class CameraGeometry {
@@ -41,6 +51,14 @@ namespace Constants {
 
 	internal static class DoubleFormatter {
 		public static string Format(ref double value, IFormatProvider provider) => value.ToString(provider);
+	}
+
+	internal static class DriveLister {
+		public static DriveInfo[] GetDrives() => DriveInfo.GetDrives();
+	}
+
+	internal static class DriveTypeReader {
+		public static DriveType GetDriveType(DriveInfo drive) => drive.DriveType;
 	}
 
 	internal static class dut {
@@ -115,8 +133,20 @@ namespace Constants {
 		public static Color GetColor(int red, int green, int blue) => Color.FromArgb(red, green, blue);
 	}
 
+	internal static class Holder020 {
+		public static string Substring(string text, int start, int length) => text.Substring(start, length);
+	}
+
 	internal static class Holder074 {
 		public static string GetMemberName(MemberInfo member) => member.Name;
+	}
+
+	internal static class Holder084 {
+		public static object Create() => new object();
+	}
+
+	internal static class Holder093 {
+		public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b);
 	}
 
 	internal static class Holder133 {
@@ -127,12 +157,24 @@ namespace Constants {
 		public static int GetLength(string text) => text.Length;
 	}
 
+	internal static class Holder211 {
+		public static Delegate Remove(Delegate source, Delegate value) => Delegate.Remove(source, value);
+	}
+
+	internal static class Holder226 {
+		public static void SetShowInTaskbar(Form form, bool value) => form.ShowInTaskbar = value;
+	}
+
 	internal static class Holder373 {
 		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_Y;
 	}
 
 	internal static class IndexedColor {
 		public static Color GetColor(int argb) => Color.FromArgb(argb);
+	}
+
+	internal static class InstanceFactory {
+		public static object CreateInstance(Type type) => Activator.CreateInstance(type);
 	}
 
 	internal static class InstanceHolder0272 {
@@ -145,6 +187,10 @@ namespace Constants {
 
 	internal static class InstanceHolder1542 {
 		public static Color GetColor() => Color.Tan;
+	}
+
+	internal static class InstanceHolder203 {
+		public static SortedList<string, bool> Create() => new SortedList<string, bool>();
 	}
 
 	internal static class InstanceHolder2312 {
@@ -177,6 +223,10 @@ namespace Constants {
 
 	internal static class ObjectFormatter {
 		public static string Format(object value) => value.ToString();
+	}
+
+	internal static class ObjectReleaser {
+		public static int ReleaseComObject(object value) => Marshal.ReleaseComObject(value);
 	}
 
 	internal static class OffsetCalculator {
@@ -213,6 +263,10 @@ namespace Constants {
 
 	internal static class ResourceLookup {
 		public static string GetName(Type type, object value) => Enum.GetName(type, value);
+	}
+
+	internal static class ScriptTypeLoader {
+		public static Type GetTypeFromProgID(string progId, bool throwOnError) => Type.GetTypeFromProgID(progId, throwOnError);
 	}
 
 	internal static class SelectedColorSource {
@@ -335,8 +389,16 @@ namespace Constants {
 		public static double GetTraverseRate(State state) => state.TraverseRate;
 	}
 
+	internal static class SingletonHolder0352 {
+		public static Type GetType(Assembly assembly, string name) => assembly.GetType(name);
+	}
+
 	internal static class SingletonHolder0362 {
 		public static double GetFeedRate(State state) => state.FeedRate;
+	}
+
+	internal static class SingletonHolder0372 {
+		public static object InvokeMember(Type type, string name, BindingFlags flags, Binder binder, object target, object[] args) => type.InvokeMember(name, flags, binder, target, args);
 	}
 
 	internal static class SingletonHolder0392 {
@@ -459,6 +521,10 @@ namespace Constants {
 		public static void Sleep(int milliseconds) => Thread.Sleep(milliseconds);
 	}
 
+	internal static class Token041 {
+		public static ManualResetEvent Create(bool initialState) => new ManualResetEvent(initialState);
+	}
+
 	internal static class Token065 {
 		public static void SetFieldValue(FieldInfo field, object target, object value) => field.SetValue(target, value);
 	}
@@ -505,6 +571,10 @@ namespace Constants {
 
 	internal static class UReader {
 		public static double GetU(State state) => state.U;
+	}
+
+	internal static class VolumeLabelReader {
+		public static string GetName(DriveInfo drive) => drive.Name;
 	}
 
 	internal static class VReader {

@@ -6,7 +6,7 @@ namespace Constants
 	{
 		public override string ToString()
 		{
-			return PropertyKeyConverter.brpj(this.triangles);
+			return PropertyKeyConverter.ToText(this.triangles);
 		}
 
 		public int TriangleCount

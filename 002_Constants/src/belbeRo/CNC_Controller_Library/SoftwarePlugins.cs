@@ -30,8 +30,10 @@ namespace Constants
     {
         private global::IxvoRo.Scripts.State state;
         private global::IxvoRo.Scripts.Cmd command;
+        private global::IxvoRo.Scripts.Cmd currentCommand;
         private global::IxvoRo.Scripts.Cmd pendingCommand;
         private global::IxvoRo.Scripts.CmdBuffer buffer;
+        private global::IxvoRo.Scripts.CmdBuffer activeBuffer;
         private global::IxvoRo.Scripts.CmdBuffer secondaryBuffer;
         private Type scriptType;
         private Object scriptInstance;
@@ -45,15 +47,15 @@ namespace Constants
             this.buffer = new global::IxvoRo.Scripts.CmdBuffer();
             this.secondaryBuffer = new global::IxvoRo.Scripts.CmdBuffer();
 
-            this.scriptType = global::Constants.ScriptTypeLoader.butq(global::Constants.ResourceHolder.GetString(310278), global::Constants.ResourceLoader.GetInt32(341116) != 0);
+            this.scriptType = global::Constants.ScriptTypeLoader.GetTypeFromProgID(global::Constants.ResourceHolder.GetString(310278), global::Constants.ResourceLoader.GetInt32(341116) != 0);
             if (this.scriptType == null) throw new NotSupportedException();
 
-            this.scriptInstance = global::Constants.InstanceFactory.buiy(this.scriptType);
+            this.scriptInstance = global::Constants.InstanceFactory.CreateInstance(this.scriptType);
             if (this.scriptInstance == null) throw new NotSupportedException();
 
             Object[] arguments = new Object[global::Constants.ResourceLoader.GetInt32(341124)];
             arguments[global::Constants.ResourceLoader.GetInt32(341128)] = global::Constants.ResourceHolder.GetString(310337);
-            global::Constants.SingletonHolder0372.bwxq(this.scriptType, global::Constants.ResourceHolder.GetString(73265),
+            global::Constants.SingletonHolder0372.InvokeMember(this.scriptType, global::Constants.ResourceHolder.GetString(73265),
                 (global::System.Reflection.BindingFlags)global::Constants.ResourceLoader.GetInt32(341120),
                 null, this.scriptInstance, arguments);
         }
@@ -77,7 +79,7 @@ namespace Constants
         /// </summary>
         public global::IxvoRo.Scripts.Cmd CurrentCommand
         {
-            get { return this.command; }
+            get { return this.currentCommand; }
         }
         /// <summary>
         /// Gets the pending command object, or NULL if not available
@@ -98,7 +100,7 @@ namespace Constants
         /// </summary>
         public global::IxvoRo.Scripts.CmdBuffer ActiveBuffer
         {
-            get { return this.buffer; }
+            get { return this.activeBuffer; }
         }
         /// <summary>
         /// Gets the secondary command buffer object, or NULL if not available
@@ -115,7 +117,7 @@ namespace Constants
         {
             if (scriptInstance != null)
             {
-                global::Constants.ObjectReleaser.brbv(scriptInstance);
+                global::Constants.ObjectReleaser.ReleaseComObject(scriptInstance);
                 scriptInstance = null;
             }
             if (scriptType != null)

@@ -179,26 +179,26 @@ namespace Constants
             try
             {
                 String libraryPath;
-                libraryPath = global::Constants.Token317.bspz(global::Constants.AppState.InstallDir, global::Constants.ResourceHolder.GetString(309444));
-                if (!global::Constants.PathChecker.bmac(libraryPath))
+                libraryPath = global::Constants.Token317.Concat(global::Constants.AppState.InstallDir, global::Constants.ResourceHolder.GetString(309444));
+                if (!global::Constants.PathChecker.Exists(libraryPath))
                 {
                     return;
                 }
 
                 String expectedLabel;
-                expectedLabel = global::Constants.SingletonHolder1033.bxcs(global::Constants.Holder020.bpef(libraryPath, global::Constants.ResourceLoader.GetInt32(340260), global::Constants.ResourceLoader.GetInt32(340264)));
+                expectedLabel = global::Constants.TextCase.ToLower(global::Constants.Holder020.Substring(libraryPath, global::Constants.ResourceLoader.GetInt32(340260), global::Constants.ResourceLoader.GetInt32(340264)));
 
                 System.IO.DriveInfo drive;
                 drive = null;
 
                 System.IO.DriveInfo[] drives;
-                drives = global::Constants.DriveLister.bvcs();
+                drives = global::Constants.DriveLister.GetDrives();
                 Int32 i;
                 for (i = global::Constants.ResourceLoader.GetInt32(340268); i < drives.Length; i += global::Constants.ResourceLoader.GetInt32(340272))
                 {
                     System.IO.DriveInfo candidate;
                     candidate = drives[i];
-                    if (global::Constants.Holder142.bpnt(global::Constants.SingletonHolder1033.bxcs(global::Constants.VolumeLabelReader.bvaq(candidate)), expectedLabel))
+                    if (global::Constants.SingletonHolder1963.StringEquals(global::Constants.TextCase.ToLower(global::Constants.VolumeLabelReader.GetName(candidate)), expectedLabel))
                     {
                         drive = candidate;
                         break;
@@ -206,16 +206,16 @@ namespace Constants
                 }
 
                 if (drive == null) return;
-                if ((Int32)global::Constants.DriveTypeReader.buyo(drive) != global::Constants.ResourceLoader.GetInt32(340276)) return;
+                if ((Int32)global::Constants.DriveTypeReader.GetDriveType(drive) != global::Constants.ResourceLoader.GetInt32(340276)) return;
 
                 System.Reflection.Assembly assembly;
-                assembly = global::Constants.AssemblyLoader.butm(libraryPath);
+                assembly = global::Constants.AssemblyLoader.LoadFrom(libraryPath);
                 if (assembly == null) return;
 
-                this.instanceType = global::Constants.SingletonHolder0352.bwxm(assembly, global::Constants.ResourceHolder.GetString(309499));
+                this.instanceType = global::Constants.SingletonHolder0352.GetType(assembly, global::Constants.ResourceHolder.GetString(309499));
                 if (this.instanceType == null) return;
 
-                this.instance = global::Constants.InstanceFactory.buiy(this.instanceType);
+                this.instance = global::Constants.InstanceFactory.CreateInstance(this.instanceType);
                 if (this.instance == null) return;
 
                 this.level = chhb();
@@ -272,7 +272,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.bpjx(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.changed, combined, expected);
                 }
                 while (current != expected);
@@ -287,7 +287,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.bpth(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.changed, combined, expected);
                 }
                 while (current != expected);
@@ -305,7 +305,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.bpjx(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.failed, combined, expected);
                 }
                 while (current != expected);
@@ -320,7 +320,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.bpth(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.failed, combined, expected);
                 }
                 while (current != expected);
@@ -338,7 +338,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataSentHandler combined;
-                    combined = (global::Constants.DataSentHandler)global::Constants.Holder093.bpjx(expected, value);
+                    combined = (global::Constants.DataSentHandler)global::Constants.Holder093.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.updated, combined, expected);
                 }
                 while (current != expected);
@@ -353,7 +353,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataSentHandler combined;
-                    combined = (global::Constants.DataSentHandler)global::Constants.Holder211.bpth(expected, value);
+                    combined = (global::Constants.DataSentHandler)global::Constants.Holder211.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.updated, combined, expected);
                 }
                 while (current != expected);

@@ -536,6 +536,7 @@ namespace IxvoRo.Scripts
         public void CopyFrom(Cmd cmd)
         {
             _Units = cmd._Units;
+            _AxisChangeValue = cmd._AxisChangeValue;
             _X = cmd._X;
             _Y = cmd._Y;
             _Z = cmd._Z;
@@ -547,13 +548,20 @@ namespace IxvoRo.Scripts
             _W = cmd._W;
             _Speed = cmd._Speed;
             _FeedRate = cmd._FeedRate;
+            _FeedRateChange = cmd._FeedRateChange;
             _TraverseRate = cmd._TraverseRate;
+            _TraverseRateChange = cmd._TraverseRateChange;
             _Flood = cmd._Flood;
+            _FloodChange = cmd._FloodChange;
             _Mist = cmd._Mist;
+            _MistChange = cmd._MistChange;
             _SpindleCW = cmd._SpindleCW;
             _SpindleCCW = cmd._SpindleCCW;
             _SpindleSpeed = cmd._SpindleSpeed;
+            _SpindleChange = cmd._SpindleChange;
             _Dwell = cmd._Dwell;
+            _DwellChange = cmd._DwellChange;
+            _StartExec = cmd._StartExec;
         }
     }
     /// <summary>

@@ -9,8 +9,8 @@ namespace Constants
         private static readonly object syncRoot;
         static OpenGlLibrary()
         {
-            entryPoints = InstanceHolder203.btoh();
-            syncRoot = Holder084.bpjf();
+            entryPoints = InstanceHolder203.Create();
+            syncRoot = Holder084.Create();
         }
 
         protected override object SyncRoot

@@ -1,0 +1,7 @@
+namespace Constants
+{
+    internal abstract class SyncedResourceBase
+    {
+        protected abstract object SyncRoot { get; }
+    }
+}

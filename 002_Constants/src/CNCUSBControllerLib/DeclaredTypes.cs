@@ -1,0 +1,34 @@
+namespace Constants {
+	using System;
+
+	// Types that only declarations of CNCUSBControllerLib.cs and ConstantTable.cs name; nothing uses them.
+	interface IResource {
+	}
+
+	enum bbj : int {
+	}
+
+	interface LayoutInfo {
+	}
+
+	struct cgf {
+	}
+
+	struct cge {
+	}
+
+	sealed class StatusEventArgs : EventArgs {
+	}
+
+	sealed class dfx : EventArgs {
+	}
+
+	sealed class dkb {
+	}
+
+	struct caw {
+	}
+
+	struct ValueKind {
+	}
+}

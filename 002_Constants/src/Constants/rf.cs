@@ -1,0 +1,7 @@
+namespace Constants
+{
+	// A vertex of a Triangle.
+	internal sealed class rf
+	{
+	}
+}

@@ -1,0 +1,12 @@
+namespace Constants
+{
+    internal abstract class BaseService
+    {
+        // Fields
+        protected TableType nvh;
+    }
+
+    internal sealed class SeriesStyle
+    {
+    }
+}
