@@ -16,6 +16,9 @@ namespace Constants {
 	internal static class AReader {
 		public static double GetA(State state) => state.A;
 	}
+	internal static class AssemblyLoader {
+		public static Assembly LoadFrom(string path) => Assembly.LoadFrom(path);
+	}
 	internal static class AttributeReader {
 		public static object[] GetCustomAttributes(MemberInfo member, Type type, bool inherit) => member.GetCustomAttributes(type, inherit);
 	}
@@ -28,6 +31,9 @@ namespace Constants {
 	internal static class CReader {
 		public static double GetC(State state) => state.C;
 	}
+	internal static class CacheLoader {
+		public static Dictionary<int, string> Create() => new Dictionary<int, string>();
+	}
 	internal static class CameraGeometry {
 		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_X;
 	}
@@ -36,6 +42,12 @@ namespace Constants {
 	}
 	internal static class DoubleFormatter {
 		public static string Format(ref double value, IFormatProvider provider) => value.ToString(provider);
+	}
+	internal static class DriveLister {
+		public static DriveInfo[] GetDrives() => DriveInfo.GetDrives();
+	}
+	internal static class DriveTypeReader {
+		public static DriveType GetDriveType(DriveInfo drive) => drive.DriveType;
 	}
 	internal static class ErrorFactory {
 		public static Exception Create() => new Exception();
@@ -82,17 +94,32 @@ namespace Constants {
 	internal static class HistoryColorSource {
 		public static Color GetColor(int red, int green, int blue) => Color.FromArgb(red, green, blue);
 	}
+	internal static class Holder020 {
+		public static string Substring(string text, int start, int length) => text.Substring(start, length);
+	}
 	internal static class Holder074 {
 		public static string GetMemberName(MemberInfo member) => member.Name;
 	}
+	internal static class Holder084 {
+		public static object Create() => new object();
+	}
 	internal static class Holder092 {
 		public static void bpjv(TrackBar bar, EventHandler handler) => bar.ValueChanged += handler;
+	}
+	internal static class Holder093 {
+		public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b);
 	}
 	internal static class Holder133 {
 		public static int ToHtml(ref Color color) => color.ToArgb();
 	}
 	internal static class Holder138 {
 		public static int GetLength(string text) => text.Length;
+	}
+	internal static class Holder211 {
+		public static Delegate Remove(Delegate source, Delegate value) => Delegate.Remove(source, value);
+	}
+	internal static class Holder226 {
+		public static void SetShowInTaskbar(Form form, bool value) => form.ShowInTaskbar = value;
 	}
 	internal static class Holder363 {
 		public static string bqff(IntPtr text) => Marshal.PtrToStringAuto(text);
@@ -102,6 +129,9 @@ namespace Constants {
 	}
 	internal static class IndexedColor {
 		public static Color GetColor(int argb) => Color.FromArgb(argb);
+	}
+	internal static class InstanceFactory {
+		public static object CreateInstance(Type type) => Activator.CreateInstance(type);
 	}
 	internal static class InstanceHolder0272 {
 		public static object ChangeType(string text, Type type, IFormatProvider provider) => Convert.ChangeType(text, type, provider);
@@ -114,6 +144,9 @@ namespace Constants {
 	}
 	internal static class InstanceHolder1542 {
 		public static Color GetColor() => Color.Tan;
+	}
+	internal static class InstanceHolder203 {
+		public static SortedList<string, bool> Create() => new SortedList<string, bool>();
 	}
 	internal static class InstanceHolder2312 {
 		public static string GetFullPath(string path) => Path.GetFullPath(path);
@@ -145,6 +178,9 @@ namespace Constants {
 	internal static class ObjectFormatter {
 		public static string Format(object value) => value.ToString();
 	}
+	internal static class ObjectReleaser {
+		public static int ReleaseComObject(object value) => Marshal.ReleaseComObject(value);
+	}
 	internal static class OffsetCalculator {
 		public static MachinePosition Calculate(Setting setting, Length z) => setting.CameraSensor_OffsetCalc(z);
 	}
@@ -168,6 +204,9 @@ namespace Constants {
 	}
 	internal static class ResourceLookup {
 		public static string GetName(Type type, object value) => Enum.GetName(type, value);
+	}
+	internal static class ScriptTypeLoader {
+		public static Type GetTypeFromProgID(string progId, bool throwOnError) => Type.GetTypeFromProgID(progId, throwOnError);
 	}
 	internal static class SelectedColorSource {
 		public static Color GetColor() => Color.Yellow;
@@ -262,8 +301,14 @@ namespace Constants {
 	internal static class SingletonHolder0102 {
 		public static double GetTraverseRate(State state) => state.TraverseRate;
 	}
+	internal static class SingletonHolder0352 {
+		public static Type GetType(Assembly assembly, string name) => assembly.GetType(name);
+	}
 	internal static class SingletonHolder0362 {
 		public static double GetFeedRate(State state) => state.FeedRate;
+	}
+	internal static class SingletonHolder0372 {
+		public static object InvokeMember(Type type, string name, BindingFlags flags, Binder binder, object target, object[] args) => type.InvokeMember(name, flags, binder, target, args);
 	}
 	internal static class SingletonHolder0392 {
 		public static void AddFile(FileList files, string file) => files.Add(file);
@@ -355,6 +400,9 @@ namespace Constants {
 	internal static class ThreadSleeper {
 		public static void Sleep(int milliseconds) => Thread.Sleep(milliseconds);
 	}
+	internal static class Token041 {
+		public static ManualResetEvent Create(bool initialState) => new ManualResetEvent(initialState);
+	}
 	internal static class Token065 {
 		public static void SetFieldValue(FieldInfo field, object target, object value) => field.SetValue(target, value);
 	}
@@ -399,6 +447,9 @@ namespace Constants {
 	}
 	internal static class ValueConverter {
 		public static double ToDouble(decimal value) => (double)value;
+	}
+	internal static class VolumeLabelReader {
+		public static string GetName(DriveInfo drive) => drive.Name;
 	}
 	internal static class WReader {
 		public static double GetW(State state) => state.W;
