@@ -63,7 +63,8 @@ namespace Constants
             foreach (Control control in new Control[] { listView3, listView2, texturedPanel5, texturedPanel4, texturedPanel3, texturedPanel2, texturedPanel1, parentControl, textInput3, textInput2, textInput1, optionGroup, stateLabelPanel })
             {
                 control.Dock = DockStyle.Top;
-                control.Height = 40;
+                if (control != optionGroup)
+                    control.Height = 40;
                 splitContainer1.Panel2.Controls.Add(control);
             }
             openFileDialog.Filter = "G-code (*.nc;*.tap;*.txt)|*.nc;*.tap;*.txt|All files (*.*)|*.*";
