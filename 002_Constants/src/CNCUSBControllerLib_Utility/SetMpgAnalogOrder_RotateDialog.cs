@@ -12,7 +12,7 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.angleUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.angleUpDown));
             }
         }
         protected override void Dispose(bool disposing)
@@ -21,10 +21,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.bxjm(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.bsrx(this, disposing);
+            base.Dispose(disposing);
         }
         private System.ComponentModel.IContainer components;
 

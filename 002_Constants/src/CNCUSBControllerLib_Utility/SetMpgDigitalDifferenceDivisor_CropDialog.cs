@@ -12,14 +12,14 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.topInsetUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.topInsetUpDown));
             }
         }
         public double BottomInset
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.bottomInsetUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.bottomInsetUpDown));
             }
         }
         protected override void Dispose(bool disposing)
@@ -28,10 +28,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.bxjm(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.bsrx(this, disposing);
+            base.Dispose(disposing);
         }
         private System.ComponentModel.IContainer components;
 

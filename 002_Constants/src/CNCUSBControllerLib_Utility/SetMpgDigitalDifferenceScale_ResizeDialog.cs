@@ -12,21 +12,21 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.widthUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.widthUpDown));
             }
         }
         public double ResizeHeight
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.heightUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.heightUpDown));
             }
         }
         public double ResizeDepth
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.depthUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.depthUpDown));
             }
         }
         protected override void Dispose(bool disposing)
@@ -35,10 +35,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.bxjm(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.bsrx(this, disposing);
+            base.Dispose(disposing);
         }
         private System.ComponentModel.IContainer components;
 

@@ -12,77 +12,77 @@ namespace Constants
         {
             get
             {
-                return SingletonHolder315.bnno(this.guidesCheckBox);
+                return SingletonHolder315.IsChecked(this.guidesCheckBox);
             }
             set
             {
-                CheckWriter.bopb(this.guidesCheckBox, value);
+                CheckWriter.SetChecked(this.guidesCheckBox, value);
             }
         }
         public double LeftMargin
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.leftMarginUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.leftMarginUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.leftMarginUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.leftMarginUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         public double TopMargin
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.topMarginUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.topMarginUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.topMarginUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.topMarginUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         public double RightMargin
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.rightMarginUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.rightMarginUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.rightMarginUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.rightMarginUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         public double BottomMargin
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.bottomMarginUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.bottomMarginUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.bottomMarginUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.bottomMarginUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         public double ContentWidth
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.contentWidthUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.contentWidthUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.contentWidthUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.contentWidthUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         public double ContentHeight
         {
             get
             {
-                return ValueConverter.cbve(NumericReader.boju(this.contentHeightUpDown));
+                return ValueConverter.ToDouble(NumericReader.GetValue(this.contentHeightUpDown));
             }
             set
             {
-                NumericWriter.bosz(this.contentHeightUpDown, DecimalEncoder.cbvu(value));
+                NumericWriter.SetValue(this.contentHeightUpDown, DecimalEncoder.ToDecimal(value));
             }
         }
         protected override void Dispose(bool disposing)
@@ -91,10 +91,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.bxjm(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.bsrx(this, disposing);
+            base.Dispose(disposing);
         }
         public bool AutoSave = false;
 
