@@ -520,7 +520,7 @@ namespace Constants
 					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153620) != 0);
 					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153624) != 0);
 					return;
-				case 3:
+				case 2:
 					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153628) != 0);
 					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153632) != 0);
 					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153636) != 0);

@@ -37,8 +37,8 @@ namespace Constants
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-            { if (components != null){ SingletonHolder1913.Dispose(components);} }
-            Token342.BaseDispose(this, disposing);
+            { if (components != null){ SingletonHolder1913.DisposeContainer(components);} }
+            base.Dispose(disposing);
         }
     }
 }

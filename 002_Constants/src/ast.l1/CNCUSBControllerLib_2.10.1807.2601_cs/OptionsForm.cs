@@ -259,11 +259,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown1.Value);
+                return ValueConverter.ToDouble(numericUpDown1.Value);
             }
             set
             {
-                numericUpDown1.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown1.Increment), numericUpDown1.DecimalPlaces);
+                numericUpDown1.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown1.Minimum), numericUpDown1.Maximum);
             }
         }
 
@@ -422,13 +422,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown13.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown13.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown13;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown13.Increment), numericUpDown13.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown13.Minimum), numericUpDown13.Maximum);
             }
         }
 
@@ -436,13 +436,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown16.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown16.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown16;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown16.Increment), numericUpDown16.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown16.Minimum), numericUpDown16.Maximum);
             }
         }
 
@@ -450,11 +450,11 @@ namespace Constants
         {
             get
             {
-                return Token053.brvd(numericUpDown19.Value);
+                return IntReader.ToInt(numericUpDown19.Value);
             }
             set
             {
-                numericUpDown19.Value = DecimalScaler.bpch(Holder231.bpux(Token370.bsub(value), numericUpDown19.Increment), numericUpDown19.DecimalPlaces);
+                numericUpDown19.Value = DecimalScaler.Min(Holder231.Max(Token370.ToDecimal(value), numericUpDown19.Minimum), numericUpDown19.Maximum);
             }
         }
 
@@ -474,11 +474,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown14.Value);
+                return ValueConverter.ToDouble(numericUpDown14.Value);
             }
             set
             {
-                numericUpDown14.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown14.Increment), numericUpDown14.DecimalPlaces);
+                numericUpDown14.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown14.Minimum), numericUpDown14.Maximum);
             }
         }
 
@@ -522,13 +522,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown9.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown9.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown9;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown9.Increment), numericUpDown9.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown9.Minimum), numericUpDown9.Maximum);
             }
         }
 
@@ -536,13 +536,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown15.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown15.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown15;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown15.Increment), numericUpDown15.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown15.Minimum), numericUpDown15.Maximum);
             }
         }
 
@@ -550,13 +550,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown12.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown12.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown12;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown12.Increment), numericUpDown12.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown12.Minimum), numericUpDown12.Maximum);
             }
         }
 
@@ -564,13 +564,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown11.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown11.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown11;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown11.Increment), numericUpDown11.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown11.Minimum), numericUpDown11.Maximum);
             }
         }
 
@@ -578,13 +578,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown10.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown10.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown10;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown10.Increment), numericUpDown10.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown10.Minimum), numericUpDown10.Maximum);
             }
         }
 
@@ -604,13 +604,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown4.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown4.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown4;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown4.Increment), numericUpDown4.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown4.Minimum), numericUpDown4.Maximum);
             }
         }
 
@@ -666,11 +666,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown5.Value);
+                return ValueConverter.ToDouble(numericUpDown5.Value);
             }
             set
             {
-                numericUpDown5.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown5.Increment), numericUpDown5.DecimalPlaces);
+                numericUpDown5.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown5.Minimum), numericUpDown5.Maximum);
             }
         }
 
@@ -726,11 +726,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown17.Value);
+                return ValueConverter.ToDouble(numericUpDown17.Value);
             }
             set
             {
-                numericUpDown17.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown17.Increment), numericUpDown17.DecimalPlaces);
+                numericUpDown17.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown17.Minimum), numericUpDown17.Maximum);
             }
         }
 
@@ -786,11 +786,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown8.Value);
+                return ValueConverter.ToDouble(numericUpDown8.Value);
             }
             set
             {
-                numericUpDown8.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown8.Increment), numericUpDown8.DecimalPlaces);
+                numericUpDown8.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown8.Minimum), numericUpDown8.Maximum);
             }
         }
 
@@ -846,11 +846,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown18.Value);
+                return ValueConverter.ToDouble(numericUpDown18.Value);
             }
             set
             {
-                numericUpDown18.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown18.Increment), numericUpDown18.DecimalPlaces);
+                numericUpDown18.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown18.Minimum), numericUpDown18.Maximum);
             }
         }
 
@@ -882,13 +882,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown2.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown2.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown2;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown2.Increment), numericUpDown2.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown2.Minimum), numericUpDown2.Maximum);
             }
         }
 
@@ -932,11 +932,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown3.Value);
+                return ValueConverter.ToDouble(numericUpDown3.Value);
             }
             set
             {
-                numericUpDown3.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown3.Increment), numericUpDown3.DecimalPlaces);
+                numericUpDown3.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown3.Minimum), numericUpDown3.Maximum);
             }
         }
 
@@ -968,13 +968,13 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.cbve(numericUpDown6.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown6.Value), DefaultUnit.cfad);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown6;
                 Length obj = value.qbq(DefaultUnit.cfad);
-                numericUpDown.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(obj.Value), numericUpDown6.Increment), numericUpDown6.DecimalPlaces);
+                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown6.Minimum), numericUpDown6.Maximum);
             }
         }
 
@@ -1018,11 +1018,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDown7.Value);
+                return ValueConverter.ToDouble(numericUpDown7.Value);
             }
             set
             {
-                numericUpDown7.Value = DecimalScaler.bpch(Holder231.bpux(DecimalEncoder.cbvu(value), numericUpDown7.Increment), numericUpDown7.DecimalPlaces);
+                numericUpDown7.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown7.Minimum), numericUpDown7.Maximum);
             }
         }
 
@@ -1040,7 +1040,7 @@ namespace Constants
 
         public OptionsForm()
         {
-            asfs();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)

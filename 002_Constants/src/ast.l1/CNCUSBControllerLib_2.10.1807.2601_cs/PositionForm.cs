@@ -69,11 +69,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownX.Value);
+                return ValueConverter.ToDouble(numericUpDownX.Value);
             }
             set
             {
-                numericUpDownX.Value = DecimalEncoder.cbvu(value);
+                numericUpDownX.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -81,11 +81,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownY.Value);
+                return ValueConverter.ToDouble(numericUpDownY.Value);
             }
             set
             {
-                numericUpDownY.Value = DecimalEncoder.cbvu(value);
+                numericUpDownY.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -93,11 +93,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownZ.Value);
+                return ValueConverter.ToDouble(numericUpDownZ.Value);
             }
             set
             {
-                numericUpDownZ.Value = DecimalEncoder.cbvu(value);
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -105,11 +105,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownA.Value);
+                return ValueConverter.ToDouble(numericUpDownA.Value);
             }
             set
             {
-                numericUpDownA.Value = DecimalEncoder.cbvu(value);
+                numericUpDownA.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -117,11 +117,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownB.Value);
+                return ValueConverter.ToDouble(numericUpDownB.Value);
             }
             set
             {
-                numericUpDownB.Value = DecimalEncoder.cbvu(value);
+                numericUpDownB.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -129,11 +129,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownC.Value);
+                return ValueConverter.ToDouble(numericUpDownC.Value);
             }
             set
             {
-                numericUpDownC.Value = DecimalEncoder.cbvu(value);
+                numericUpDownC.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -141,11 +141,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownU.Value);
+                return ValueConverter.ToDouble(numericUpDownU.Value);
             }
             set
             {
-                numericUpDownU.Value = DecimalEncoder.cbvu(value);
+                numericUpDownU.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -153,11 +153,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownV.Value);
+                return ValueConverter.ToDouble(numericUpDownV.Value);
             }
             set
             {
-                numericUpDownV.Value = DecimalEncoder.cbvu(value);
+                numericUpDownV.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -165,11 +165,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.cbve(numericUpDownW.Value);
+                return ValueConverter.ToDouble(numericUpDownW.Value);
             }
             set
             {
-                numericUpDownW.Value = DecimalEncoder.cbvu(value);
+                numericUpDownW.Value = DecimalEncoder.ToDecimal(value);
             }
         }
 
@@ -177,27 +177,27 @@ namespace Constants
         {
             get
             {
-                MachinePosition result = new MachinePosition(ValueConverter.cbve(numericUpDownX.Value), ValueConverter.cbve(numericUpDownY.Value), ValueConverter.cbve(numericUpDownZ.Value), ValueConverter.cbve(numericUpDownA.Value), ValueConverter.cbve(numericUpDownB.Value), ValueConverter.cbve(numericUpDownC.Value), ValueConverter.cbve(numericUpDownU.Value), ValueConverter.cbve(numericUpDownV.Value), ValueConverter.cbve(numericUpDownW.Value), Units);
+                MachinePosition result = new MachinePosition(ValueConverter.ToDouble(numericUpDownX.Value), ValueConverter.ToDouble(numericUpDownY.Value), ValueConverter.ToDouble(numericUpDownZ.Value), ValueConverter.ToDouble(numericUpDownA.Value), ValueConverter.ToDouble(numericUpDownB.Value), ValueConverter.ToDouble(numericUpDownC.Value), ValueConverter.ToDouble(numericUpDownU.Value), ValueConverter.ToDouble(numericUpDownV.Value), ValueConverter.ToDouble(numericUpDownW.Value), Units);
                 return result;
             }
             set
             {
                 Units = value.Units;
-                numericUpDownX.Value = MathFunctions.bqnn((double)value.X);
-                numericUpDownY.Value = MathFunctions.bqnn((double)value.Y);
-                numericUpDownZ.Value = MathFunctions.bqnn((double)value.Z);
-                numericUpDownA.Value = MathFunctions.bqnn((double)value.A);
-                numericUpDownB.Value = MathFunctions.bqnn((double)value.B);
-                numericUpDownC.Value = MathFunctions.bqnn((double)value.C);
-                numericUpDownU.Value = MathFunctions.bqnn((double)value.U);
-                numericUpDownV.Value = MathFunctions.bqnn((double)value.V);
-                numericUpDownW.Value = MathFunctions.bqnn((double)value.W);
+                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.X);
+                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.Y);
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.Z);
+                numericUpDownA.Value = DecimalEncoder.ToDecimal((double)value.A);
+                numericUpDownB.Value = DecimalEncoder.ToDecimal((double)value.B);
+                numericUpDownC.Value = DecimalEncoder.ToDecimal((double)value.C);
+                numericUpDownU.Value = DecimalEncoder.ToDecimal((double)value.U);
+                numericUpDownV.Value = DecimalEncoder.ToDecimal((double)value.V);
+                numericUpDownW.Value = DecimalEncoder.ToDecimal((double)value.W);
             }
         }
 
         public PositionForm()
         {
-            arzs();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)

@@ -35,15 +35,15 @@ namespace Constants
             }
             set
             {
-                numericUpDownX.Value = MathFunctions.bqnn((double)value.qdb(DefaultUnit.cfad));
-                numericUpDownY.Value = MathFunctions.bqnn((double)value.cgkk(DefaultUnit.cfad));
-                numericUpDownZ.Value = MathFunctions.bqnn((double)value.cgkl(DefaultUnit.cfad));
+                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.qdb(DefaultUnit.cfad));
+                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.cgkk(DefaultUnit.cfad));
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.cgkl(DefaultUnit.cfad));
             }
         }
 
         public VectorForm()
         {
-            asbp();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
