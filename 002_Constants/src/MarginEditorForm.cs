@@ -37,11 +37,11 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(this.leftOriginInput.Value, DefaultUnit.Millimeter);
+				return Length.FromDecimal(this.leftOriginInput.Value, GCodeDefinitions.Units.Millimeters);
 			}
 			set
 			{
-				this.leftOriginInput.Value = value.ToDecimal(DefaultUnit.Millimeter);
+				this.leftOriginInput.Value = value.ToDecimal(GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		public int RightCount
@@ -59,11 +59,11 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(this.rightOriginInput.Value, DefaultUnit.Millimeter);
+				return Length.FromDecimal(this.rightOriginInput.Value, GCodeDefinitions.Units.Millimeters);
 			}
 			set
 			{
-				this.rightOriginInput.Value = value.ToDecimal(DefaultUnit.Millimeter);
+				this.rightOriginInput.Value = value.ToDecimal(GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		protected override void Dispose(bool disposing)

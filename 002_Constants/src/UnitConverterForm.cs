@@ -56,7 +56,7 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(decimal.ToDouble(this.offsetNumericUpDown.Value), DefaultUnit.Millimeter);
+				return new Length(decimal.ToDouble(this.offsetNumericUpDown.Value), GCodeDefinitions.Units.Millimeters);
 			}
 		}
 		protected override void Dispose(bool disposing)

@@ -422,12 +422,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown13.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown13.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown13;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown13.Minimum), numericUpDown13.Maximum);
             }
         }
@@ -436,12 +436,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown16.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown16.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown16;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown16.Minimum), numericUpDown16.Maximum);
             }
         }
@@ -522,12 +522,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown9.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown9.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown9;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown9.Minimum), numericUpDown9.Maximum);
             }
         }
@@ -536,12 +536,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown15.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown15.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown15;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown15.Minimum), numericUpDown15.Maximum);
             }
         }
@@ -550,12 +550,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown12.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown12.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown12;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown12.Minimum), numericUpDown12.Maximum);
             }
         }
@@ -564,12 +564,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown11.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown11.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown11;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown11.Minimum), numericUpDown11.Maximum);
             }
         }
@@ -578,12 +578,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown10.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown10.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown10;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown10.Minimum), numericUpDown10.Maximum);
             }
         }
@@ -604,12 +604,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown4.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown4.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown4;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown4.Minimum), numericUpDown4.Maximum);
             }
         }
@@ -882,12 +882,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown2.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown2.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown2;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown2.Minimum), numericUpDown2.Maximum);
             }
         }
@@ -968,12 +968,12 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown6.Value), DefaultUnit.cfad);
+                return new Length(ValueConverter.ToDouble(numericUpDown6.Value), DefaultUnits.Current);
             }
             set
             {
                 NumericUpDown numericUpDown = numericUpDown6;
-                Length obj = value.qbq(DefaultUnit.cfad);
+                Length obj = value.ConvertTo(DefaultUnits.Current);
                 numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown6.Minimum), numericUpDown6.Maximum);
             }
         }
