@@ -97,7 +97,7 @@ namespace Tests
         {
             Assert.Equal(DialogResult.OK, ShowAndClose(new ColorSettingsDialog()));
             Assert.Equal(DialogResult.Cancel, ShowAndClose(new ColorSettingsDialog(), ok: false));
-            Assert.Equal(DialogResult.OK, ShowAndClose(new PageSetupDialog()));
+            Assert.Equal(DialogResult.OK, ShowAndClose(new Constants.PageSetupDialog()));
             Assert.Equal(DialogResult.Cancel, ShowAndClose(new TableDialog(), ok: false));
         }
 
