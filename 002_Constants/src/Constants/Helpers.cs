@@ -1,10 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using IxvoRo.Scripts;
 
 namespace Constants {
+	internal static class AReader {
+		public static double GetA(State state) => state.A;
+	}
+
+	internal static class BReader {
+		public static double GetB(State state) => state.B;
+	}
+
 	internal static class CheckWriter {
 		public static void SetChecked(CheckBox box, bool value) => box.Checked = value;
+	}
+
+	internal static class CReader {
+		public static double GetC(State state) => state.C;
 	}
 
 	internal static class DecimalEncoder {
@@ -13,6 +27,18 @@ namespace Constants {
 
 	internal static class DecimalScaler {
 		public static decimal Min(decimal a, decimal b) => Math.Min(a, b);
+	}
+
+	internal static class dut {
+		public static double TotalMilliseconds(ref TimeSpan span) => span.TotalMilliseconds;
+	}
+
+	internal static class fpp {
+		public static double Ceiling(double value) => Math.Ceiling(value);
+	}
+
+	internal static class fxi {
+		public static int Sign(sbyte value) => Math.Sign(value);
 	}
 
 	internal static class Holder113 {
@@ -39,62 +65,12 @@ namespace Constants {
 		public static void SetValue(NumericUpDown box, decimal value) => box.Value = value;
 	}
 
-	internal static class RadioChecker {
-		public static bool IsChecked(RadioButton button) => button.Checked;
-	}
-
-	internal static class SingletonHolder1913 {
-		public static void DisposeContainer(IContainer components) => components.Dispose();
-	}
-
-	internal static class SingletonHolder315 {
-		public static bool IsChecked(CheckBox box) => box.Checked;
-	}
-
-	internal static class SingletonHolder398 {
-		public static void SetChecked(RadioButton button, bool value) => button.Checked = value;
-	}
-
-	internal static class Token136 {
-		public static string GetText(Control box) => box.Text;
-	}
-
-	internal static class Token370 {
-		public static decimal ToDecimal(int value) => value;
-	}
-
-	internal static class ValueConverter {
-		public static double ToDouble(decimal value) => (double)value;
-using System.Collections.Generic;
-using IxvoRo.Scripts;
-
-namespace Constants {
-	internal static class AReader {
-		public static double GetA(State state) => state.A;
-	}
-
-	internal static class BReader {
-		public static double GetB(State state) => state.B;
-	}
-
-	internal static class CReader {
-		public static double GetC(State state) => state.C;
-	}
-
-	internal static class dut {
-		public static double TotalMilliseconds(ref TimeSpan span) => span.TotalMilliseconds;
-	}
-
-	internal static class fpp {
-		public static double Ceiling(double value) => Math.Ceiling(value);
-	}
-
-	internal static class fxi {
-		public static int Sign(sbyte value) => Math.Sign(value);
-	}
-
 	internal static class PropertyKeyConverter {
 		public static string ToText(object value) => value.ToString();
+	}
+
+	internal static class RadioChecker {
+		public static bool IsChecked(RadioButton button) => button.Checked;
 	}
 
 	internal static class SingletonHolder0102 {
@@ -103,6 +79,10 @@ namespace Constants {
 
 	internal static class SingletonHolder0362 {
 		public static double GetFeedRate(State state) => state.FeedRate;
+	}
+
+	internal static class SingletonHolder1913 {
+		public static void DisposeContainer(IContainer components) => components.Dispose();
 	}
 
 	internal static class SingletonHolder2182 {
@@ -115,6 +95,10 @@ namespace Constants {
 
 	internal static class SingletonHolder2702 {
 		public static void CopyFrom(Cmd target, State source) => target.CopyFrom(source);
+	}
+
+	internal static class SingletonHolder315 {
+		public static bool IsChecked(CheckBox box) => box.Checked;
 	}
 
 	internal static class SingletonHolder3173 {
@@ -137,6 +121,10 @@ namespace Constants {
 		public static void Add<T>(List<T> list, T item) => list.Add(item);
 	}
 
+	internal static class SingletonHolder398 {
+		public static void SetChecked(RadioButton button, bool value) => button.Checked = value;
+	}
+
 	internal static class SingletonHolder4002 {
 		public static bool GetFlood(State state) => state.Flood;
 	}
@@ -145,8 +133,20 @@ namespace Constants {
 		public static int Count<T>(List<T> list) => list.Count;
 	}
 
+	internal static class Token136 {
+		public static string GetText(Control box) => box.Text;
+	}
+
+	internal static class Token370 {
+		public static decimal ToDecimal(int value) => value;
+	}
+
 	internal static class UReader {
 		public static double GetU(State state) => state.U;
+	}
+
+	internal static class ValueConverter {
+		public static double ToDouble(decimal value) => (double)value;
 	}
 
 	internal static class VReader {
