@@ -1,6 +1,7 @@
 using IxvoRo.Scripts;
 using IxvoRo;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -37,8 +38,17 @@ namespace Constants {
 	internal static class CameraGeometry {
 		public static Length FromSetting(Setting setting) => setting.CameraSensor_Offset1_X;
 	}
+	internal static class CheckWriter {
+		public static void SetChecked(CheckBox box, bool value) => box.Checked = value;
+	}
 	internal static class DateFormatter {
 		public static string Format(ref DateTime value, IFormatProvider provider) => value.ToString(provider);
+	}
+	internal static class DecimalEncoder {
+		public static decimal ToDecimal(double value) => (decimal)value;
+	}
+	internal static class DecimalScaler {
+		public static decimal Min(decimal a, decimal b) => Math.Min(a, b);
 	}
 	internal static class DoubleFormatter {
 		public static string Format(ref double value, IFormatProvider provider) => value.ToString(provider);
@@ -109,6 +119,9 @@ namespace Constants {
 	internal static class Holder093 {
 		public static Delegate Combine(Delegate a, Delegate b) => Delegate.Combine(a, b);
 	}
+	internal static class Holder113 {
+		public static decimal GetMaximum(NumericUpDown box) => box.Maximum;
+	}
 	internal static class Holder133 {
 		public static int ToHtml(ref Color color) => color.ToArgb();
 	}
@@ -120,6 +133,12 @@ namespace Constants {
 	}
 	internal static class Holder226 {
 		public static void SetShowInTaskbar(Form form, bool value) => form.ShowInTaskbar = value;
+	}
+	internal static class Holder231 {
+		public static decimal Max(decimal a, decimal b) => Math.Max(a, b);
+	}
+	internal static class Holder349 {
+		public static decimal GetMinimum(NumericUpDown box) => box.Minimum;
 	}
 	internal static class Holder363 {
 		public static string bqff(IntPtr text) => Marshal.PtrToStringAuto(text);
@@ -160,6 +179,9 @@ namespace Constants {
 	internal static class InstanceHolder427 {
 		public static StringReader CreateStringReader(string text) => new StringReader(text);
 	}
+	internal static class IntReader {
+		public static int ToInt(decimal value) => decimal.ToInt32(value);
+	}
 	internal static class LimitsColorSource {
 		public static Color GetColor() => Color.Red;
 	}
@@ -171,6 +193,12 @@ namespace Constants {
 	}
 	internal static class MachineLabelReader {
 		public static int Read(Setting setting) => setting.LanguageIdx;
+	}
+	internal static class NumericReader {
+		public static decimal GetValue(NumericUpDown box) => box.Value;
+	}
+	internal static class NumericWriter {
+		public static void SetValue(NumericUpDown box, decimal value) => box.Value = value;
 	}
 	internal static class OSTFWordColorSource {
 		public static Color GetColor() => Color.DarkOrange;
@@ -201,6 +229,9 @@ namespace Constants {
 	}
 	internal static class PropertyKeyConverter {
 		public static string ToText(object value) => value.ToString();
+	}
+	internal static class RadioChecker {
+		public static bool IsChecked(RadioButton button) => button.Checked;
 	}
 	internal static class ResourceLookup {
 		public static string GetName(Type type, object value) => Enum.GetName(type, value);
@@ -316,6 +347,9 @@ namespace Constants {
 	internal static class SingletonHolder134 {
 		public static Color GetColor() => Color.DarkCyan;
 	}
+	internal static class SingletonHolder1913 {
+		public static void DisposeContainer(IContainer components) => components.Dispose();
+	}
 	internal static class SingletonHolder1963 {
 		public static bool StringEquals(string a, string b) => string.Equals(a, b);
 	}
@@ -336,6 +370,9 @@ namespace Constants {
 	}
 	internal static class SingletonHolder2702 {
 		public static void CopyFrom(Cmd target, State source) => target.CopyFrom(source);
+	}
+	internal static class SingletonHolder315 {
+		public static bool IsChecked(CheckBox box) => box.Checked;
 	}
 	internal static class SingletonHolder3173 {
 		public static UnitsEnum GetUnits(State state) => state.Units;
@@ -366,6 +403,9 @@ namespace Constants {
 	}
 	internal static class SingletonHolder3903 {
 		public static string FormatSingle(ref float value, IFormatProvider provider) => value.ToString(provider);
+	}
+	internal static class SingletonHolder398 {
+		public static void SetChecked(RadioButton button, bool value) => button.Checked = value;
 	}
 	internal static class SingletonHolder3983 {
 		public static void WriteStartElement(XmlWriter writer, string name) => writer.WriteStartElement(name);
@@ -409,6 +449,9 @@ namespace Constants {
 	internal static class Token108 {
 		public static bool StringEquals(string a, string b, StringComparison comparison) => string.Equals(a, b, comparison);
 	}
+	internal static class Token136 {
+		public static string GetText(Control box) => box.Text;
+	}
 	internal static class Token160 {
 		public static string bsdn() => Environment.MachineName;
 	}
@@ -426,6 +469,9 @@ namespace Constants {
 	}
 	internal static class Token366 {
 		public static FileStream OpenFile(string path, FileMode mode) => File.Open(path, mode);
+	}
+	internal static class Token370 {
+		public static decimal ToDecimal(int value) => value;
 	}
 	internal static class Token410 {
 		public static Color GetColor() => Color.SteelBlue;

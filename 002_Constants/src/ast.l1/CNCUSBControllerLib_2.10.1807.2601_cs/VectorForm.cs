@@ -35,15 +35,15 @@ namespace Constants
             }
             set
             {
-                numericUpDownX.Value = MathFunctions.bqnn((double)value.GetX(DefaultUnits.Current));
-                numericUpDownY.Value = MathFunctions.bqnn((double)value.GetY(DefaultUnits.Current));
-                numericUpDownZ.Value = MathFunctions.bqnn((double)value.GetZ(DefaultUnits.Current));
+                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.GetX(DefaultUnits.Current));
+                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.GetY(DefaultUnits.Current));
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.GetZ(DefaultUnits.Current));
             }
         }
 
         public VectorForm()
         {
-            asbp();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
