@@ -453,11 +453,14 @@ namespace Constants
 		}
 		protected override void Dispose(bool disposing)
 		{
-			for (int i = 0; i < this.Items.Count; i++)
+			if (disposing)
 			{
-				((Font)this.Items[i]).Dispose();
+				for (int i = 0; i < this.Items.Count; i++)
+				{
+					((Font)this.Items[i]).Dispose();
+				}
+				this.Items.Clear();
 			}
-			this.Items.Clear();
 			base.Dispose(disposing);
 		}
 	}

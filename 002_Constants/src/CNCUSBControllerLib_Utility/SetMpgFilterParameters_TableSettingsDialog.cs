@@ -14,10 +14,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.bxjm(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.bsrx(this, disposing);
+            base.Dispose(disposing);
         }
         private System.ComponentModel.IContainer components;
 

@@ -622,7 +622,7 @@ namespace Constants
 			{
 				SingletonHolder1913.DisposeContainer(this.components);
 			}
-			Token342.DisposeForm(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -80,7 +80,7 @@ namespace Constants
 			{
 				SingletonHolder1913.DisposeContainer(this.components);
 			}
-			Token342.DisposeForm(this, disposing);
+			base.Dispose(disposing);
 		}
 	}
 }

@@ -1130,6 +1130,7 @@ namespace Constants
         public SettingsForm3()
         {
             this.InitializeComponent();
+            this.settings = new Setting();
             InstanceHolder043.Add(ControlAccess.GetControls(this.panel2), this.MainTabs);
             if (AppState.IsProfileMissing)
             {
@@ -1138,6 +1139,31 @@ namespace Constants
                 link.Owner = this;
             }
             this.changedHandler = new EventHandler(this.OnSettingChanged);
+        }
+
+        private TabPage FindTab(string name)
+        {
+            foreach (TabPage page in this.MainTabs.TabPages)
+            {
+                if (TagAccess.GetTag(page) as string == name)
+                {
+                    return page;
+                }
+            }
+            return null;
+        }
+
+        private void OnSettingChanged(object sender, EventArgs e)
+        {
+            Control control = sender as Control;
+            while (control != null && !(control is TabPage && control.Parent == this.MainTabs))
+            {
+                control = control.Parent;
+            }
+            if (control != null)
+            {
+                this.activeTab = (TabPage)control;
+            }
         }
 
         public Setting Settings
@@ -1170,10 +1196,10 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.Dispose(this.components);
+                    SingletonHolder1913.DisposeContainer(this.components);
                 }
             }
-            Token342.DisposeForm(this, disposing);
+            base.Dispose(disposing);
         }
 
         private sealed class ViewState

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -75,7 +76,7 @@ namespace Constants
         {
             syncRoot = new object();
             bitmapLock = new object();
-            defaultColor = Token251.GetDefaultColor();
+            defaultColor = Token251.GetColor();
             InitializeComponent();
             ControlStateHelper.SetState(applyButton, ResourceLoader.GetInt32(295328) != 0);
         }
@@ -87,8 +88,8 @@ namespace Constants
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-            { if (components != null) { SingletonHolder1913.Dispose(components); } }
-            Token342.BaseDispose(this, disposing);
+            { if (components != null) { SingletonHolder1913.DisposeContainer(components); } }
+            base.Dispose(disposing);
         }
         public delegate void DataReceivedHandler(int dwSize, byte[] abData);
         internal sealed class EventRelay : INativeStatus
@@ -96,6 +97,15 @@ namespace Constants
             private DataReceivedHandler handler;
             public EventRelay(DataReceivedHandler a)
             { handler = a; }
+            public int SetRange(double value, NativeMatrix matrix)
+            { return 0; }
+            public int Apply(double value, IntPtr data, int length)
+            {
+                byte[] frame = new byte[length];
+                Marshal.Copy(data, frame, 0, length);
+                handler(length, frame);
+                return 0;
+            }
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace Constants
+{
+	internal sealed class SettingsEditor
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Constants
+{
+	partial class FontComboBox
+	{
+		private void InitializeComponent()
+		{
+			this.FormattingEnabled = true;
+		}
+	}
+}
