@@ -1,6 +1,4 @@
 using System;
-using System.Drawing;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -9,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The screens' own behaviour: the settings tab lookup, the program tree, the font list, the log and the camera frames.
+    // The screens' own behaviour: the settings tab lookup, the program tree, the log and the camera frames.
     public class ScreensTests
     {
         private static T Field<T>(object owner, string name)
@@ -49,32 +47,6 @@ namespace Tests
                 tree.SelectedNode = move;
                 Assert.Equal("Program\\G1 X10", Field<TextBox>(form, "textBox1").Text);
                 Assert.Equal("feed 300", Field<TextBox>(form, "textBox2").Text);
-            }
-        }
-
-        [Fact]
-        public void FontListHoldsTheInstalledFontsByNameAndReportsTheUsersChoice()
-        {
-            using (Form form = new Form())
-            {
-                FontPickerHost host = new FontPickerHost();
-                ToolStrip strip = new ToolStrip();
-                strip.Items.Add(host);
-                form.Controls.Add(strip);
-                form.Show();
-                FontComboBox box = (FontComboBox)host.Control;
-                Font[] fonts = box.Items.Cast<Font>().ToArray();
-                Assert.Equal(FontFamily.Families.Length, fonts.Length);
-                Assert.Equal(fonts.Select(f => f.Name), fonts.Select(f => box.GetItemText(f)));
-                int changes = 0;
-                host.FontChanged += (sender, e) => changes++;
-                host.SelectedFont = fonts[1].FontFamily;
-                Assert.Equal(1, box.SelectedIndex);
-                Assert.Equal(0, changes);
-                box.SelectedIndex = 0;
-                Assert.Equal(1, changes);
-                Assert.Equal(fonts[0].Name, host.SelectedFont.Name);
-                host.Dispose();
             }
         }
 

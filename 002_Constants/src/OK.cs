@@ -453,14 +453,11 @@ namespace Constants
 		}
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing)
+			for (int i = 0; i < this.Items.Count; i++)
 			{
-				for (int i = 0; i < this.Items.Count; i++)
-				{
-					((Font)this.Items[i]).Dispose();
-				}
-				this.Items.Clear();
+				((Font)this.Items[i]).Dispose();
 			}
+			this.Items.Clear();
 			base.Dispose(disposing);
 		}
 	}
