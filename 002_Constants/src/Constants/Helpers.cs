@@ -41,6 +41,12 @@ namespace Constants {
 	internal static class CheckWriter {
 		public static void SetChecked(CheckBox box, bool value) => box.Checked = value;
 	}
+	internal static class ControlAccess {
+		public static Control.ControlCollection GetControls(Control control) => control.Controls;
+	}
+	internal static class ControlStateHelper {
+		public static void SetState(Control control, bool enabled) => control.Enabled = enabled;
+	}
 	internal static class DateFormatter {
 		public static string Format(ref DateTime value, IFormatProvider provider) => value.ToString(provider);
 	}
@@ -154,6 +160,12 @@ namespace Constants {
 	}
 	internal static class InstanceHolder0272 {
 		public static object ChangeType(string text, Type type, IFormatProvider provider) => Convert.ChangeType(text, type, provider);
+	}
+	internal static class InstanceHolder034 {
+		public static ListViewGroupCollection Get(ListView view) => view.Groups;
+	}
+	internal static class InstanceHolder043 {
+		public static void Add(Control.ControlCollection controls, Control control) => controls.Add(control);
 	}
 	internal static class InstanceHolder0982 {
 		public static Color GetColor() => Color.Gold;
@@ -359,6 +371,12 @@ namespace Constants {
 	internal static class SingletonHolder2182 {
 		public static void CopyFrom(Cmd target, Cmd source) => target.CopyFrom(source);
 	}
+	internal static class SingletonHolder2303 {
+		public static ListView.ListViewItemCollection Get(ListView view) => view.Items;
+	}
+	internal static class SingletonHolder241 {
+		public static void Apply(ListView.ListViewItemCollection items) => items.Clear();
+	}
 	internal static class SingletonHolder2442 {
 		public static void CopyFrom(Cmd target, Move2 source) => target.CopyFrom(source);
 	}
@@ -431,6 +449,9 @@ namespace Constants {
 	internal static class SyncColorSource {
 		public static Color GetColor() => Color.Orange;
 	}
+	internal static class TagAccess {
+		public static object GetTag(Control control) => control.Tag;
+	}
 	internal static class TextCase {
 		public static string ToLower(string text) => text.ToLower();
 	}
@@ -466,6 +487,9 @@ namespace Constants {
 	}
 	internal static class Token317 {
 		public static string Concat(string a, string b) => a + b;
+	}
+	internal static class Token337 {
+		public static void Apply(ListViewGroupCollection groups) => groups.Clear();
 	}
 	internal static class Token366 {
 		public static FileStream OpenFile(string path, FileMode mode) => File.Open(path, mode);
