@@ -30,20 +30,20 @@ namespace Constants
         {
             get
             {
-                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnit.cfad);
+                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
                 return result;
             }
             set
             {
-                numericUpDownX.Value = MathFunctions.bqnn((double)value.qdb(DefaultUnit.cfad));
-                numericUpDownY.Value = MathFunctions.bqnn((double)value.cgkk(DefaultUnit.cfad));
-                numericUpDownZ.Value = MathFunctions.bqnn((double)value.cgkl(DefaultUnit.cfad));
+                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.GetX(DefaultUnits.Current));
+                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.GetY(DefaultUnits.Current));
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.GetZ(DefaultUnits.Current));
             }
         }
 
         public VectorForm()
         {
-            asbp();
+            InitializeComponent();
         }
 
         protected override void Dispose(bool disposing)
