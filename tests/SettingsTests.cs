@@ -36,7 +36,7 @@ namespace Tests
         private static object Saved(object value)
         {
             if (value is Length)
-                return ((Length)value).Value;
+                return System.Tuple.Create(((Length)value).Value, ((Length)value).Units);
             if (value is System.Collections.ICollection)
                 return ((System.Collections.ICollection)value).Count;
             return value;

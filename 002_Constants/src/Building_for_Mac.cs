@@ -236,7 +236,7 @@ namespace IxvoRo {
                           if (Constants.Sentinel66.IsEnum(Constants.Token422.GetFieldType(field))) {
                             value = Constants.Sentinel58.ParseEnum(Constants.Token422.GetFieldType(field) , Constants.Sentinel50.ReadString(xmlReader));
                           } else if (Constants.Token422.GetFieldType(field) == Constants.TypeHandleHelper.FromHandle(typeof(Constants.Length).TypeHandle)) {
-                            value = Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader));
+                            value = new Constants.Length(Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader)).Value , ((Constants.Length)field.GetValue(result)).Units);
                           } else {
                             value = Constants.InstanceHolder0272.ChangeType(Constants.Sentinel50.ReadString(xmlReader) , Constants.Token422.GetFieldType(field) , Constants.SingletonHolder365.GetInvariantCulture());
                           }
@@ -251,7 +251,7 @@ namespace IxvoRo {
                             if (Constants.Sentinel66.IsEnum(Constants.Sentinel42.GetPropertyType(property))) {
                               value2 = Constants.Sentinel58.ParseEnum(Constants.Sentinel42.GetPropertyType(property) , Constants.Sentinel50.ReadString(xmlReader));
                             } else if (Constants.Sentinel42.GetPropertyType(property) == Constants.TypeHandleHelper.FromHandle(typeof(Constants.Length).TypeHandle)) {
-                              value2 = Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader));
+                              value2 = new Constants.Length(Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader)).Value , ((Constants.Length)property.GetValue(result , null)).Units);
                             } else {
                               value2 = Constants.InstanceHolder0272.ChangeType(Constants.Sentinel50.ReadString(xmlReader) , Constants.Sentinel42.GetPropertyType(property) , Constants.SingletonHolder365.GetInvariantCulture());
                             }
