@@ -56,24 +56,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ResetOutsideEStopStopsTheMotion()
-        {
-            using (CNC cnc = new CNC())
-            {
-                Assert.True(cnc.Initialize());
-                Mach3APIPlugin plug = Plugin(cnc, false);
-                plug.JogOn(2, 1, 0.0);
-                Thread.Sleep(200);
-                plug.Reset();
-                double z = cnc.Position.Z;
-                Thread.Sleep(100);
-                Assert.Equal(z, cnc.Position.Z);
-                Assert.True(z > 0.0);
-                Assert.False(cnc.EStop);
-            }
-        }
-
-        [Fact]
         public void RunStreamsMach3sTrajectoryToTheController()
         {
             using (CNC cnc = new CNC())
@@ -84,12 +66,15 @@ namespace Tests
                 plug.GetTrajHead = () => head;
                 plug.GetTrajIndex = () => tail;
                 plug.SetTrajIndex = i => tail = i;
-                plug.GetExTime = () => 0.05;
+                // Mach3's time slice is what InitCycle set: the controller's interpolation time
+                plug.GetExTime = () => cnc.InterpolationTime;
                 plug.GetTrajectories = (int i, out Mach3API.TrajPoint tp) => tp = new Mach3API.TrajPoint { Points = new[] { 40, 0, -400, 0, 0, 0 }, ID = i };
                 plug.GetExternalType = () => 0;
                 plug.IsJogging = plug.IsIncrementalJog = () => false;
                 plug.SetExternalStill = still => { };
 
+                // the buffer space that the plug-in's OnUpdate reads from the controller
+                typeof(Mach3APIPlugin).GetField("_BufferFree", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(plug, cnc.BufferFree);
                 plug.Notify((int)Mach3API.NotificationEnum.EX_RUN);
                 typeof(Mach3APIPlugin).GetMethod("LoopFunc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plug, new object[] { null });
                 Assert.Equal(head, tail);

@@ -50,7 +50,8 @@ namespace IxvoRo.API
         public static int Units => Millimeters;
         public static double Interpolation => 1;
         public static double InterpolationLength => 0.1;
-        public static double InterpolationTime => 0.01;
+        // The time slice of one streamed move: the Mach3 plug-in hands it to Mach3 and streams only slices over 0.049 s.
+        public static double InterpolationTime => 0.05;
         public static double FeedSpeed => 1000;
         public static double TraverseSpeed => 3000;
         public static bool LimitSingleInput => false;

@@ -293,7 +293,6 @@ namespace IxvoRo.API
             {
                 AddLog("START");
 
-                _BufferFree = _Cnc.BufferFree;
                 _LoopCycleFirst = true;
                 _LoopCycle = true;
              }
@@ -397,7 +396,7 @@ namespace IxvoRo.API
                         posNext.Set(axis, posNext.Get(axis) + tpoint.Points[axis] / steps.Get(axis));
                     }
 
-                    if (Array.TrueForAll(tpoint.Points, p => p == 0) || GetExternalType() != 0)
+                    if (posNext == _LoopCyclePosLast || GetExternalType() != 0)
                     {                            
                         SetTrajIndex((tail + 1) & 0xFF);
                         head = GetTrajHead();
