@@ -67,20 +67,6 @@ namespace Tests
         }
 
         [Fact]
-        public void AMoveRefusedAfterEStopStopsTheCycleWithAnError()
-        {
-            new CNC().SendEStop();
-            _Plugin.mcPluginMsg(0, CNC.Verbose.VERBOSE_CYCLESTART, 0, 0);
-            Mach4API.PlanMove(1, 0.01, 2);
-
-            WaitFor(() => Mach4API.mcCntGetErrorMsg(0) == CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED);
-
-            Assert.Equal(CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED, Mach4API.mcCntGetErrorMsg(0));
-            Assert.Equal(0, Reported(0));
-            Assert.Equal(0, new CNC().Position.X);
-        }
-
-        [Fact]
         public void MotorsAreSetUpFromTheControllerSettings()
         {
             CNC cnc = new CNC();

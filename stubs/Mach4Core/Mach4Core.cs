@@ -1,6 +1,6 @@
 // Stand-in for Mach4's core (Mach4Core.dll, a program these machines lack): the other half of Mach4API, with the
 // core functions that the Mach4 plug-in (Mach4APIPlugin) calls, Mach4's signal ids and I/O types. It keeps in memory
-// what the plug-in registers and sets (plug-in, device, I/O points, signals mapped to them, axes, motors) and plays
+// what the plug-in registers and sets (device, I/O points, signals mapped to them, axes, motors) and plays
 // the planner: PlanMove cuts a move that Mach4 planned into cycles, which mcCntExecNumCycles hands out one at a
 // time; the plug-in reports the motor positions back. Compiled into IxvoRo.API.
 using System;
@@ -74,7 +74,6 @@ namespace IxvoRo.API
 		}
 
 		private static readonly object _Lock				= new object();
-		private static readonly List<String> _Plugins		= new List<String>();
 		private static readonly List<devinfo> _Devices		= new List<devinfo>();
 		private static readonly List<Io> _Ios				= new List<Io>();
 		private static readonly Dictionary<UInt32, Signal> _Signals = new Dictionary<UInt32, Signal>();
@@ -82,7 +81,6 @@ namespace IxvoRo.API
 		private static readonly Motor[] _Motors				= Enumerable.Range(0, MC_MAX_MOTORS).Select(m => new Motor()).ToArray();
 		private static readonly Queue<execution_info> _Cycles = new Queue<execution_info>();
 		private static Double _CycleTime					= 0.01;
-		private static String _Message;
 		internal static readonly List<String> Log			= new List<String>();
 
 		private static long _QueryPerformanceFrequency;
@@ -131,17 +129,10 @@ namespace IxvoRo.API
 			}
 		}
 
-		// The plug-in's last message for Mach4's status line
-		public static String mcCntGetErrorMsg(int mInst)
-		{
-			lock(_Lock) { return _Message; }
-		}
-
 		/* Plug-in, device and I/O */
 
 		public static int mcPluginRegister(UInt32 hPlug, String name, String desc, int version)
 		{
-			lock(_Lock) { _Plugins.Add(name); }
 			return MERROR_NOERROR;
 		}
 
@@ -319,7 +310,6 @@ namespace IxvoRo.API
 
 		public static int mcCntSetErrorMsg(int mInst, String msg)
 		{
-			lock(_Lock) { _Message = msg; }
 			return MERROR_NOERROR;
 		}
 

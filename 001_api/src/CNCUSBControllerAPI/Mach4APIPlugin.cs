@@ -794,7 +794,6 @@ namespace IxvoRo.API {
 							AddLog(string.Format("CPos_Off: {0}", _Cnc.PositionSteps));
 							
 							_Cnc.OnUpdate += new OnUpdateDelegate(OnUpdate);
-							OnUpdate();
 							#endregion
 						} else {
 							AddLog("GCode file is not opened.");
