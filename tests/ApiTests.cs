@@ -4,6 +4,8 @@ using System.Threading;
 using IxvoRo.API;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class ApiTests : IDisposable
