@@ -27,8 +27,6 @@ namespace Constants {
 
 		public static int Mode;
 
-		public static int MachineType;
-
 		public static bool SpeedOverride;
 
 		public static Length SpeedOverrideValue;
@@ -38,16 +36,5 @@ namespace Constants {
 		public static GCodeDefinitions.SwitchState Mist;
 
 		public static GCodeDefinitions.SpindleDirection Spindle;
-
-		// The 3-point transform of the settings: x' = A0 x + B0 y + C0, y' = A1 x + B1 y + C1.
-		public static MachinePosition Transform(MachinePosition position, bool enabled = true) {
-			if (!enabled) {
-				return position;
-			}
-			IxvoRo.Setting s = Settings;
-			double x = s.Transformation_ParamA0 * position.X + s.Transformation_ParamB0 * position.Y + s.Transformation_ParamC0;
-			double y = s.Transformation_ParamA1 * position.X + s.Transformation_ParamB1 * position.Y + s.Transformation_ParamC1;
-			return new MachinePosition(x, y, position.Z, position.A, position.B, position.C, position.U, position.V, position.W, position.Units);
-		}
 	}
 }

@@ -13,6 +13,5 @@ namespace Constants {
 	}
 
 	internal sealed class ValueOperation : EditOperation {
-		public object Value;
 	}
 }

@@ -1,7 +1,7 @@
 using System;
 
 namespace Constants {
-	// The G-code model's enums. Values match the script/API enums (UnitsEnum, AxisEnum, PlaneEnum, MotionEnum, SpindleEnum, OutputEnum), which are cast from these.
+	// The G-code model's enums. Values match the script/API enums (UnitsEnum, AxisEnum, PlaneEnum, SpindleEnum, OutputEnum), which are cast from these.
 	internal static class GCodeDefinitions {
 		// mms/mms2: speed and acceleration in millimetres; spu: steps per unit; sn: a plain number; tl: the configured linear unit (Setting.Units).
 		public enum Units : byte {
@@ -63,14 +63,6 @@ namespace Constants {
 			Unknown,
 			Off,
 			On
-		}
-
-		[Flags]
-		public enum MotionKind : byte {
-			Unknown = 0,
-			None = 1,
-			Feed = 2,
-			Traverse = 4
 		}
 
 		public enum SpindleDirection : byte {

@@ -93,9 +93,5 @@ namespace Constants {
 		public static Length Negate(Length a) {
 			return new Length(-a.value, a.units);
 		}
-
-		public override string ToString() {
-			return value.ToString(CultureInfo.InvariantCulture);
-		}
 	}
 }

@@ -72,14 +72,6 @@ namespace Constants {
 			return new Length(axes[(int) axis], axis >= AxisId.A && axis <= AxisId.C ? GCodeDefinitions.Units.deg : units);
 		}
 
-		public Length GetAxis(GCodeDefinitions.AXIS axis) {
-			int index = 0;
-			while (index < 8 && (1 << index) != (int) axis) {
-				index++;
-			}
-			return GetAxis((AxisId) index);
-		}
-
 		public MachinePosition ConvertTo(GCodeDefinitions.Units target) {
 			MachinePosition result = new MachinePosition(target);
 			for (int i = 0; i < 9; i++) {
@@ -109,14 +101,6 @@ namespace Constants {
 			return max;
 		}
 
-		public double Norm() {
-			double sum = 0.0;
-			foreach (double value in axes) {
-				sum += value * value;
-			}
-			return Math.Sqrt(sum);
-		}
-
 		public void Add(Vector3 offset) {
 			axes[0] += offset.GetX(units);
 			axes[1] += offset.GetY(units);
@@ -135,19 +119,6 @@ namespace Constants {
 			return position.ConvertTo(position.units);
 		}
 
-		// The length on each axis that the mask selects: the first bit of an axis gives +length, the second -length.
-		public static MachinePosition FromAxis(AxisMask mask, Length length) {
-			MachinePosition result = new MachinePosition(length.Units);
-			for (int i = 0; i < 9; i++) {
-				if (((int) mask & (1 << (2 * i))) != 0) {
-					result.axes[i] = length.Value;
-				} else if (((int) mask & (2 << (2 * i))) != 0) {
-					result.axes[i] = -length.Value;
-				}
-			}
-			return result;
-		}
-
 		private static MachinePosition Combine(MachinePosition a, MachinePosition b, Func<double, double, double> f) {
 			MachinePosition result = new MachinePosition(a.units);
 			for (int i = 0; i < 9; i++) {
@@ -164,21 +135,8 @@ namespace Constants {
 			return Combine(a, b, (x, y) => x - y);
 		}
 
-		// Axis by axis: steps per unit times a distance gives steps, a plain number.
-		public static MachinePosition Multiply(MachinePosition a, MachinePosition b) {
-			MachinePosition result = new MachinePosition(GCodeDefinitions.Units.sn);
-			for (int i = 0; i < 9; i++) {
-				result.axes[i] = a.axes[i] * b.axes[i];
-			}
-			return result;
-		}
-
 		public static MachinePosition Divide(MachinePosition a, double divisor) {
 			return Combine(a, a, (x, y) => x / divisor);
-		}
-
-		public static MachinePosition Round(MachinePosition a) {
-			return Combine(a, a, (x, y) => Math.Round(x));
 		}
 
 		// Axis by axis the smaller value, where zero means no value.

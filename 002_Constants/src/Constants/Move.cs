@@ -7,17 +7,11 @@ namespace Constants {
 
 		public MachinePosition StartPosition {
 			get { return startPosition; }
-			set { startPosition = value; }
 		}
 
 		public MachinePosition EndPosition {
 			get { return endPosition; }
-			set { endPosition = value; }
 		}
-
-		public double StartSpeed;
-
-		public double EndSpeed;
 
 		// The first, second and third coordinates of a plane as X, Y, Z.
 		public static Vector3 ToPlaneVector(GCodeDefinitions.Plane plane, Length first, Length second, Length third) {

@@ -15,16 +15,6 @@ namespace Constants {
 
 		public double SpindleSpeed;
 
-		public GCodeDefinitions.Plane Plane = GCodeDefinitions.Plane.XY;
-
-		public GCodeDefinitions.MotionKind Motion;
-
-		public bool CheckLimits;
-
-		public GCodeDefinitions.SwitchState StartSwitch;
-
-		public GCodeDefinitions.SwitchState EndSwitch;
-
 		public string label;
 
 		public ShapeStyle Clone() {

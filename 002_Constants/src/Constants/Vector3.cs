@@ -40,10 +40,6 @@ namespace Constants {
 			return new Length(z, units).ConvertTo(target).Value;
 		}
 
-		public static Vector3 Difference(Vector3 a, Vector3 b) {
-			return new Vector3(a.x - b.GetX(a.units), a.y - b.GetY(a.units), a.z - b.GetZ(a.units), a.units);
-		}
-
 		public static Vector3 Compose(Length x, Length y, Length z) {
 			return new Vector3(x.Value, y.ConvertTo(x.Units).Value, z.ConvertTo(x.Units).Value, x.Units);
 		}
