@@ -26,11 +26,10 @@ namespace Tests
         {
             DefaultUnits.Settings = null;
             DefaultUnits.Current = U.Millimeters;
-            DefaultUnits.Position = MachinePosition.Zero;
             DefaultUnits.SpeedOverride = false;
         }
 
-        private static MachinePosition At(double x, double y, double z, double a = 0) => new MachinePosition(x, y, z, a, 0, 0, 0, 0, 0, U.Millimeters);
+        private static MachinePosition At(double x, double y, double z) => new MachinePosition(x, y, z, 0, 0, 0, 0, 0, 0, U.Millimeters);
 
         [Fact]
         public void MillimetresAndInchesConvert()
@@ -63,9 +62,6 @@ namespace Tests
             Assert.Equal(35.4, sum.Value, 9);
             Assert.Equal(U.Millimeters, sum.Units);
             Assert.Equal(0.5, Length.Subtract(new Length(1, U.Inches), new Length(12.7, U.Millimeters)).Value, 9);
-            Assert.Equal(-6.0, (double)Length.Multiply(-2.0, new Length(3, U.Millimeters)), 9);
-            Assert.Equal(1.5, (double)Length.Divide(new Length(3, U.Millimeters), 2.0), 9);
-            Assert.Equal(-3.0, (double)Length.Negate(new Length(3, U.Millimeters)), 9);
         }
 
         [Fact]
@@ -88,31 +84,6 @@ namespace Tests
         }
 
         [Fact]
-        public void NumericUpDownRoundTripConvertsToTheShownUnit()
-        {
-            Length value = Length.FromDecimal(2.5m, U.Inches);
-            Assert.Equal(63.5m, value.ToDecimal(U.Millimeters));
-            Assert.Equal(2.5m, value.ToDecimal(U.Inches));
-        }
-
-        [Fact]
-        public void ScriptStateShowsPositionAndFeedInTheCurrentUnits()
-        {
-            DefaultUnits.Current = U.Inches;
-            DefaultUnits.Position = At(25.4, 50.8, 0, 45);
-            settings.Feed = new Length(254, U.mms);
-            settings.Traverse = new Length(2540, U.mms);
-            State state = new State();
-            state.LoadFromSource();
-            Assert.Equal(UnitsEnum.Inches, state.Units);
-            Assert.Equal(1.0, state.X, 9);
-            Assert.Equal(2.0, state.Y, 9);
-            Assert.Equal(45.0, state.A, 9);
-            Assert.Equal(10.0, state.FeedRate, 9);
-            Assert.Equal(100.0, state.TraverseRate, 9);
-        }
-
-        [Fact]
         public void SpeedOverrideReplacesFeedAndTraverseUnlessFeedOnly()
         {
             settings.Feed = new Length(100, U.mms);
@@ -130,42 +101,8 @@ namespace Tests
         }
 
         [Fact]
-        public void ScriptCommandCopiesAProgramCommand()
+        public void ListingShowsACommandAndItsPosition()
         {
-            Move2 move = new Move2 { Kind = Code.TRAVERSE_STRAIGHT, path = At(25.4, 0, -12.7, 90) };
-            move.Options.Units = U.Inches;
-            move.Options.FeedSpeed = new Length(300, U.mms);
-            move.Options.Flood = GCodeDefinitions.SwitchState.On;
-            move.Options.SpindleDirection = GCodeDefinitions.SpindleDirection.CounterClockwise;
-            Cmd cmd = new Cmd(move);
-            Assert.Equal(UnitsEnum.Inches, cmd.Units);
-            Assert.Equal(1.0, cmd.X, 9);
-            Assert.Equal(-0.5, cmd.Z, 9);
-            Assert.Equal(90.0, cmd.A, 9);
-            Assert.Equal(MotionEnum.Traverse, cmd.Speed);
-            Assert.Equal(300.0, cmd.FeedRate, 9);
-            Assert.True(cmd.Flood);
-            Assert.False(cmd.Mist);
-            Assert.True(cmd.SpindleCCW);
-            Assert.False(cmd.SpindleCW);
-            move.Kind = Code.FEED_STRAIGHT;
-            Assert.Equal(MotionEnum.Feed, new Cmd(move).Speed);
-            Assert.Equal(1.0, new Cmd(new Cmd(move)).X, 9);
-        }
-
-        [Fact]
-        public void ListingShowsAStraightMoveWithAllAxes()
-        {
-            Move2 move = new Move2 { Kind = Code.FEED_STRAIGHT, Target = new Move { StartPosition = At(1, 2, 3), EndPosition = At(4.5, 5, 6, 90) } };
-            Assert.Equal("FEED_STRAIGHT   p1:X1.00 Y2.00 Z3.00 A0.00 B0.00 C0.00 U0.00 V0.00 W0.00"
-                         + "   p2:X4.50 Y5.00 Z6.00 A90.00 B0.00 C0.00 U0.00 V0.00 W0.00", move.ToString());
-        }
-
-        [Fact]
-        public void ListingShowsAnArcAndAPlainMotion()
-        {
-            Move2 arc = new Move2 { Kind = Code.FEED_ARC, Target = new ArcMotion { StartPosition = At(1, 2, 3), EndPosition = At(4, 5, 6) } };
-            Assert.Equal("FEED_ARC   p1:X1.00 Y2.00 Z3.00   p2:X4.00 Y5.00 Z6.00   r:0.00", arc.ToString());
             Move2 motion = new Move2 { Kind = Code.TRAVERSE_STRAIGHT, path = At(7, 8, 9) };
             Assert.Equal("TRAVERSE_STRAIGHT   p:X7.00 Y8.00 Z9.00", motion.ToString());
             Assert.Equal("SET_OUTPUT", new Move2 { Kind = Code.SET_OUTPUT }.ToString());

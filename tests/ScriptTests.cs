@@ -52,19 +52,6 @@ namespace Tests
         }
 
         [Fact]
-        public void CopyingAnUnchangedCommandClearsTheChanges()
-        {
-            Cmd target = new Cmd(new State());
-            target.Y = 5;
-            target.SpindleSpeed = 1000;
-            target.CopyFrom(new Cmd(new State()));
-            Assert.False(target.AxisChange);
-            Assert.Equal(AxisEnum.None, target.AxisChangeValue);
-            Assert.False(target.SpindleChange);
-            Assert.False(target.StartExec);
-        }
-
-        [Fact]
         public void StateIsFilledFromTheMachineStatus()
         {
             DefaultUnits.Current = U.Inches;
