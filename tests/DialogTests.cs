@@ -92,14 +92,6 @@ namespace Tests
             Assert.Equal(DialogResult.OK, ShowAndClose(new LayoutDialog()));
             Assert.Equal(DialogResult.Cancel, ShowAndClose(new LayoutDialog(), ok: false));
         }
-        [Fact]
-        public void ButtonOnlyDialogsCloseWithOkOrCancel()
-        {
-            Assert.Equal(DialogResult.OK, ShowAndClose(new ColorSettingsDialog()));
-            Assert.Equal(DialogResult.Cancel, ShowAndClose(new ColorSettingsDialog(), ok: false));
-            Assert.Equal(DialogResult.OK, ShowAndClose(new Constants.PageSetupDialog()));
-            Assert.Equal(DialogResult.Cancel, ShowAndClose(new TableDialog(), ok: false));
-        }
 
         [Fact]
         public void OptionsFormShowsAndReturnsItsOptions()

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The screens' own behaviour: the settings tab lookup, the program tree, the log and the camera frames.
+    // The screens' own behaviour: the settings tab lookup, the program tree and the camera frames.
     public class ScreensTests
     {
         private static T Field<T>(object owner, string name)
@@ -47,17 +47,6 @@ namespace Tests
                 tree.SelectedNode = move;
                 Assert.Equal("Program\\G1 X10", Field<TextBox>(form, "textBox1").Text);
                 Assert.Equal("feed 300", Field<TextBox>(form, "textBox2").Text);
-            }
-        }
-
-        [Fact]
-        public void LogWindowAppendsLines()
-        {
-            using (LogForm form = new LogForm())
-            {
-                form.AppendLine("first");
-                form.AppendLine("second");
-                Assert.Equal(new[] { "first", "second", "" }, form.OutputTextBox.Lines);
             }
         }
 

@@ -9,13 +9,11 @@ namespace Constants
 		private void InitializeComponent()
 		{
 			this.colorDialog = new ColorDialog();
-			this.label1 = DialogLayout.Place(this, new Label(), 0, 0, "Scheme");
-			this.comboBox1 = DialogLayout.Place(this, new ComboBox(), 1, 0);
+			this.comboBox1 = DialogLayout.Place(this, new ComboBox(), 0, 0);
 			this.comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.comboBox1.Items.Add("Default");
 			this.checkBox1 = DialogLayout.Check(this, 0, 1, "Option 1");
 			this.checkBox2 = DialogLayout.Check(this, 1, 1, "Option 2");
-			this.label2 = DialogLayout.Place(this, new Label(), 0, 2, "Colours");
 			Button[] swatches = {
 				this.ColorSwatch1 = new Button(),
 				this.ColorSwatch2 = new Button(),

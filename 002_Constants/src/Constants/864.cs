@@ -35,32 +35,6 @@ namespace Constants
 			this.InitializeComponent();
 		}
 
-		public void AppendLine(string line)
-		{
-			if (this.InvokeRequired)
-			{
-				this.Invoke(new LineHandler(this.AppendLine), line);
-				return;
-			}
-			this.OutputTextBox.AppendText(line + Environment.NewLine);
-			this.lineCount++;
-			// user32 exists on Windows only; elsewhere AppendText has already scrolled to the end
-			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-			{
-				SendMessage(this.OutputTextBox.Handle, WmVScroll, (IntPtr)SbBottom, IntPtr.Zero);
-			}
-		}
-
-		public void ShowLog(Form parent)
-		{
-			if (this.InvokeRequired)
-			{
-				this.Invoke(new FormOpener(this.ShowLog), parent);
-				return;
-			}
-			this.Show(parent);
-		}
-
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)

@@ -12,16 +12,6 @@ namespace Constants
 			this.tabPage2 = new TabPage("List 2");
 			this.listView1 = new FlickerFreeListView();
 			this.listView2 = new FlickerFreeListView();
-			this.columnHeader1 = new ColumnHeader();
-			this.columnHeader2 = new ColumnHeader();
-			this.columnHeader1.Text = "Name";
-			this.columnHeader1.Width = 300;
-			this.columnHeader2.Text = "Name";
-			this.columnHeader2.Width = 300;
-			this.listView1.Columns.Add(this.columnHeader1);
-			this.listView2.Columns.Add(this.columnHeader2);
-			this.listView1.View = View.Details;
-			this.listView2.View = View.Details;
 			this.listView1.Dock = DockStyle.Fill;
 			this.listView2.Dock = DockStyle.Fill;
 			this.tabPage1.Controls.Add(this.listView1);
