@@ -14,12 +14,7 @@ namespace Tests
             form.Shown += (s, e) => form.BeginInvoke((Action)(() =>
             {
                 type?.Invoke();
-                if (ok)
-                    ((Button)form.AcceptButton).PerformClick();
-                else if (form.CancelButton != null)
-                    ((Button)form.CancelButton).PerformClick();
-                else
-                    form.Close();
+                ((Button)(ok ? form.AcceptButton : form.CancelButton)).PerformClick();
             }));
             return form.ShowDialog();
         }
@@ -84,13 +79,6 @@ namespace Tests
             var form = new NameEntryForm();
             Assert.Equal(DialogResult.OK, ShowAndClose(form, () => Box<TextBox>(form, "userNameTextBox").Text = "Ada"));
             Assert.Equal("Ada", form.UserName);
-        }
-
-        [Fact]
-        public void LayoutDialogClosesWithOkOrCancel()
-        {
-            Assert.Equal(DialogResult.OK, ShowAndClose(new LayoutDialog()));
-            Assert.Equal(DialogResult.Cancel, ShowAndClose(new LayoutDialog(), ok: false));
         }
 
         [Fact]

@@ -59,7 +59,7 @@ namespace Constants
 			};
 			for (int i = 0; i < swatches.Length; i++)
 			{
-				swatches[i].Bounds = new Rectangle(12 + i % 7 * 40, 96 + i / 7 * 30, 34, 24);
+				swatches[i].Bounds = new Rectangle(12 + i % 7 * 40, 68 + i / 7 * 30, 34, 24);
 				swatches[i].Click += new EventHandler(this.OnSwatchClick);
 				this.Controls.Add(swatches[i]);
 			}
