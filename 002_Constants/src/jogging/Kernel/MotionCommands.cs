@@ -98,8 +98,8 @@ namespace Constants
         {
             Enabled = ResourceLoader.GetInt32(301204) != 0;
             mode = (GCodeDefinitions.Plane)(byte)ResourceLoader.GetInt32(301208);
-            startSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301212));
-            endSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301216));
+            startSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301212));
+            endSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301216));
             homed = ResourceLoader.GetInt32(301220) != 0;
             Enabled = ResourceLoader.GetInt32(301224) != 0;
             Reversed = ResourceLoader.GetInt32(301228) != 0;
@@ -109,14 +109,14 @@ namespace Constants
         {
             Enabled = ResourceLoader.GetInt32(301232) != 0;
             mode = (GCodeDefinitions.Plane)(byte)ResourceLoader.GetInt32(301236);
-            startSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301240));
-            endSpeed = Length.FromUnits((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301244));
+            startSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301240));
+            endSpeed = Length.Zero((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301244));
             homed = ResourceLoader.GetInt32(301248) != 0;
             Enabled = ResourceLoader.GetInt32(301252) != 0;
             Reversed = ResourceLoader.GetInt32(301256) != 0;
             axisKind = move.Options.Motion;
             mode = move.Options.Plane;
-            Velocity = move.Options.FeedSpeed;
+            Velocity = move.Options.Feed;
             ratio = ResourceLoader.GetDouble(301260);
             synced = ResourceLoader.GetInt32(301268) != 0;
             if (move.AsFeedMove != null)
@@ -124,11 +124,11 @@ namespace Constants
                 if (usePositions)
                 {
                     SetPositions(
-                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.StartPosition, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)),
-                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.EndPosition, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)));
+                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.Start, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)),
+                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.End, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)));
                 }
                 startSpeed = new Length(move.AsFeedMove.StartSpeed, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301272));
-                if ((double)startSpeed == ResourceLoader.GetDouble(301276))
+                if ((double)Length.ToScalar(startSpeed) == ResourceLoader.GetDouble(301276))
                 {
                     if ((byte)((byte)axisKind & ResourceLoader.GetInt32(301284)) == ResourceLoader.GetInt32(301288))
                     {
@@ -483,9 +483,9 @@ namespace Constants
             homed = ResourceLoader.GetInt32(302396) != 0;
             Enabled = ResourceLoader.GetInt32(302400) != 0;
             mode = move.Options.Plane;
-            direction = move.AsArcMove.Direction2;
+            direction = move.AsArcMove.Direction;
             sweep = move.AsArcMove.SweepAngle;
-            radius = (double)move.AsArcMove.StartTangent.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302404));
+            radius = (double)Length.ToScalar(move.AsArcMove.Radius.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302404)));
 
             Length firstOffset;
             Length secondOffset;
@@ -509,33 +509,33 @@ namespace Constants
             var arc = move.AsArcMove;
             if (arc.RadiusFromEnd)
             {
-                Length dx = Length.Subtract(arc.EndOffsetX, arc.CenterX).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302448));
+                Length dx = Length.Subtract(arc.EndFirst, arc.CenterFirst).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302448));
                 double first = InstanceHolder222.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302452));
-                Length dy = Length.Subtract(arc.EndOffsetY, arc.CenterY).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302460));
+                Length dy = Length.Subtract(arc.EndSecond, arc.CenterSecond).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302460));
                 radiusSteps = (int)NumberHelper.Round(Token287.Sqrt(first + InstanceHolder222.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302464))));
             }
             else
             {
-                Length dx = Length.Subtract(arc.StartOffsetX, arc.CenterX).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302472));
+                Length dx = Length.Subtract(arc.StartFirst, arc.CenterFirst).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302472));
                 double first = InstanceHolder222.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302476));
-                Length dy = Length.Subtract(arc.StartOffsetY, arc.CenterY).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302484));
+                Length dy = Length.Subtract(arc.StartSecond, arc.CenterSecond).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302484));
                 radiusSteps = (int)NumberHelper.Round(Token287.Sqrt(first + InstanceHolder222.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302488))));
             }
 
-            endFirstSteps = (int)NumberHelper.Round(arc.FirstScale * Length.Add(arc.EndOffsetX, firstOffset).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302496)).Value);
-            endSecondSteps = (int)NumberHelper.Round(arc.SecondScale * Length.Add(arc.EndOffsetY, secondOffset).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302500)).Value);
-            centerFirstSteps = (int)NumberHelper.Round(arc.FirstScale * arc.CenterX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302504)).Value);
-            centerSecondSteps = (int)NumberHelper.Round(arc.SecondScale * arc.CenterY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302508)).Value);
-            startFirstSteps = (int)NumberHelper.Round(arc.FirstScale * (arc.StartOffsetX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302512)).Value
-                - arc.CenterX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302516)).Value));
-            startSecondSteps = (int)NumberHelper.Round(arc.SecondScale * (arc.StartOffsetY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302520)).Value
-                - arc.CenterY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302524)).Value));
-            endRelativeFirstSteps = (int)NumberHelper.Round(arc.FirstScale * (arc.EndOffsetX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302528)).Value
-                - arc.CenterX.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302532)).Value));
-            endRelativeSecondSteps = (int)NumberHelper.Round(arc.SecondScale * (arc.EndOffsetY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302536)).Value
-                - arc.CenterY.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302540)).Value));
-            helixSteps = (int)NumberHelper.Round(arc.ThirdScale * (arc.EndOffsetZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302544)).Value
-                - arc.StartOffsetZ.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302548)).Value));
+            endFirstSteps = (int)NumberHelper.Round(arc.FirstScale * Length.Add(arc.EndFirst, firstOffset).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302496)).Value);
+            endSecondSteps = (int)NumberHelper.Round(arc.SecondScale * Length.Add(arc.EndSecond, secondOffset).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302500)).Value);
+            centerFirstSteps = (int)NumberHelper.Round(arc.FirstScale * arc.CenterFirst.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302504)).Value);
+            centerSecondSteps = (int)NumberHelper.Round(arc.SecondScale * arc.CenterSecond.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302508)).Value);
+            startFirstSteps = (int)NumberHelper.Round(arc.FirstScale * (arc.StartFirst.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302512)).Value
+                - arc.CenterFirst.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302516)).Value));
+            startSecondSteps = (int)NumberHelper.Round(arc.SecondScale * (arc.StartSecond.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302520)).Value
+                - arc.CenterSecond.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302524)).Value));
+            endRelativeFirstSteps = (int)NumberHelper.Round(arc.FirstScale * (arc.EndFirst.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302528)).Value
+                - arc.CenterFirst.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302532)).Value));
+            endRelativeSecondSteps = (int)NumberHelper.Round(arc.SecondScale * (arc.EndSecond.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302536)).Value
+                - arc.CenterSecond.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302540)).Value));
+            helixSteps = (int)NumberHelper.Round(arc.ThirdScale * (arc.EndThird.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302544)).Value
+                - arc.StartThird.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302548)).Value));
 
             angleFactor = radiusSteps * Token287.Sqrt(ResourceLoader.GetDouble(302552)) / ResourceLoader.GetDouble(302560);
 
