@@ -1,3 +1,0 @@
-namespace Constants {
-	delegate bool ProgressCallback(long current, long count, string msg, int update);
-}

@@ -1,3 +1,0 @@
-namespace Constants {
-	delegate void ProgressChangedHandler(object sender, ChangeEventArgs e);
-}
