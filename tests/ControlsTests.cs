@@ -148,7 +148,6 @@ namespace Tests
                     g.Clear(Color.Red);
                     g.FillRectangle(Brushes.Blue, 0, 0, 2, 8);
                 }
-                panel.TexturePadding = new Padding(2, 0, 0, 0);
                 panel.TextureImage = texture;
                 panel.DrawToBitmap(shot, new Rectangle(0, 0, 40, 30));
                 Assert.Equal(Color.Blue.ToArgb(), shot.GetPixel(0, 15).ToArgb());

@@ -60,31 +60,8 @@ namespace Constants
 			}
 			set
 			{
-				Padding p = texturePadding;
-				int w = value == null ? 0 : value.Width;
-				int h = value == null ? 0 : value.Height;
 				textureBrush = value == null ? null : new TextureBrush(value);
-				topLeftBrush = Slice(value, 0, 0, p.Left, p.Top);
-				topBrush = Slice(value, p.Left, 0, w - p.Horizontal, p.Top);
-				topRightBrush = Slice(value, w - p.Right, 0, p.Right, p.Top);
-				leftBrush = Slice(value, 0, p.Top, p.Left, h - p.Vertical);
-				rightBrush = Slice(value, w - p.Right, p.Top, p.Right, h - p.Vertical);
-				bottomLeftBrush = Slice(value, 0, h - p.Bottom, p.Left, p.Bottom);
-				bottomBrush = Slice(value, p.Left, h - p.Bottom, w - p.Horizontal, p.Bottom);
-				bottomRightBrush = Slice(value, w - p.Right, h - p.Bottom, p.Right, p.Bottom);
 				Invalidate();
-			}
-		}
-		public Padding TexturePadding
-		{
-			get
-			{
-				return texturePadding;
-			}
-			set
-			{
-				texturePadding = value;
-				TextureImage = TextureImage;
 			}
 		}
 		public Color OutlineColor
@@ -192,43 +169,18 @@ namespace Constants
 		}
 		private void DrawTexture(Graphics g)
 		{
-			Padding p = texturePadding;
-			int w = base.Width;
-			int h = base.Height;
 			if (fillColor != Color.Transparent)
 			{
-				g.FillRectangle(new SolidBrush(fillColor), 0, 0, w, h);
+				g.FillRectangle(new SolidBrush(fillColor), 0, 0, base.Width, base.Height);
 			}
-			Fill(g, textureBrush, p.Left, p.Top, w - p.Horizontal, h - p.Vertical);
-			Fill(g, topLeftBrush, 0, 0, p.Left, p.Top);
-			Fill(g, topBrush, p.Left, 0, w - p.Horizontal, p.Top);
-			Fill(g, topRightBrush, w - p.Right, 0, p.Right, p.Top);
-			Fill(g, leftBrush, 0, p.Top, p.Left, h - p.Vertical);
-			Fill(g, rightBrush, w - p.Right, p.Top, p.Right, h - p.Vertical);
-			Fill(g, bottomLeftBrush, 0, h - p.Bottom, p.Left, p.Bottom);
-			Fill(g, bottomBrush, p.Left, h - p.Bottom, w - p.Horizontal, p.Bottom);
-			Fill(g, bottomRightBrush, w - p.Right, h - p.Bottom, p.Right, p.Bottom);
+			if (textureBrush != null)
+			{
+				g.FillRectangle(textureBrush, 0, 0, base.Width, base.Height);
+			}
 			if (outlineColor != Color.Transparent)
 			{
-				g.DrawRectangle(new Pen(outlineColor), 0, 0, w - 1, h - 1);
+				g.DrawRectangle(new Pen(outlineColor), 0, 0, base.Width - 1, base.Height - 1);
 			}
-		}
-		private static void Fill(Graphics g, TextureBrush brush, int x, int y, int width, int height)
-		{
-			if (brush != null && width > 0 && height > 0)
-			{
-				brush.ResetTransform();
-				brush.TranslateTransform(x, y);
-				g.FillRectangle(brush, x, y, width, height);
-			}
-		}
-		private static TextureBrush Slice(Image image, int x, int y, int width, int height)
-		{
-			if (image == null || width <= 0 || height <= 0)
-			{
-				return null;
-			}
-			return new TextureBrush(image, new Rectangle(x, y, width, height));
 		}
 		protected override void OnPaintBackground(PaintEventArgs e)
 		{
