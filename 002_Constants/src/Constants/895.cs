@@ -45,8 +45,6 @@ namespace Constants
 
 		private List<string> pendingItems = new List<string>();
 
-		private List<ResourceIndex.TextMap> languages = new List<ResourceIndex.TextMap>();
-
 		public List<string> ReadyItems
 		{
 			get
@@ -63,17 +61,10 @@ namespace Constants
 			}
 		}
 
+		// No language tables are loaded: every language is 0, the program's own texts.
 		public int GetLanguageIdx(string language)
 		{
-			return this.languages.FindIndex(map => map.name == language) + 1;
-		}
-
-		public string GetText(int languageIdx, string key, string fallback)
-		{
-			string text;
-			if (languageIdx > 0 && languageIdx <= this.languages.Count && this.languages[languageIdx - 1].TryGetValue(key, out text))
-				return text;
-			return fallback;
+			return 0;
 		}
 	}
 }

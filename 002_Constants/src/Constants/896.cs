@@ -32,9 +32,10 @@ namespace Constants
 
 		public const string ResumeQuestionText = "Do you want to resume program?";
 
+		// No language tables are loaded (ResourceIndex.GetLanguageIdx): the fallback is the text.
 		public static string Translate(int languageIdx, string key, string fallback)
 		{
-			return AppState.PathResolver.GetText(languageIdx, key, fallback);
+			return fallback;
 		}
 	}
 }
