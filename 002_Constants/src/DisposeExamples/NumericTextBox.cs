@@ -168,21 +168,6 @@ namespace Constants
             }
         }
 
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            if (base.Enabled && !highlighted)
-            {
-                base.BackColor = hoverColor;
-            }
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            Highlighted = highlighted;
-        }
-
         private void arye(object sender, KeyPressEventArgs e)
         {
             e.Handled = !allowEdit;
