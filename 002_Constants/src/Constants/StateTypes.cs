@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 
 namespace Constants {
-	// Field types of AppState and MainForm2 that exist nowhere else; nothing calls a member of them yet.
+	// Field types of AppState and MainForm2 that exist nowhere else (nothing calls a member of them yet), and WindowNative.
 	internal sealed class MainForm {
 	}
 
