@@ -54,6 +54,9 @@ namespace Tests
                 Type(row.Editor.Input, "2.5\r");
                 Assert.Same(row, sender);
                 Assert.Equal(2.5, value);
+                Click(row.Radio);
+                Click(group.FifthOption.Radio);
+                Assert.True(group.FifthOption.Radio.Checked && !row.Radio.Checked);
             }
         }
 

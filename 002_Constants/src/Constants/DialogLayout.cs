@@ -14,8 +14,17 @@ namespace Constants {
 			return control;
 		}
 
+		// Mono's NumericUpDown doesn't count the first change of an unedited box as a user edit, so Value would ignore a one-key entry.
+		private sealed class TypedNumericUpDown : NumericUpDown {
+			protected override void OnTextChanged(EventArgs e) {
+				if (ContainsFocus)
+					UserEdit = true;
+				base.OnTextChanged(e);
+			}
+		}
+
 		public static NumericUpDown UpDown(Control parent, int column, int row, decimal minimum, decimal maximum, int decimals) {
-			NumericUpDown box = Place(parent, new NumericUpDown(), column, row);
+			NumericUpDown box = Place(parent, new TypedNumericUpDown(), column, row);
 			box.Minimum = minimum;
 			box.Maximum = maximum;
 			box.DecimalPlaces = decimals;

@@ -144,6 +144,10 @@ namespace Constants
 		}
 		private void OptionClicked(object sender, EventArgs e)
 		{
+			foreach (OptionItem option in panel.Controls)
+			{
+				option.Radio.Checked = option == sender;
+			}
 			if (Clicked != null)
 			{
 				Clicked(sender, e);

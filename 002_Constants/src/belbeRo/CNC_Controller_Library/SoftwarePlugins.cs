@@ -30,10 +30,8 @@ namespace Constants
     {
         private global::IxvoRo.Scripts.State state;
         private global::IxvoRo.Scripts.Cmd command;
-        private global::IxvoRo.Scripts.Cmd currentCommand;
         private global::IxvoRo.Scripts.Cmd pendingCommand;
         private global::IxvoRo.Scripts.CmdBuffer buffer;
-        private global::IxvoRo.Scripts.CmdBuffer activeBuffer;
         private global::IxvoRo.Scripts.CmdBuffer secondaryBuffer;
         private Type scriptType;
         private Object scriptInstance;
@@ -79,7 +77,7 @@ namespace Constants
         /// </summary>
         public global::IxvoRo.Scripts.Cmd CurrentCommand
         {
-            get { return this.currentCommand; }
+            get { return this.command; }
         }
         /// <summary>
         /// Gets the pending command object, or NULL if not available
@@ -100,7 +98,7 @@ namespace Constants
         /// </summary>
         public global::IxvoRo.Scripts.CmdBuffer ActiveBuffer
         {
-            get { return this.activeBuffer; }
+            get { return this.buffer; }
         }
         /// <summary>
         /// Gets the secondary command buffer object, or NULL if not available
