@@ -627,6 +627,7 @@ namespace Constants
                 Capacity = ResourceLoader.GetInt32(303480);
             }
             full = ResourceLoader.GetInt32(303484) != 0;
+            entries = new List<MotionAxisBase>();
         }
 
         public GCodeDefinitions.MotionKind Limit
