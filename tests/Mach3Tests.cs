@@ -56,6 +56,18 @@ namespace Tests
         }
 
         [Fact]
+        public void UpdateWithNoControllerSwitchesNoOutput()
+        {
+            // the controller's port did not open: the plug-in has no controller
+            Mach3APIPlugin plug = Plugin(null, false);
+            plug.IsOffLine = () => false;
+            plug.GetOutputActive = idx => idx == 0;
+            plug.GetOutputActivated = idx => true;
+
+            Assert.Null(Record.Exception(() => plug.Update()));
+        }
+
+        [Fact]
         public void RunStreamsMach3sTrajectoryToTheController()
         {
             using (CNC cnc = new CNC())

@@ -17,7 +17,7 @@ namespace IxvoRo.API {
 			private System.Threading.Timer _LoopTimer;
 			private double _LoopTimerTime = 1.0d / 50 * 1000 * 2;
 			
-			private bool _LoopBusy;
+			private volatile int _LoopBusy;
 			
 			private bool  _LoopStop;
 			private bool  _LoopStopStop;
@@ -92,7 +92,17 @@ namespace IxvoRo.API {
 				private void ExitLoop(bool wait) {
 					StopCycle(true);
 					
-					if (_LoopTimer != null) { _LoopTimer.Dispose(); _LoopTimer = null; }
+					if (_LoopTimer != null) {
+						if (wait) {
+							using (ManualResetEvent disposed = new ManualResetEvent(false)) {
+								bool disposing = _LoopTimer.Dispose(disposed);
+								bool done = disposed.WaitOne();
+							}
+						} else {
+							_LoopTimer.Dispose();
+						}
+						_LoopTimer = null;
+					}
 				}
 				
 				
@@ -142,9 +152,8 @@ namespace IxvoRo.API {
 				
 				private void LoopFunc(object stateInfo) {
 					if (!_PluginEnabled) { return; }
-					if (_LoopBusy) { return; }
+					if (Interlocked.CompareExchange(ref _LoopBusy, 1, 0) != 0) { return; }
 					
-					_LoopBusy = true;
 					_IsAlive++;
 					
 					int _FreeLimit = _Cnc.BufferSize - 2 * (int)(1.0d / _Cnc.InterpolationTime);
@@ -170,6 +179,11 @@ namespace IxvoRo.API {
 						}
 						else {
 							_LoopCycleSkip = false;
+						}
+						
+						if (execNumCycles == 0) {
+							_LoopCycleTypeLast = exInfo.exType;
+							break;
 						}
 						
 						#region Cycle backtracing stale
@@ -287,7 +301,7 @@ namespace IxvoRo.API {
 					}
 					#endregion
 					
-					_LoopBusy = false;
+					_LoopBusy = 0;
 				}
 				
 			#endregion
@@ -800,6 +814,7 @@ namespace IxvoRo.API {
 						}
 					} catch {
 						AddLog("Failed to connect to Mach4!");
+						_Cnc = null;
 					} finally {
 						if (_Cnc != null) {
 							bool signaled = _MainThreadEvent.Set();
@@ -833,7 +848,7 @@ namespace IxvoRo.API {
 				int regVer = CNC.MACH_VERSION;
 				
 				int result = Mach4API.mcPluginRegister(hPlug, CNC.MSG_TEXT_DEVICE + ((debug) ? "(Debug)" : ""), CNC.MSG_TEXT_PRODUCT, regVer);
-				return CNC.TRUE;
+				return (_Cnc != null) ? CNC.TRUE : CNC.FALSE;
 			}
 			
 			public int mcPluginUnload(uint id) {

@@ -13,7 +13,7 @@ namespace IxvoRo.API
         private System.Threading.Timer _LoopTimer;
         private double _LoopTimerTime;
 
-        private bool _LoopBusy;
+        private volatile int _LoopBusy;
         private bool _LoopStop;
         private bool _LoopStopStop;
 
@@ -253,7 +253,18 @@ namespace IxvoRo.API
                         
             if (_LoopTimer != null)
             {                
-                _LoopTimer.Dispose();
+                if (wait)
+                {
+                    using (ManualResetEvent disposed = new ManualResetEvent(false))
+                    {
+                        _ = _LoopTimer.Dispose(disposed);
+                        _ = disposed.WaitOne();
+                    }
+                }
+                else
+                {
+                    _LoopTimer.Dispose();
+                }
                 _LoopTimer = null;
             }
         }
@@ -302,7 +313,7 @@ namespace IxvoRo.API
         {
             if (_Cnc != null)
             {
-                if (_LoopBusy)
+                if (_LoopBusy != 0)
                 {
                     _LoopStopStop = stop;
                     _LoopStop = true;
@@ -347,12 +358,11 @@ namespace IxvoRo.API
             bool resetCycle = false;
             
             //I dont whatch loop to be started when master loop is started
-            if (_LoopBusy)
+            if (Interlocked.CompareExchange(ref _LoopBusy, 1, 0) != 0)
             {
                 return;
             }
 
-            _LoopBusy = true;
             _IsAlive++;
 
             //Point to the next position in trajectory
@@ -486,7 +496,7 @@ namespace IxvoRo.API
                 _LoopCycle = false;
             }
 
-            _LoopBusy = false;
+            _LoopBusy = 0;
                       
             if (_LoopStop)
             {
@@ -745,6 +755,7 @@ namespace IxvoRo.API
             catch
             {
                 AddLog((string)"Failed to starts");
+                _Cnc = null;
             }
             finally
             {
@@ -1024,7 +1035,7 @@ namespace IxvoRo.API
                 }
             }
 
-            if (!IsOffLine())
+            if (_Cnc != null && !IsOffLine())
             {
                 int target = (int)_Output;
                 int mask = 0x80;
