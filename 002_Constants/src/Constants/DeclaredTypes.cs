@@ -1,7 +1,7 @@
 namespace Constants {
 	using System;
 
-	// Types that only declarations of CNCUSBControllerLib.cs and ConstantTable.cs name; nothing uses them.
+	// Types that only declarations of Declarations.cs and ConstantTable.cs name; nothing uses them.
 	interface IResource {
 	}
 
