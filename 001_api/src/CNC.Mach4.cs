@@ -104,7 +104,7 @@ namespace IxvoRo.API
         }
 
         // Index of the lowest axis bit (AxisEnum) up to last, -1 for none
-        internal static int AxisToMOC(ushort axis, int last)
+        internal static int AxisToIndex(ushort axis, int last)
         {
             for (int i = 0; i <= last; i++)
             {
@@ -117,14 +117,14 @@ namespace IxvoRo.API
         }
 
         // Motor counts to units: counts / counts per unit
-        internal static ICoord ICToC(ICoord counts, ICoord cuts)
+        internal static ICoord CountsToUnits(ICoord counts, ICoord countsPerUnit)
         {
             ICoord c = counts.Clone();
             for (int i = 0; i < ALL_AXES_NUM; i++)
             {
-                c.Set(i, counts.Get(i) / cuts.Get(i));
+                c.Set(i, counts.Get(i) / countsPerUnit.Get(i));
             }
-            c.Units = cuts.Units;
+            c.Units = countsPerUnit.Units;
             return c;
         }
     }

@@ -156,11 +156,11 @@ namespace IxvoRo.API {
 					
 					_IsAlive++;
 					
-					int _FreeLimit = _Cnc.BufferSize - 2 * (int)(1.0d / _Cnc.InterpolationTime);
-					if (_FreeLimit < 8) { _FreeLimit = 8; }
+					int freeLimit = _Cnc.BufferSize - 2 * (int)(1.0d / _Cnc.InterpolationTime);
+					if (freeLimit < 8) { freeLimit = 8; }
 					
 					Mach4API.execution_info exInfo = new Mach4API.execution_info();
-					while (!_LoopStop && _BufferFree > _FreeLimit) {
+					while (!_LoopStop && _BufferFree > freeLimit) {
 						int execNumCycles = Mach4API.mcCntExecNumCycles(_Instance, out exInfo);
 						
 						if (_LoopCycleTypeLast != exInfo.exType) {
@@ -227,7 +227,7 @@ namespace IxvoRo.API {
 										break;
 									}
 									
-									bool moveRes = _Cnc.SendMovePosTimeNum(CNC.ICToC(_LoopCyclePosLast, _Cnc.StepsPerUnit), CNC.ICToC(posEx, _Cnc.StepsPerUnit), exInfo.exCycleTime, _LoopCycleNum);
+									bool moveRes = _Cnc.SendMovePosTimeNum(CNC.CountsToUnits(_LoopCyclePosLast, _Cnc.StepsPerUnit), CNC.CountsToUnits(posEx, _Cnc.StepsPerUnit), exInfo.exCycleTime, _LoopCycleNum);
 									
 									if (moveRes) {
 										_LoopCycleNum += 1;
@@ -264,8 +264,8 @@ namespace IxvoRo.API {
 					#region Plugin commands
 					
 					if (_HomeExec) {
-						TimeSpan _HomeDelta = DateTime.Now - _HomeTime;
-						if (_HomeDelta.TotalMilliseconds > 100) {
+						TimeSpan homeDelta = DateTime.Now - _HomeTime;
+						if (homeDelta.TotalMilliseconds > 100) {
 							if (_Cnc.BufferFree == _Cnc.BufferSize) {
 								_HomeExec = false;
 								
@@ -335,55 +335,55 @@ namespace IxvoRo.API {
 						
 						bool enable = (axisEnum != AxisEnum.None);
 						
-						double cuts = 1.0d;
+						double countsPerUnit = 1.0d;
 						double speed = CNC.MIN_VEL;
 						double accel = CNC.MIN_ACCEL;
 						double backlash = 0.0d;
-						int slmax = 2147483647;
-						int slmin = -2147483647;
+						int softMaxLimit = 2147483647;
+						int softMinLimit = -2147483647;
 						
-						int mo = -1;
+						int axis = -1;
 						
 						if (enable) {
-							if (axisEnum != AxisEnum.None) { mo = CNC.AxisToMOC((ushort)axisEnum, CNC.MC_SPINDLE_AXIS-1); }
-							else if (motorFunc != MotorFuncEnum.None) { mo = (((byte)motorFunc) & 0x5f) - 1; }
-							else { mo = 0; }
+							if (axisEnum != AxisEnum.None) { axis = CNC.AxisToIndex((ushort)axisEnum, CNC.MC_SPINDLE_AXIS-1); }
+							else if (motorFunc != MotorFuncEnum.None) { axis = (((byte)motorFunc) & 0x5f) - 1; }
+							else { axis = 0; }
 							
-							if (mo != -1) {
-								int r0 = Mach4API.mcAxisGetAxisInfo(_Instance, mo);
-								int r1 = Mach4API.mcAxisGetPluginDOF(_Instance, mo, m);
+							if (axis != -1) {
+								int r0 = Mach4API.mcAxisGetAxisInfo(_Instance, axis);
+								int r1 = Mach4API.mcAxisGetPluginDOF(_Instance, axis, m);
 								
-								cuts = _Cnc.StepsPerUnit.Get(mo);
-								if (cuts <= 0.0d) { cuts = CNC.MIN_CUTS; }
+								countsPerUnit = _Cnc.StepsPerUnit.Get(axis);
+								if (countsPerUnit <= 0.0d) { countsPerUnit = CNC.MIN_CUTS; }
 								
-								speed = _Cnc.AxisMaxSpeed.Get(mo) * cuts / 60.0d;
-								if (speed <= 0.0d) { speed = (CNC.MIN_SPEED * cuts) / 60.0d; }
+								speed = _Cnc.AxisMaxSpeed.Get(axis) * countsPerUnit / 60.0d;
+								if (speed <= 0.0d) { speed = (CNC.MIN_SPEED * countsPerUnit) / 60.0d; }
 								
-								accel = _Cnc.AxisAcceleration.Get(mo) * cuts;
-								backlash = _Cnc.AxisBacklash.Get(mo) * cuts;
-								slmax = (int)(_Cnc.AxisLimit2.Get(mo) * cuts);
-								slmin = (int)(_Cnc.AxisLimit1.Get(mo) * cuts);
+								accel = _Cnc.AxisAcceleration.Get(axis) * countsPerUnit;
+								backlash = _Cnc.AxisBacklash.Get(axis) * countsPerUnit;
+								softMaxLimit = (int)(_Cnc.AxisLimit2.Get(axis) * countsPerUnit);
+								softMinLimit = (int)(_Cnc.AxisLimit1.Get(axis) * countsPerUnit);
 								
 								Mach4API.axisinfo pAxisInfo;
-								int r2 = Mach4API.mcAxisGetInfoStruct(_Instance, mo, out pAxisInfo);
+								int r2 = Mach4API.mcAxisGetInfoStruct(_Instance, axis, out pAxisInfo);
 								
 								pAxisInfo.Enabled   = true;
 								pAxisInfo.IsSpindle = false;
 								pAxisInfo.OutOfBandAxis = false;
 								pAxisInfo.VelocityMode = false;
 								pAxisInfo.BufferJog = false;
-								pAxisInfo.SoftlimitEnabled = (_Cnc.AxisSoftLimit.Get(mo) == (int)CNC.BIStateEnum.BIS_ON);
+								pAxisInfo.SoftlimitEnabled = (_Cnc.AxisSoftLimit.Get(axis) == (int)CNC.BIStateEnum.BIS_ON);
 								pAxisInfo.SoftlimitUsed = false;
-								pAxisInfo.SoftMaxLimit = _Cnc.AxisLimit2.Get(mo);
-								pAxisInfo.SoftMinLimit = _Cnc.AxisLimit1.Get(mo);
-								pAxisInfo.HomeOrder = (int)_Cnc.AxisHomeSeq.Get(mo);
+								pAxisInfo.SoftMaxLimit = _Cnc.AxisLimit2.Get(axis);
+								pAxisInfo.SoftMinLimit = _Cnc.AxisLimit1.Get(axis);
+								pAxisInfo.HomeOrder = (int)_Cnc.AxisHomeSeq.Get(axis);
 								
 								if (pAxisInfo.HomeOrder > 0) {
 									pAxisInfo.HomeInPlace = false;
-									pAxisInfo.HomeDir = (_Cnc.AxisHomeDir.Get(mo) > 0.0d) ? 1 : -1;
-									pAxisInfo.HomeOffset = _Cnc.AxisHomeSetPosition.Get(mo);
-									if (_Cnc.AxisMaxSpeed.Get(mo) > 0.0001) {
-										pAxisInfo.HomeSpeedPercent = 100.0d * _Cnc.AxisHomeSpeed.Get(mo) / _Cnc.AxisMaxSpeed.Get(mo);
+									pAxisInfo.HomeDir = (_Cnc.AxisHomeDir.Get(axis) > 0.0d) ? 1 : -1;
+									pAxisInfo.HomeOffset = _Cnc.AxisHomeSetPosition.Get(axis);
+									if (_Cnc.AxisMaxSpeed.Get(axis) > 0.0001) {
+										pAxisInfo.HomeSpeedPercent = 100.0d * _Cnc.AxisHomeSpeed.Get(axis) / _Cnc.AxisMaxSpeed.Get(axis);
 									} else {
 										pAxisInfo.HomeSpeedPercent = 100;
 									}
@@ -394,7 +394,7 @@ namespace IxvoRo.API {
 									pAxisInfo.HomeSpeedPercent = 50;
 								}
 								
-								int r3 = Mach4API.mcAxisSetAxisInfo(_Instance, mo, ref pAxisInfo);
+								int r3 = Mach4API.mcAxisSetAxisInfo(_Instance, axis, ref pAxisInfo);
 							}
 						}
 						
@@ -406,12 +406,12 @@ namespace IxvoRo.API {
 						mInfo.EnableDelay = 1;
 						mInfo.CanHome = true;
 						mInfo.Reverse = dir;
-						mInfo.CountsPerUnit = cuts;
+						mInfo.CountsPerUnit = countsPerUnit;
 						mInfo.MaxVelocity = speed;
 						mInfo.MaxAcceleration = accel;
 						mInfo.BacklashAmount = backlash;
-						mInfo.SoftMaxLimit = slmax;
-						mInfo.SoftMinLimit = slmin;
+						mInfo.SoftMaxLimit = softMaxLimit;
+						mInfo.SoftMinLimit = softMinLimit;
 						
 						int result6 = Mach4API.mcAxisSetMotorInfo(_Instance, m, ref mInfo);
 					}
@@ -1012,12 +1012,12 @@ namespace IxvoRo.API {
 						
 						break;
 					case CNC.Verbose.VERBOSE_HOME: {
-							int m = param1;
+							int axis = param1;
 							
-							TimeSpan _HomeDelta = DateTime.Now - _HomeTime;
-							if (_HomeDelta.TotalMilliseconds < 2000) {
-								int resultDone = Mach4API.mcAxisHomeComplete(mInst, m);
-								int resultHomed = Mach4API.mcAxisSetHomed(mInst, m);
+							TimeSpan homeDelta = DateTime.Now - _HomeTime;
+							if (homeDelta.TotalMilliseconds < 2000) {
+								int resultDone = Mach4API.mcAxisHomeComplete(mInst, axis);
+								int resultHomed = Mach4API.mcAxisSetHomed(mInst, axis);
 								break;
 							}
 							
@@ -1031,9 +1031,9 @@ namespace IxvoRo.API {
 							
 							bool reset = _Cnc.SendSetPos(oldPos);
 							
-							int result2 = Mach4API.mcAxisHomeComplete(mInst, m);
+							int result2 = Mach4API.mcAxisHomeComplete(mInst, axis);
 							
-							int result3 = Mach4API.mcAxisSetHomed(mInst, m);
+							int result3 = Mach4API.mcAxisSetHomed(mInst, axis);
 						}
 						
 						break;
