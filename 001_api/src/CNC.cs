@@ -58,7 +58,7 @@ namespace IxvoRo.API
 
         internal void ApplicationRun()
         {
-            bool value = CNCWrapper.GetRequiredVersion();
+            CNCWrapper.GetRequiredVersion();
         }
         internal bool ApplicationWait()
         {
@@ -215,7 +215,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units;
                 CNCWrapper.GetStepsPerUnit(out units, out c._CoordArr[0], out c._CoordArr[1], out c._CoordArr[2], out c._CoordArr[3], out c._CoordArr[4], out c._CoordArr[5], out c._CoordArr[6], out c._CoordArr[7], out c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -224,7 +224,7 @@ namespace IxvoRo.API
         {
             get 
             {
-                return (UnitsEnum)(byte)CNCWrapper.Units;
+                return (UnitsEnum)CNCWrapper.Units;
             }
         }
         [DispId(231)]
@@ -259,7 +259,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetMotorInvert(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -271,7 +271,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetMotorReverse(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -283,7 +283,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetMotorFunc(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -295,7 +295,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisNames(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -308,7 +308,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisLimit1(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -320,7 +320,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisLimit2(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -332,7 +332,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisSwitch1(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -344,7 +344,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisSwitch2(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -356,7 +356,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisSoftLim(out units, out c._CoordArr[0], out c._CoordArr[1], out c._CoordArr[2], out c._CoordArr[3], out c._CoordArr[4], out c._CoordArr[5], out c._CoordArr[6], out c._CoordArr[7], out c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -368,7 +368,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisHomeDir(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -380,7 +380,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisHomeSpeed(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -392,7 +392,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisHomeSeq(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -404,7 +404,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisHomeSetPosition(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -416,7 +416,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisHomeGoTo(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -428,7 +428,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisBacklash(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -440,7 +440,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisInitSpeed(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -452,7 +452,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisMaxSpeed(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -464,7 +464,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetAxisAcceleration(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -586,7 +586,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetPosition(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -598,7 +598,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetPositionSteps(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -618,7 +618,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetWorkOffset(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }
@@ -630,7 +630,7 @@ namespace IxvoRo.API
                 Coord c = Coord.Create();
                 int units = 0;
                 CNCWrapper.GetToolOffset(ref units, ref c._CoordArr[0], ref c._CoordArr[1], ref c._CoordArr[2], ref c._CoordArr[3], ref c._CoordArr[4], ref c._CoordArr[5], ref c._CoordArr[6], ref c._CoordArr[7], ref c._CoordArr[8]);
-                c._Units = (UnitsEnum)(byte)units;
+                c._Units = (UnitsEnum)units;
                 return c;
             }
         }

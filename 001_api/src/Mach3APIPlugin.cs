@@ -587,83 +587,83 @@ namespace IxvoRo.API
             
             if (GetInputActive(0))
             {
-                SetInputActivated(0, ((int)_Cnc.Input & 0x1) == 0x1);
+                SetInputActivated(0, (_Cnc.Input & 0x1) == 0x1);
             }
             if (GetInputActive(1))
             {
-                SetInputActivated(1, ((int)_Cnc.Input & 0x2) == 0x2);
+                SetInputActivated(1, (_Cnc.Input & 0x2) == 0x2);
             }
             if (GetInputActive(2))
             {
-                SetInputActivated(2, ((int)_Cnc.Input & 0x4) == 0x4);
+                SetInputActivated(2, (_Cnc.Input & 0x4) == 0x4);
             }
             if (GetInputActive(3))
             {
-                SetInputActivated(3, ((int)_Cnc.Input & 0x8) == 0x8);
+                SetInputActivated(3, (_Cnc.Input & 0x8) == 0x8);
             }
             if (GetInputActive(4))
             {
-                SetInputActivated(4, ((int)_Cnc.Input & 0x10) == 0x10);
+                SetInputActivated(4, (_Cnc.Input & 0x10) == 0x10);
             }
             if (GetInputActive(5))
             {
-                SetInputActivated(5, ((int)_Cnc.Input & 0x20) == 0x20);
+                SetInputActivated(5, (_Cnc.Input & 0x20) == 0x20);
             }
             if (GetInputActive(6))
             {
-                SetInputActivated(6, ((int)_Cnc.Input & 0x40) == 0x40);
+                SetInputActivated(6, (_Cnc.Input & 0x40) == 0x40);
             }
             if (GetInputActive(7))
             {
-                SetInputActivated(7, ((int)_Cnc.Input & 0x80) == 0x80);
+                SetInputActivated(7, (_Cnc.Input & 0x80) == 0x80);
             }
             if (GetInputActive(8))
             {
-                SetInputActivated(8, ((int)_Cnc.Input & 0x100) == 0x100);
+                SetInputActivated(8, (_Cnc.Input & 0x100) == 0x100);
             }
             if (GetInputActive(9))
             {
-                SetInputActivated(9, ((int)_Cnc.Input & 0x200) == 0x200);
+                SetInputActivated(9, (_Cnc.Input & 0x200) == 0x200);
             }
             if (GetInputActive(10))
             {
-                SetInputActivated(10, ((int)_Cnc.Input & 0x400) == 0x400);
+                SetInputActivated(10, (_Cnc.Input & 0x400) == 0x400);
             }
             if (GetInputActive(11))
             {
-                SetInputActivated(11, ((int)_Cnc.Input & 0x800) == 0x800);
+                SetInputActivated(11, (_Cnc.Input & 0x800) == 0x800);
             }
             if (GetInputActive(12))
             {
-                SetInputActivated(12, ((int)_Cnc.ExtIn & 0x1) == 0x1);
+                SetInputActivated(12, (_Cnc.ExtIn & 0x1) == 0x1);
             }
             if (GetInputActive(13))
             {
-                SetInputActivated(13, ((int)_Cnc.ExtIn & 0x2) == 0x2);
+                SetInputActivated(13, (_Cnc.ExtIn & 0x2) == 0x2);
             }
             if (GetInputActive(14))
             {
-                SetInputActivated(14, ((int)_Cnc.ExtIn & 0x4) == 0x4);
+                SetInputActivated(14, (_Cnc.ExtIn & 0x4) == 0x4);
             }
             if (GetInputActive(15))
             {
-                SetInputActivated(15, ((int)_Cnc.ExtIn & 0x8) == 0x8);
+                SetInputActivated(15, (_Cnc.ExtIn & 0x8) == 0x8);
             }
             if (GetInputActive(16))
             {
-                SetInputActivated(16, ((int)_Cnc.ExtIn & 0x10) == 0x10);
+                SetInputActivated(16, (_Cnc.ExtIn & 0x10) == 0x10);
             }
             if (GetInputActive(17))
             {
-                SetInputActivated(17, ((int)_Cnc.ExtIn & 0x20) == 0x20);
+                SetInputActivated(17, (_Cnc.ExtIn & 0x20) == 0x20);
             }
             if (GetInputActive(18))
             {
-                SetInputActivated(18, ((int)_Cnc.ExtIn & 0x40) == 0x40);
+                SetInputActivated(18, (_Cnc.ExtIn & 0x40) == 0x40);
             }
             if (GetInputActive(19))
             {
-                SetInputActivated(19, ((int)_Cnc.ExtIn & 0x80) == 0x80);
+                SetInputActivated(19, (_Cnc.ExtIn & 0x80) == 0x80);
             }
 
             if (GetInputActive(20))
@@ -738,23 +738,23 @@ namespace IxvoRo.API
 
                 if (portOpened)
                 {
-                    AddLog((string)"KernelEng.Info.ControllerType[" + _Cnc.ControllerHW + "](ESS)");
+                    AddLog("KernelEng.Info.ControllerType[" + _Cnc.ControllerHW + "](ESS)");
 
-                    AddLog((string)"KernelEng.Info.BoardID[" + _Cnc.VersionHW + "]");
-                    AddLog((string)"KernelEng.Info.USBSerialNumber[" + _Cnc.Serial + "]");
-                    AddLog((string)"KernelEng.Info.Position[" + _Cnc.Position.ToString() + "/" + _Cnc.PositionSteps.ToString() + "]");
+                    AddLog("KernelEng.Info.BoardID[" + _Cnc.VersionHW + "]");
+                    AddLog("KernelEng.Info.USBSerialNumber[" + _Cnc.Serial + "]");
+                    AddLog("KernelEng.Info.Position[" + _Cnc.Position.ToString() + "/" + _Cnc.PositionSteps.ToString() + "]");
 
                     _Cnc.OnUpdate += OnUpdate;
                 }
                 else
                 {
-                    AddLog((string)"Failed to open port");
+                    AddLog("Failed to open port");
                     _Cnc = null;
                 }
             }
             catch
             {
-                AddLog((string)"Failed to starts");
+                AddLog("Failed to starts");
                 _Cnc = null;
             }
             finally
@@ -999,7 +999,7 @@ namespace IxvoRo.API
                     break;
             }
 
-            AddLog((String)("Notify: " + text));
+            AddLog("Notify: " + text);
         }
 
         public void Config()
@@ -1011,7 +1011,7 @@ namespace IxvoRo.API
                 return;
             }
             
-            bool res = _Cnc.SettingsShow();
+            _Cnc.SettingsShow();
 
             ConfigAxes();
             ConfigInput();
@@ -1028,7 +1028,7 @@ namespace IxvoRo.API
                 if (tnow.Ticks - _DwellTime > 1000)
                 {
                     DateTime tdone = CNCUSBControllerLib.TimeHR.LocalTime;
-                    AddLog((string)("DwellTimeDone" + tdone.ToString()));
+                    AddLog("DwellTimeDone" + tdone.ToString());
 
                     _DwellTime = 0;
                     SetDwellTime(0);
@@ -1136,7 +1136,7 @@ namespace IxvoRo.API
                         target &= ~0x80;
                     }
                 }
-                if (((long)_Output & mask) != (target & mask))
+                if ((_Output & mask) != (target & mask))
                 {
                     _ = _Cnc.SendOutputValNow((uint)target);
 
@@ -1195,15 +1195,15 @@ namespace IxvoRo.API
 
                 AxisDirEnum axisDir = (AxisDirEnum)(1u << (axis * 2 + (dir == -1 ? 0 : 1)));
                 
-                bool res = _Cnc.SendJog(axisDir, speed, false, 0.0, _Cnc.Units);
+                _Cnc.SendJog(axisDir, speed, false, 0.0, _Cnc.Units);
 
-                AddLog((string)"JogOn[" + axis.ToString() + "," + dir.ToString() + "," + speed.ToString() + "," + Convert.ToString(axisDir));
+                AddLog("JogOn[" + axis.ToString() + "," + dir.ToString() + "," + speed.ToString() + "," + Convert.ToString(axisDir));
             }
         }
         
         public void JogOff(short axis)
         {
-            AddLog((string)"JogOff[" + axis.ToString());
+            AddLog("JogOff[" + axis.ToString());
 
             if (_Cnc == null)
             {
@@ -1215,12 +1215,12 @@ namespace IxvoRo.API
 
         public void Purge(short flags)
         {
-            AddLog((string)"Purge[" + flags.ToString());
+            AddLog("Purge[" + flags.ToString());
         }
 
         public void Home(short axis)
         {
-            AddLog((string)"Home[" + axis.ToString());
+            AddLog("Home[" + axis.ToString());
         }
 
         public void Probe()

@@ -178,7 +178,7 @@ namespace IxvoRo.API
 
 		public static void GetTimeInit()
 		{
-			Boolean ret							= Windows.QueryPerformanceFrequency(ref _QueryPerformanceFrequency);
+			Windows.QueryPerformanceFrequency(ref _QueryPerformanceFrequency);
 		}
 
 		public static Double GetTime()
@@ -186,7 +186,7 @@ namespace IxvoRo.API
 			Double rValue = 0;
 
 			_QueryPerformanceCounterLast		= _QueryPerformanceCounter;
-			Boolean ret							= Windows.QueryPerformanceCounter(ref _QueryPerformanceCounter);
+			Windows.QueryPerformanceCounter(ref _QueryPerformanceCounter);
 
 			if(_QueryPerformanceCounterLast > 0)
 			{

@@ -95,8 +95,8 @@ namespace IxvoRo.API {
 					if (_LoopTimer != null) {
 						if (wait) {
 							using (ManualResetEvent disposed = new ManualResetEvent(false)) {
-								bool disposing = _LoopTimer.Dispose(disposed);
-								bool done = disposed.WaitOne();
+								_LoopTimer.Dispose(disposed);
+								disposed.WaitOne();
 							}
 						} else {
 							_LoopTimer.Dispose();
@@ -111,9 +111,9 @@ namespace IxvoRo.API {
 					Array.Clear(_LoopCycleNumList, 0, _LoopCycleNumList.Length);
 					
 					if (_Cnc != null) {
-						int runs = Mach4API.mcInCycle(_Instance, _Cnc.InterpolationTime);
+						Mach4API.mcInCycle(_Instance, _Cnc.InterpolationTime);
 						
-						int stopCode = Mach4API.mcCntGetLastStopCode(_Instance);
+						Mach4API.mcCntGetLastStopCode(_Instance);
 						
 						AddLog(CNC.Verbose.VERBOSE_UPDATE);
 					}
@@ -124,10 +124,10 @@ namespace IxvoRo.API {
 						ICoord posCur = _Cnc.PositionSteps;
 						
 						for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
-							int result = Mach4API.mcCntSetMotorCPos(_Instance, m, posCur.Get(m));
+							Mach4API.mcCntSetMotorCPos(_Instance, m, posCur.Get(m));
 						}
 						
-						int result1 = Mach4API.mcCntSetLastPositions(_Instance);
+						Mach4API.mcCntSetLastPositions(_Instance);
 						
 						AddLog(CNC.Verbose.VERBOSE_SYNCPOS);
 					}
@@ -240,9 +240,9 @@ namespace IxvoRo.API {
 										_LoopCycleNum = -1;
 										
 										if (!_Cnc.EStop) {
-											int resultCnd = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_CND_NOTSUPPORTED);
+											Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_CND_NOTSUPPORTED);
 										} else {
-											int resultDng = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED);
+											Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_DNG_NOTSUPPORTED);
 										}
 										
 										_LoopStop = true;
@@ -270,10 +270,10 @@ namespace IxvoRo.API {
 								_HomeExec = false;
 								
 								for (int axis = 0; axis < CNC.MC_CORE_AXES_NUM; axis += 1) {
-									int result = Mach4API.mcAxisHomeComplete(_Instance, axis);
+									Mach4API.mcAxisHomeComplete(_Instance, axis);
 								}
 								
-								int result2 = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEUNLOCK);
+								Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEUNLOCK);
 							}
 						}
 					}
@@ -281,7 +281,7 @@ namespace IxvoRo.API {
 					if (_LoopStop) {
 						_LoopStop = false;
 						
-						int stopCode = Mach4API.mcCntGetLastStopCode(_Instance);
+						Mach4API.mcCntGetLastStopCode(_Instance);
 						
 						if (_LoopStopStop) {
 							_LoopStopStop = false;
@@ -315,21 +315,21 @@ namespace IxvoRo.API {
 					
 					#region Reset axes
 					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
-						int result = Mach4API.mcAxisDerefAll(_Instance, m);
-						int result2 = Mach4API.mcAxisUnmapMotors(_Instance, m);
-						int result3 = Mach4API.mcAxisSetEnable(_Instance, m, 0);
+						Mach4API.mcAxisDerefAll(_Instance, m);
+						Mach4API.mcAxisUnmapMotors(_Instance, m);
+						Mach4API.mcAxisSetEnable(_Instance, m, 0);
 					}
 					#endregion
 					
 					#region Reset mocs
 					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m += 1) {
-						int result = Mach4API.mcMotorUnmap(_Instance, m);
+						Mach4API.mcMotorUnmap(_Instance, m);
 					}
 					#endregion
 					
 					#region Config axes
 					for (int m = 0; m < CNC.MC_MOTORCYCLE_NUM; m++) {
-						AxisEnum axisEnum = (AxisEnum)(ushort)(1 << m);
+						AxisEnum axisEnum = (AxisEnum)(1 << m);
 						MotorFuncEnum motorFunc = (MotorFuncEnum)(byte)_Cnc.MotorFunc.Get(m);
 						bool dir = (_Cnc.MotorReverse.Get(m) == (int)CNC.DirEnums.DIR_CCW);
 						
@@ -339,8 +339,8 @@ namespace IxvoRo.API {
 						double speed = CNC.MIN_VEL;
 						double accel = CNC.MIN_ACCEL;
 						double backlash = 0.0d;
-						int softMaxLimit = 2147483647;
-						int softMinLimit = -2147483647;
+						int softMaxLimit = int.MaxValue;
+						int softMinLimit = -int.MaxValue;
 						
 						int axis = -1;
 						
@@ -350,8 +350,8 @@ namespace IxvoRo.API {
 							else { axis = 0; }
 							
 							if (axis != -1) {
-								int r0 = Mach4API.mcAxisGetAxisInfo(_Instance, axis);
-								int r1 = Mach4API.mcAxisGetPluginDOF(_Instance, axis, m);
+								Mach4API.mcAxisGetAxisInfo(_Instance, axis);
+								Mach4API.mcAxisGetPluginDOF(_Instance, axis, m);
 								
 								countsPerUnit = _Cnc.StepsPerUnit.Get(axis);
 								if (countsPerUnit <= 0.0d) { countsPerUnit = CNC.MIN_CUTS; }
@@ -365,7 +365,7 @@ namespace IxvoRo.API {
 								softMinLimit = (int)(_Cnc.AxisLimit1.Get(axis) * countsPerUnit);
 								
 								Mach4API.axisinfo pAxisInfo;
-								int r2 = Mach4API.mcAxisGetInfoStruct(_Instance, axis, out pAxisInfo);
+								Mach4API.mcAxisGetInfoStruct(_Instance, axis, out pAxisInfo);
 								
 								pAxisInfo.Enabled   = true;
 								pAxisInfo.IsSpindle = false;
@@ -394,13 +394,13 @@ namespace IxvoRo.API {
 									pAxisInfo.HomeSpeedPercent = 50;
 								}
 								
-								int r3 = Mach4API.mcAxisSetAxisInfo(_Instance, axis, ref pAxisInfo);
+								Mach4API.mcAxisSetAxisInfo(_Instance, axis, ref pAxisInfo);
 							}
 						}
 						
 						Mach4API.motorinfo mInfo;
 						
-						int result5 = Mach4API.mcAxisGetMotorInfo(_Instance, m, out mInfo);
+						Mach4API.mcAxisGetMotorInfo(_Instance, m, out mInfo);
 						
 						mInfo.Enabled = enable;
 						mInfo.EnableDelay = 1;
@@ -413,7 +413,7 @@ namespace IxvoRo.API {
 						mInfo.SoftMaxLimit = softMaxLimit;
 						mInfo.SoftMinLimit = softMinLimit;
 						
-						int result6 = Mach4API.mcAxisSetMotorInfo(_Instance, m, ref mInfo);
+						Mach4API.mcAxisSetMotorInfo(_Instance, m, ref mInfo);
 					}
 					#endregion
 				}
@@ -427,37 +427,37 @@ namespace IxvoRo.API {
 					uint port;
 					
 					for (int i = CNC.MC_CORE_AXES_NUM; i <= CNC.MC_PORTPIN_WHEEL; i += 1) {
-						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, i, out port);
 						
-						int unmapped = Mach4API.mcSignalUnmap(port);
-						int enabled = Mach4API.mcSignalEnable(port, 0);
+						Mach4API.mcSignalUnmap(port);
+						Mach4API.mcSignalEnable(port, 0);
 					}
 					
 					for (int i = CNC.MC_PORTPIN_PROBE_X; i <= CNC.MC_PORTPIN_PROBE_X; i += 1) {
-						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, i, out port);
 						
-						int unmapped = Mach4API.mcSignalUnmap(port);
-						int enabled = Mach4API.mcSignalEnable(port, 2);
+						Mach4API.mcSignalUnmap(port);
+						Mach4API.mcSignalEnable(port, 2);
 					}
 					
 					for (int i = CNC.MachFunc.MACHFUNC_COUNT; i <= CNC.MachFunc.MACHFUNC_START; i += 1) {
-						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, i, out port);
 						
-						int unmapped = Mach4API.mcSignalUnmap(port);
-						int enabled = Mach4API.mcSignalEnable(port, 0);
+						Mach4API.mcSignalUnmap(port);
+						Mach4API.mcSignalEnable(port, 0);
 					}
 					
 					for (int i = CNC.MachFunc.MACHFUNC_SPA; i <= CNC.MachFunc.MACHFUNC_SPB; i += 1) {
-						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, i, out port);
 						
-						int unmapped = Mach4API.mcSignalUnmap(port);
-						int enabled = Mach4API.mcSignalEnable(port, 0);
+						Mach4API.mcSignalUnmap(port);
+						Mach4API.mcSignalEnable(port, 0);
 					}
 					
-					int r1 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MachFunc.MACHFUNC_PULSEOUTLIMIT, out port);
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MachFunc.MACHFUNC_PULSEOUTLIMIT, out port);
 					
-					int unmapped1 = Mach4API.mcSignalUnmap(port);
-					int enabled1 = Mach4API.mcSignalEnable(port, 0);
+					Mach4API.mcSignalUnmap(port);
+					Mach4API.mcSignalEnable(port, 0);
 					
 					if (!_Cnc.LimitSingleInput)
 					{
@@ -622,16 +622,16 @@ namespace IxvoRo.API {
 					uint port;
 					
 					for (int i = CNC.MACH_OUTSIG_LIGHT1; i <= CNC.MACH_OUTSIG_RES_EN; i += 1) {
-						int r0 = Mach4API.mcAxisGetPortPin(_Instance, i, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, i, out port);
 						
-						int unmapped = Mach4API.mcSignalUnmap(port);
-						int enabled = Mach4API.mcSignalEnable(port, 0);
+						Mach4API.mcSignalUnmap(port);
+						Mach4API.mcSignalEnable(port, 0);
 					}
 					
-					int r1 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_STEPPER_EN0, out port);
+					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_STEPPER_EN0, out port);
 					
-					int unmapped1 = Mach4API.mcSignalUnmap(port);
-					int enabled1 = Mach4API.mcSignalEnable(port, 0);
+					Mach4API.mcSignalUnmap(port);
+					Mach4API.mcSignalEnable(port, 0);
 					
 					Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_L1, out port);
 					Mach4API.mcSignalMap(port, _Output[0]);
@@ -675,7 +675,7 @@ namespace IxvoRo.API {
 					
 					if (_Cnc.MotorEnable)
 					{
-						int r13 = Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_SOLENOID, out port);
+						Mach4API.mcAxisGetPortPin(_Instance, CNC.MACH_OUTSIG_SOLENOID, out port);
 						
 						Mach4API.mcSignalMap(port, _Enable);
 						Mach4API.mcSignalEnable(port, 1);
@@ -705,7 +705,7 @@ namespace IxvoRo.API {
 					bool still = _Cnc.BufferFree == _Cnc.BufferSize;
 					
 					for (int m = 0; m < CNC.ALL_AXES_NUM; m += 1) {
-						int result = Mach4API.mcCntSetMotorCPos(_Instance, m, _Position.Get(m));
+						Mach4API.mcCntSetMotorCPos(_Instance, m, _Position.Get(m));
 						
 						if (dt > 0.0001) {
 							_Velocity.Set(m, Math.Abs(_Position.Get(m) - _PositionLast.Get(m)) / dt);
@@ -713,7 +713,7 @@ namespace IxvoRo.API {
 							_Velocity.Set(m, 0.0d);
 						}
 						
-						int result2 = Mach4API.mcCntSetMotorVelocity(_Instance, m, _Velocity.Get(m));
+						Mach4API.mcCntSetMotorVelocity(_Instance, m, _Velocity.Get(m));
 						
 						still &= _Velocity.Get(m) == 0.0d;
 					}
@@ -724,7 +724,7 @@ namespace IxvoRo.API {
 						if (_IsStill) {
 							for (int i = 0; i < CNC.MC_MOTORCYCLE_NUM; i += 1) {
 								do {
-									int result = Mach4API.mcMotorSetStill(_Instance, i);
+									Mach4API.mcMotorSetStill(_Instance, i);
 									
 									if (_ReportStop[i] > 0) {
 										_ReportStop[i] -= 1;
@@ -732,9 +732,9 @@ namespace IxvoRo.API {
 								} while (_ReportStop[i] > 0);
 							}
 							
-							int resultStill = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_STILL);
+							Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_STILL);
 						} else {
-							int resultMove = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_MOVE);
+							Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_MOVE);
 						}
 					} else if (!_IsStill) {					
 						string message;
@@ -742,7 +742,7 @@ namespace IxvoRo.API {
 						int total = (int)(_Cnc.BufferSize / (_Cnc.BufferSize / 1000.0d));
 						message = string.Concat(cut.ToString(), " / ", total.ToString(), "");
 						
-						int resultTravel = Mach4API.mcCntSetErrorMsg(_Instance, "TravelQ: " + message);
+						Mach4API.mcCntSetErrorMsg(_Instance, "TravelQ: " + message);
 					}
 					
 					_PositionLast = _Position.Clone();
@@ -750,33 +750,33 @@ namespace IxvoRo.API {
 				}
 				
 				private void UpdateIO() {
-					int r0 = Mach4API.mcIoSetState(_EStopState, _Cnc.EStop);
-					int r1 = Mach4API.mcIoSetState(_PauseState, _Cnc.Pause);
-					int r2 = Mach4API.mcIoSetState(_ErrorState, _Cnc.Error);
+					Mach4API.mcIoSetState(_EStopState, _Cnc.EStop);
+					Mach4API.mcIoSetState(_PauseState, _Cnc.Pause);
+					Mach4API.mcIoSetState(_ErrorState, _Cnc.Error);
 					
 					uint input = _Cnc.Input;
 					for (int i = 0; i < _Input.Length; i += 1) {
-						int result = Mach4API.mcIoSetState(_Input[i], (input & (uint)Math.Pow(2, i)) != 0);
+						Mach4API.mcIoSetState(_Input[i], (input & (uint)Math.Pow(2, i)) != 0);
 					}
 					
 					uint limit = _Cnc.Limit;
 					for (int i = 0; i < _Limit.Length; i += 1) {
-						int result = Mach4API.mcIoSetState(_Limit[i], (limit & (uint)Math.Pow(2, i)) != 0);
+						Mach4API.mcIoSetState(_Limit[i], (limit & (uint)Math.Pow(2, i)) != 0);
 					}
 					
 					uint jog = _Cnc.Jog;
 					for (int i = 0; i < _Jog.Length; i += 1) {
-						int result = Mach4API.mcIoSetState(_Jog[i], (jog & (uint)Math.Pow(2, i)) != 0);
+						Mach4API.mcIoSetState(_Jog[i], (jog & (uint)Math.Pow(2, i)) != 0);
 					}
 					
 					uint ctrl = _Cnc.Ctrl;
 					for (int i = 0; i < _Ctrl.Length; i += 1) {
-						int result = Mach4API.mcIoSetState(_Ctrl[i], (ctrl & (uint)Math.Pow(2, i)) != 0);
+						Mach4API.mcIoSetState(_Ctrl[i], (ctrl & (uint)Math.Pow(2, i)) != 0);
 					}
 					
 					uint extIn = _Cnc.ExtIn;
 					for (int i = 0; i < _ExtIn.Length; i += 1) {
-						int result = Mach4API.mcIoSetState(_ExtIn[i], (extIn & (uint)Math.Pow(2, i)) != 0);
+						Mach4API.mcIoSetState(_ExtIn[i], (extIn & (uint)Math.Pow(2, i)) != 0);
 					}
 				}
 				
@@ -785,7 +785,7 @@ namespace IxvoRo.API {
 				
 				/* Add command to log */
 				private void AddLog(string line) {
-					int result = Mach4API.mcAppAddLogLine(_Instance, CNC.MSG_TEXT_DEVICE + line, null, 3);
+					Mach4API.mcAppAddLogLine(_Instance, CNC.MSG_TEXT_DEVICE + line, null, 3);
 				}
 				
 				private void MainThreadFunc() {
@@ -800,9 +800,9 @@ namespace IxvoRo.API {
 							AddLog(string.Format("Name: {0}", _Cnc.ControllerHW));
 							AddLog(string.Format("Units: {0} (imperial) | {1} (metric)", _Cnc.Units == UnitsEnum.Inches, _Cnc.Units == UnitsEnum.Millimeters));
 							AddLog(string.Format("Pos: {0} ; {1}", _Cnc.ExecNum, _Cnc.BufferCount));
-							AddLog(string.Format("Loop: {0}", (object)_Cnc.EStop));
-							AddLog(string.Format("Jog: {0}", (object)(_Cnc.Jog != 0)));
-							AddLog(string.Format("Buffers: ({0} / {1})", (object)_Cnc.BufferFree, (object)_Cnc.BufferSize));
+							AddLog(string.Format("Loop: {0}", _Cnc.EStop));
+							AddLog(string.Format("Jog: {0}", _Cnc.Jog != 0));
+							AddLog(string.Format("Buffers: ({0} / {1})", _Cnc.BufferFree, _Cnc.BufferSize));
 							AddLog(string.Format("Cuts: {0}", _Cnc.StepsPerUnit));
 							AddLog(string.Format("Pos_Off: {0}", _Cnc.Position));
 							AddLog(string.Format("CPos_Off: {0}", _Cnc.PositionSteps));
@@ -817,7 +817,7 @@ namespace IxvoRo.API {
 						_Cnc = null;
 					} finally {
 						if (_Cnc != null) {
-							bool signaled = _MainThreadEvent.Set();
+							_MainThreadEvent.Set();
 						}
 					}
 				}
@@ -833,21 +833,19 @@ namespace IxvoRo.API {
 				_HPlug = hPlug;
 				Mach4API.GetTimeInit();
 				
-				bool mainReturn = _MainThreadEvent.Reset();
+				_MainThreadEvent.Reset();
 				Thread mainThread = new Thread(new ThreadStart(MainThreadFunc));
 				mainThread.SetApartmentState(System.Threading.ApartmentState.Unknown);
 				mainThread.Start();
 				
-				bool blockTime = _MainThreadEvent.WaitOne(500);
+				_MainThreadEvent.WaitOne(500);
 				
 				if (_Cnc != null) {
 					bool active = !_Cnc.Error;
 					Thread.Sleep(1000);
 				}
 				
-				int regVer = CNC.MACH_VERSION;
-				
-				int result = Mach4API.mcPluginRegister(hPlug, CNC.MSG_TEXT_DEVICE + ((debug) ? "(Debug)" : ""), CNC.MSG_TEXT_PRODUCT, regVer);
+				Mach4API.mcPluginRegister(hPlug, CNC.MSG_TEXT_DEVICE + ((debug) ? "(Debug)" : ""), CNC.MSG_TEXT_PRODUCT, CNC.MACH_VERSION);
 				return (_Cnc != null) ? CNC.TRUE : CNC.FALSE;
 			}
 			
@@ -863,41 +861,39 @@ namespace IxvoRo.API {
 			public int mcPluginInit(int mInst, uint id) {
 				_Instance = mInst;
 				
-				int r0 = CNC.DEVICE_CFG_UNICODE_NEW;
+				Mach4API.mcDevRegister(mInst, id, "CNCUSBController POV", "", CNC.DEVICE_CFG_UNICODE_NEW, out _HDevice);
 				
-				int result = Mach4API.mcDevRegister(mInst, id, "CNCUSBController POV", "", r0, out _HDevice);
-				
-				int result1 = Mach4API.mcDevRegisterIo(_HDevice, "E-Stop", "E-Stop", Mach4API.PINHIGH, out _EStopState);
-				int result2 = Mach4API.mcDevRegisterIo(_HDevice, "Pause", "Pause", Mach4API.PINHIGH, out _PauseState);
-				int result3 = Mach4API.mcDevRegisterIo(_HDevice, "Error", "Error", Mach4API.PINHIGH, out _ErrorState);
+				Mach4API.mcDevRegisterIo(_HDevice, "E-Stop", "E-Stop", Mach4API.PINHIGH, out _EStopState);
+				Mach4API.mcDevRegisterIo(_HDevice, "Pause", "Pause", Mach4API.PINHIGH, out _PauseState);
+				Mach4API.mcDevRegisterIo(_HDevice, "Error", "Error", Mach4API.PINHIGH, out _ErrorState);
 				
 				for (int i = 0; i < _Input.Length; i += 1) {
-					int result4 = Mach4API.mcDevRegisterIo(_HDevice, "Input " + i.ToString(), "Input " + i.ToString(), Mach4API.PINLOW, out _Input[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "Input " + i.ToString(), "Input " + i.ToString(), Mach4API.PINLOW, out _Input[i]);
 				}
 				
 				for (int i = 0; i < _Limit.Length; i += 1) {
-					int result5 = Mach4API.mcDevRegisterIo(_HDevice, "Limit " + i.ToString(), "Limit " + i.ToString(), Mach4API.PINLOW, out _Limit[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "Limit " + i.ToString(), "Limit " + i.ToString(), Mach4API.PINLOW, out _Limit[i]);
 				}
 				
 				for (int i = 0; i < _Jog.Length; i += 1) {
-					int result6 = Mach4API.mcDevRegisterIo(_HDevice, "Jog " + i.ToString(), "Jog " + i.ToString(), Mach4API.PINLOW, out _Jog[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "Jog " + i.ToString(), "Jog " + i.ToString(), Mach4API.PINLOW, out _Jog[i]);
 				}
 				
 				for (int i = 0; i < _Ctrl.Length; i += 1) {
-					int result7 = Mach4API.mcDevRegisterIo(_HDevice, "Ctrl " + i.ToString(), "Ctrl " + i.ToString(), Mach4API.PINLOW, out _Ctrl[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "Ctrl " + i.ToString(), "Ctrl " + i.ToString(), Mach4API.PINLOW, out _Ctrl[i]);
 				}
 				
 				for (int i = 0; i < _ExtIn.Length; i += 1) {
-					int result8 = Mach4API.mcDevRegisterIo(_HDevice, "ExtIn " + i.ToString(), "ExtIn " + i.ToString(), Mach4API.PINLOW, out _ExtIn[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "ExtIn " + i.ToString(), "ExtIn " + i.ToString(), Mach4API.PINLOW, out _ExtIn[i]);
 				}
 				
-				int result9 = Mach4API.mcDevRegisterIo(_HDevice, "Enable", "Enable", Mach4API.PINLOW, out _Enable);
+				Mach4API.mcDevRegisterIo(_HDevice, "Enable", "Enable", Mach4API.PINLOW, out _Enable);
 				for (int i = 0; i < _Output.Length; i += 1) {
-					int result10 = Mach4API.mcDevRegisterIo(_HDevice, "Output " + i.ToString(), "Output " + i.ToString(), Mach4API.PINHIGH, out _Output[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "Output " + i.ToString(), "Output " + i.ToString(), Mach4API.PINHIGH, out _Output[i]);
 				}
 				
 				for (int i = 0; i < _ExtOut.Length; i += 1) {
-					int result11 = Mach4API.mcDevRegisterIo(_HDevice, "ExtOut " + i.ToString(), "ExtOut " + i.ToString(), Mach4API.PINLOW, out _ExtOut[i]);
+					Mach4API.mcDevRegisterIo(_HDevice, "ExtOut " + i.ToString(), "ExtOut " + i.ToString(), Mach4API.PINLOW, out _ExtOut[i]);
 				}
 				
 				CreateLoop();
@@ -983,7 +979,7 @@ namespace IxvoRo.API {
 						StartCycle();
 						break;
 					case CNC.Verbose.VERBOSE_ACTIVATE:
-						AddLog(string.Format("Activate: {0}", (object)param1));
+						AddLog(string.Format("Activate: {0}", param1));
 						
 						if (param1 != 0) { break; }
 						
@@ -999,7 +995,7 @@ namespace IxvoRo.API {
 					/* Motor Events (FSM) */
 					case CNC.Verbose.VERBOSE_FSM_EVENT_IN: {
 							Mach4API.ioinfo ioInfo;
-							int result = Mach4API.mcIoGetInfo((uint)param1, out ioInfo);
+							Mach4API.mcIoGetInfo((uint)param1, out ioInfo);
 						}
 						break;
 					case CNC.Verbose.VERBOSE_FSM_EVENT_OUT:
@@ -1016,12 +1012,12 @@ namespace IxvoRo.API {
 							
 							TimeSpan homeDelta = DateTime.Now - _HomeTime;
 							if (homeDelta.TotalMilliseconds < 2000) {
-								int resultDone = Mach4API.mcAxisHomeComplete(mInst, axis);
-								int resultHomed = Mach4API.mcAxisSetHomed(mInst, axis);
+								Mach4API.mcAxisHomeComplete(mInst, axis);
+								Mach4API.mcAxisSetHomed(mInst, axis);
 								break;
 							}
 							
-							int resultDelay = Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEDELAY);
+							Mach4API.mcCntSetErrorMsg(_Instance, CNC.Verbose.VERBOSE_HOMEDELAY);
 							
 							_HomeTime = DateTime.Now;
 							
@@ -1029,11 +1025,11 @@ namespace IxvoRo.API {
 							
 							ICoord oldPos = _Cnc.Position;
 							
-							bool reset = _Cnc.SendSetPos(oldPos);
+							_Cnc.SendSetPos(oldPos);
 							
-							int result2 = Mach4API.mcAxisHomeComplete(mInst, axis);
+							Mach4API.mcAxisHomeComplete(mInst, axis);
 							
-							int result3 = Mach4API.mcAxisSetHomed(mInst, axis);
+							Mach4API.mcAxisSetHomed(mInst, axis);
 						}
 						
 						break;

@@ -20,7 +20,7 @@ namespace IxvoRo.API
         }
 
         private const int Axes = 9;
-        private const int Millimeters = 2;
+        private const int Millimeters = (int)UnitsEnum.Millimeters;
 
         private static readonly object _Lock = new object();
         private static readonly Queue<Item> _Queue = new Queue<Item>();
@@ -232,7 +232,7 @@ namespace IxvoRo.API
             return true;
         }
 
-        private static double Factor(int units) => units == 1 ? 25.4 : 1;
+        private static double Factor(int units) => units == (int)UnitsEnum.Inches ? 25.4 : 1;
         private static double[] Mm(int units, params double[] values) => values.Select(v => v * Factor(units)).ToArray();
 
         // One bit per axis (AxisEnum)
@@ -327,13 +327,13 @@ namespace IxvoRo.API
         private static uint Bit(uint bits, int n, bool on) => on ? bits | (1u << n) : bits & ~(1u << n);
 
         // OutputEnum: 1 off, 2 on
-        public static bool SendOutput(int output, int value, bool now) => Send(() => _Output = Bit(_Output, output, value == 2), now);
+        public static bool SendOutput(int output, int value, bool now) => Send(() => _Output = Bit(_Output, output, value == (int)OutputEnum.On), now);
         public static bool SendOutputVal(uint value, bool now) => Send(() => _Output = value, now);
         // A frequency, servo pulse or PWM duty of 0 switches the output off, any other value on.
         public static bool SendOutputFreq(int output, uint value, bool now) => Send(() => _Output = Bit(_Output, output, value != 0), now);
         public static bool SendOutputRC(int output, uint value, bool now) => Send(() => _Output = Bit(_Output, output, value != 0), now);
         public static bool SendOutputPWM(int output, uint freq, uint value, bool now) => Send(() => _Output = Bit(_Output, output, freq != 0 && value != 0), now);
-        public static bool SendExtOut(int output, int value, bool now) => Send(() => _ExtOut = Bit(_ExtOut, output, value == 2), now);
+        public static bool SendExtOut(int output, int value, bool now) => Send(() => _ExtOut = Bit(_ExtOut, output, value == (int)OutputEnum.On), now);
         public static bool SendExtValOut(int port, byte[] value, bool now) => Send(() => { for (int i = 0; i < value.Length && port + i < 4; i++) _ExtOut = _ExtOut & ~(0xFFu << 8 * (port + i)) | (uint)value[i] << 8 * (port + i); }, now);
         public static bool SendTXOut(int port, byte[] value, bool now) => value.Length <= 256 && Send(() => Log("TX" + port + ": " + BitConverter.ToString(value)), now);
         public static bool SendI2COut(int port, byte[] value, bool now) => value.Length <= 64 && Send(() => Log("I2C" + port + ": " + BitConverter.ToString(value)), now);
