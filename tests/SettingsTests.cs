@@ -20,7 +20,7 @@ namespace Tests
             // What the program's start hands out: the services the status properties read while saving.
             SetAppState("pathResolver", new ResourceIndex());
             SetAppState("scheduler", new MotionController());
-            SetAppState("probeService", new cvs());
+            SetAppState("probeService", new ProbeService());
         }
 
         public void Dispose()
@@ -120,7 +120,7 @@ namespace Tests
         [Fact]
         public void SetAxisOffsetKeepsLinearAxesInTheLinearUnitAndHandsTheOffsetOn()
         {
-            cvs probe = new cvs();
+            ProbeService probe = new ProbeService();
             SetAppState("probeService", probe);
             Setting setting = new Setting();
 

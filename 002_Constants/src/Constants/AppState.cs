@@ -17,21 +17,21 @@ namespace Constants {
 
 		private static AlarmList renderer;
 
-		private static cwb tracker;
+		private static Tracker tracker;
 
-		private static cvs probeService;
+		private static ProbeService probeService;
 
 		private static NetworkClient motionHost;
 
-		private static dcw hardwarePort;
+		private static HardwarePort hardwarePort;
 
-		private static dmn uiBridge;
+		private static UiBridge uiBridge;
 
 		private static TreeBrowserForm dispatcher;
 
 		private static LogForm notifier;
 
-		private static cph profile;
+		private static Profile profile;
 
 		private static MainForm2 reporter;
 
@@ -148,11 +148,11 @@ namespace Constants {
 			get { return renderer; }
 		}
 
-		internal static dmn UiBridge {
+		internal static UiBridge UiBridge {
 			get { return uiBridge; }
 		}
 
-		internal static dcw HardwarePort {
+		internal static HardwarePort HardwarePort {
 			get { return hardwarePort; }
 		}
 
@@ -160,15 +160,15 @@ namespace Constants {
 			get { return motionHost; }
 		}
 
-		internal static cvs ProbeService {
+		internal static ProbeService ProbeService {
 			get { return probeService; }
 		}
 
-		internal static cwb Tracker {
+		internal static Tracker Tracker {
 			get { return tracker; }
 		}
 
-		public static cph Profile {
+		public static Profile Profile {
 			get { return profile; }
 			set { profile = value; }
 		}
@@ -195,14 +195,14 @@ namespace Constants {
 				return;
 			pathResolver = new ResourceIndex();
 			scheduler = new MotionController();
-			probeService = new cvs();
+			probeService = new ProbeService();
 			moveQueue = new MotionBuffer();
 			pathSource = new NodeRegistry();
 			renderer = new AlarmList();
-			tracker = new cwb();
+			tracker = new Tracker();
 			motionHost = new NetworkClient();
-			hardwarePort = new dcw();
-			uiBridge = new dmn();
+			hardwarePort = new HardwarePort();
+			uiBridge = new UiBridge();
 			DefaultUnits.Settings = IxvoRo.Setting.Load();
 			reporter = new MainForm2();
 			reporter.LoadFile = fileName;

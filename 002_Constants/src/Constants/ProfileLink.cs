@@ -4,7 +4,7 @@ namespace Constants
 {
 	internal sealed class ProfileLink
 	{
-		public cph Profile;
+		public Profile Profile;
 
 		public Form Owner;
 	}

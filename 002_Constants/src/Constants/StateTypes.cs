@@ -34,16 +34,16 @@ namespace Constants {
 	internal sealed class NetworkClient {
 	}
 
-	internal sealed class cwb {
+	internal sealed class Tracker {
 	}
 
-	internal sealed class dcw {
+	internal sealed class HardwarePort {
 	}
 
-	internal sealed class dmn {
+	internal sealed class UiBridge {
 	}
 
-	internal sealed class cph {
+	internal sealed class Profile {
 	}
 
 	internal static class WindowNative {
