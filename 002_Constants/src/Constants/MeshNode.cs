@@ -11,15 +11,15 @@ namespace Constants
 			int vertexIndex = ResourceLoader.mup(34688);
 			while (vertexIndex < Sentinel314.bzaf(source.qqk))
 			{
-				this.Vertices.qsm(new rf(ljk.cabm(source.qqk, vertexIndex).qrg(), (rf.rg)ResourceLoader.mup(34692)));
+				this.Vertices.qsm(new Vertex(ljk.cabm(source.qqk, vertexIndex).qrg(), (Vertex.rg)ResourceLoader.mup(34692)));
 				vertexIndex += ResourceLoader.mup(34696);
 			}
 			int faceIndex = ResourceLoader.mup(34700);
 			while (faceIndex < SingletonHolder194.bndw(source.qqj))
 			{
-				rf first = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex));
-				rf second = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.mup(34704)));
-				rf third = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.mup(34708)));
+				Vertex first = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex));
+				Vertex second = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.mup(34704)));
+				Vertex third = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.mup(34708)));
 				this.AddTriangle(first, second, third);
 				faceIndex += ResourceLoader.mup(34712);
 			}

@@ -23,17 +23,17 @@ namespace Constants
 
 		public TriangleKind Kind;
 
-		public rf First = new rf();
+		public Vertex First = new Vertex();
 
-		public rf Second = new rf();
+		public Vertex Second = new Vertex();
 
-		public rf Third = new rf();
+		public Vertex Third = new Vertex();
 
 		public Triangle()
 		{
 		}
 
-		public Triangle(rf first, rf second, rf third)
+		public Triangle(Vertex first, Vertex second, Vertex third)
 		{
 			this.First = first;
 			this.Second = second;

@@ -1,7 +1,7 @@
 namespace Constants
 {
 	// A vertex of a Triangle.
-	internal sealed class rf
+	internal sealed class Vertex
 	{
 	}
 }
