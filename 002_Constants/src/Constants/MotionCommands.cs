@@ -287,9 +287,9 @@ namespace Constants
 
         public ScalarParameter(Move2 move) : base(move, (ControlCode)(byte)ResourceLoader.GetInt32(301576))
         {
-            if (move.AsL != null && move.AsL.Value is double)
+            if (move.AsValueOperation != null && move.AsValueOperation.Value is double)
             {
-                parameterValue = (double)move.AsL.Value;
+                parameterValue = (double)move.AsValueOperation.Value;
             }
             else
             {

@@ -43,19 +43,19 @@ namespace Constants {
 			get { return this.Target as ArcMotion; }
 		}
 
-		public GridOperation AsAc {
+		public GridOperation AsGridOperation {
 			get { return this.Target as GridOperation; }
 		}
 
-		public RouteOperation AsAb {
+		public RouteOperation AsRouteOperation {
 			get { return this.Target as RouteOperation; }
 		}
 
-		public ConnectOperation AsAa {
+		public ConnectOperation AsConnectOperation {
 			get { return this.Target as ConnectOperation; }
 		}
 
-		public ValueOperation AsL {
+		public ValueOperation AsValueOperation {
 			get { return this.Target as ValueOperation; }
 		}
 
