@@ -69,7 +69,7 @@ namespace Constants {
 			}
 		}
 
-		public sbyte Direction2 {
+		public sbyte Direction {
 			get {
 				return direction;
 			}
@@ -284,7 +284,7 @@ namespace Constants {
 				if (steps <= 2) {
 					return PositionList.Interpolate(EndPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.Sign(Direction2) * (SweepAngle / (steps - 1));
+				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
@@ -306,7 +306,7 @@ namespace Constants {
 				if (steps <= 2) {
 					return PositionList.Interpolate(StartPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.Sign(Direction2) * (SweepAngle / (steps - 1));
+				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   (double) (steps - 1));
@@ -353,7 +353,7 @@ namespace Constants {
 				var displacement = (
 					(double) (
 						Length.Divide(Length.Subtract(centerX, SegmentVector.X), -System.Math.Sin((double) ChordAngle)))
-						+ -fxi.Sign(Direction2) * Math.Abs((double) StartTangent))
+						+ -fxi.Sign(Direction) * Math.Abs((double) StartTangent))
 					* (double) Length.Divide(SegmentLength, 2.0);
 				return new Length(displacement, EndOffsetX.Units);
 			}
