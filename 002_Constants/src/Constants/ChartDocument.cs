@@ -79,13 +79,13 @@ namespace Constants
                 if (magnitude == ResourceLoader.GetSingle(296120))
                 {
                     ChartElement element;
-                    List<ChartElement>.Enumerator enumerator = SingletonHolder24.GetEnumerator(children);
+                    List<ChartElement>.Enumerator enumerator = children.GetEnumerator();
                     try
                     {
-                        while (InstanceHolder1922.MoveNext(ref enumerator))
+                        while (enumerator.MoveNext())
                         {
-                            element = EnumeratorHelper.GetCurrent(ref enumerator);
-                            magnitude = InstanceHolder1142.Max(element.Magnitude, magnitude);
+                            element = enumerator.Current;
+                            magnitude = Math.Max(element.Magnitude, magnitude);
                         }
                     }
                     finally
@@ -261,20 +261,20 @@ namespace Constants
                     float minY = ResourceLoader.GetSingle(297244);
                     float maxY = ResourceLoader.GetSingle(297248);
                     PointF point;
-                    List<PointF>.Enumerator enumerator = InstanceHolder0352.GetEnumerator(points);
+                    List<PointF>.Enumerator enumerator = points.GetEnumerator();
                     try
                     {
-                        while (PointMoveHelper.MoveNext(ref enumerator))
+                        while (enumerator.MoveNext())
                         {
-                            point = PointCurrentHelper.GetCurrent(ref enumerator);
-                            minX = MathHelper.Min(minX, InstanceHolder237.GetX(ref point));
-                            maxX = InstanceHolder1142.Max(maxX, InstanceHolder237.GetX(ref point));
-                            minY = MathHelper.Min(minY, InstanceHolder118.GetY(ref point));
-                            maxY = InstanceHolder1142.Max(maxY, InstanceHolder118.GetY(ref point));
+                            point = enumerator.Current;
+                            minX = Math.Min(minX, point.X);
+                            maxX = Math.Max(maxX, point.X);
+                            minY = Math.Min(minY, point.Y);
+                            maxY = Math.Max(maxY, point.Y);
                         }
                     }
                     finally { enumerator.Dispose(); }
-                    magnitude = InstanceHolder1142.Max(maxX - minX, maxY - minY);
+                    magnitude = Math.Max(maxX - minX, maxY - minY);
                 }
                 return magnitude;
             }
