@@ -124,8 +124,8 @@ namespace Constants
                 if (usePositions)
                 {
                     SetPositions(
-                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.Start, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)),
-                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.End, DefaultUnits.Settings.Transformation_Enabled), Sentinel294.WorkOffset(DefaultUnits.Settings)));
+                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.Start, DefaultUnits.Settings.Transformation_Enabled), DefaultUnits.Settings.AxisOffset),
+                        MachinePosition.Add(DefaultUnits.Transform(move.AsFeedMove.End, DefaultUnits.Settings.Transformation_Enabled), DefaultUnits.Settings.AxisOffset));
                 }
                 startSpeed = new Length(move.AsFeedMove.StartSpeed, (GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(301272));
                 if ((double)Length.ToScalar(startSpeed) == ResourceLoader.GetDouble(301276))
@@ -255,7 +255,7 @@ namespace Constants
         {
             get
             {
-                return MachinePosition.Multiply(InstanceHolder198.StepsPerUnit(DefaultUnits.Settings), MachinePosition.Subtract(StoredEnd, StoredStart))
+                return MachinePosition.Multiply(DefaultUnits.Settings.AxisStepsPerUnit, MachinePosition.Subtract(StoredEnd, StoredStart))
                     .ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(300428));
             }
         }
@@ -264,7 +264,7 @@ namespace Constants
         {
             get
             {
-                return MachinePosition.Multiply(InstanceHolder198.StepsPerUnit(DefaultUnits.Settings), StoredEnd)
+                return MachinePosition.Multiply(DefaultUnits.Settings.AxisStepsPerUnit, StoredEnd)
                     .ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(300432));
             }
         }
@@ -427,7 +427,7 @@ namespace Constants
                         DefaultUnits.Transform(position.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302172))),
                         DefaultUnits.Transform(new MachinePosition((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302176))));
                 }
-                unitSteps = MachinePosition.Round(MachinePosition.Multiply(InstanceHolder198.StepsPerUnit(DefaultUnits.Settings), position))
+                unitSteps = MachinePosition.Round(MachinePosition.Multiply(DefaultUnits.Settings.AxisStepsPerUnit, position))
                     .ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302180));
 
                 position = MachinePosition.FromAxis(mask, this.distance).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302184));
@@ -437,7 +437,7 @@ namespace Constants
                         DefaultUnits.Transform(position.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302188))),
                         DefaultUnits.Transform(new MachinePosition((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302192))));
                 }
-                MachinePosition steps = MachinePosition.Round(MachinePosition.Multiply(InstanceHolder198.StepsPerUnit(DefaultUnits.Settings), position))
+                MachinePosition steps = MachinePosition.Round(MachinePosition.Multiply(DefaultUnits.Settings.AxisStepsPerUnit, position))
                     .ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302196));
                 distanceSteps = (int)NumberHelper.Round(steps.Norm());
                 if (distanceSteps <= ResourceLoader.GetInt32(302200))
@@ -446,7 +446,7 @@ namespace Constants
                 }
 
                 position = MachinePosition.FromAxis(mask, this.pitch).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302208));
-                steps = MachinePosition.Round(MachinePosition.Multiply(InstanceHolder198.StepsPerUnit(DefaultUnits.Settings), position))
+                steps = MachinePosition.Round(MachinePosition.Multiply(DefaultUnits.Settings.AxisStepsPerUnit, position))
                     .ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302212));
                 pitchSteps = (int)NumberHelper.Round(steps.Norm());
             }
@@ -492,34 +492,34 @@ namespace Constants
             int planeIndex = (byte)mode - ResourceLoader.GetInt32(302408);
             if (planeIndex == 1)
             {
-                firstOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302424));
-                secondOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302428));
+                firstOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302424));
+                secondOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302428));
             }
             else if (planeIndex == 2)
             {
-                firstOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302436));
-                secondOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302440));
+                firstOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302436));
+                secondOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302440));
             }
             else
             {
-                firstOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302412));
-                secondOffset = Sentinel294.WorkOffset(DefaultUnits.Settings).GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302416));
+                firstOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302412));
+                secondOffset = DefaultUnits.Settings.AxisOffset.GetAxis((GCodeDefinitions.AXIS)(ushort)ResourceLoader.GetInt32(302416));
             }
 
             var arc = move.AsArcMove;
             if (arc.RadiusFromEnd)
             {
                 Length dx = Length.Subtract(arc.EndFirst, arc.CenterFirst).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302448));
-                double first = InstanceHolder222.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302452));
+                double first = Math.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302452));
                 Length dy = Length.Subtract(arc.EndSecond, arc.CenterSecond).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302460));
-                radiusSteps = (int)NumberHelper.Round(Token287.Sqrt(first + InstanceHolder222.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302464))));
+                radiusSteps = (int)NumberHelper.Round(Math.Sqrt(first + Math.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302464))));
             }
             else
             {
                 Length dx = Length.Subtract(arc.StartFirst, arc.CenterFirst).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302472));
-                double first = InstanceHolder222.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302476));
+                double first = Math.Pow(arc.FirstScale * dx.Value, ResourceLoader.GetDouble(302476));
                 Length dy = Length.Subtract(arc.StartSecond, arc.CenterSecond).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302484));
-                radiusSteps = (int)NumberHelper.Round(Token287.Sqrt(first + InstanceHolder222.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302488))));
+                radiusSteps = (int)NumberHelper.Round(Math.Sqrt(first + Math.Pow(arc.SecondScale * dy.Value, ResourceLoader.GetDouble(302488))));
             }
 
             endFirstSteps = (int)NumberHelper.Round(arc.FirstScale * Length.Add(arc.EndFirst, firstOffset).ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302496)).Value);
@@ -537,7 +537,7 @@ namespace Constants
             helixSteps = (int)NumberHelper.Round(arc.ThirdScale * (arc.EndThird.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302544)).Value
                 - arc.StartThird.ConvertTo((GCodeDefinitions.Units)(byte)ResourceLoader.GetInt32(302548)).Value));
 
-            angleFactor = radiusSteps * Token287.Sqrt(ResourceLoader.GetDouble(302552)) / ResourceLoader.GetDouble(302560);
+            angleFactor = radiusSteps * Math.Sqrt(ResourceLoader.GetDouble(302552)) / ResourceLoader.GetDouble(302560);
 
             LimitBlock.LimitKind startKind;
             LimitBlock.LimitKind endKind;
@@ -661,16 +661,16 @@ namespace Constants
                 {
                     int pausedLimit = (capacity - ResourceLoader.GetInt32(303032) - ResourceLoader.GetInt32(303036)) / ResourceLoader.GetInt32(303040)
                         + (capacity == ResourceLoader.GetInt32(303044) ? ResourceLoader.GetInt32(303052) : ResourceLoader.GetInt32(303048));
-                    return (SingletonHolder3632.Count(entries) < pausedLimit ? 1 : 0) == ResourceLoader.GetInt32(303056);
+                    return (entries.Count < pausedLimit ? 1 : 0) == ResourceLoader.GetInt32(303056);
                 }
                 int runningLimit = (capacity - ResourceLoader.GetInt32(303060)) / ResourceLoader.GetInt32(303064);
-                return (SingletonHolder3632.Count(entries) < runningLimit ? 1 : 0) == ResourceLoader.GetInt32(303068);
+                return (entries.Count < runningLimit ? 1 : 0) == ResourceLoader.GetInt32(303068);
             }
         }
 
         public int Size
         {
-            get { return SingletonHolder3632.Count(entries); }
+            get { return entries.Count; }
         }
     }
 
