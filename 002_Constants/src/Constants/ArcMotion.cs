@@ -285,9 +285,9 @@ namespace Constants {
 					return PositionList.Interpolate(EndPosition, MachinePosition.Zero);
 				}
 				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
-				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
+				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), steps - 1);
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
-				                                                   (double) (steps - 1));
+				                                                   steps - 1);
 				return PositionList.Interpolate(this, 1.0, MachinePosition.Zero, false, angleStep, depthStep,
 				                        positionStep);
 			}
@@ -307,10 +307,10 @@ namespace Constants {
 					return PositionList.Interpolate(StartPosition, MachinePosition.Zero);
 				}
 				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
-				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), (double) (steps - 1));
+				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), steps - 1);
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
-				                                                   (double) (steps - 1));
-				return PositionList.Interpolate(this, (double) (steps - 2), MachinePosition.Zero, true, angleStep,
+				                                                   steps - 1);
+				return PositionList.Interpolate(this, steps - 2, MachinePosition.Zero, true, angleStep,
 				                        depthStep, positionStep);
 			}
 		}

@@ -368,9 +368,9 @@ namespace IxvoRo
         }
         public static uint CalcLimitDelay()
         {
-            if ((int)DefaultUnits.NumOfAxis == 3)
+            if (DefaultUnits.NumOfAxis == 3)
                 return 4;
-            else if ((int)DefaultUnits.NumOfAxis == 9)
+            else if (DefaultUnits.NumOfAxis == 9)
                 return 12;
             else
                 return 8;
@@ -382,13 +382,13 @@ namespace IxvoRo
                 return 1000.0;
             else if (Double.IsNaN(stepsPerMM))
                 return 1.0;
-            else if ((int)DefaultUnits.NumOfAxis == 3)
+            else if (DefaultUnits.NumOfAxis == 3)
             {
                 double freqMax = 50000.0;
                 double res = (530000.0 * freqMax) / stepsPerMM;
                 return res;
             }
-            else if ((int)DefaultUnits.NumOfAxis == 9)
+            else if (DefaultUnits.NumOfAxis == 9)
             {
                 double freqMax = 32000.0;
                 double res = (950000.0 * freqMax) / stepsPerMM;
