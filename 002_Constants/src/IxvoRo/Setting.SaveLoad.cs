@@ -41,9 +41,8 @@ namespace IxvoRo {
               using (MyXmlTextWriter myXmlTextWriter = Constants.WriterFactory.Create(fileStream)) {
                 Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , Constants.ResourceHolder.GetString(313733));
                 System.Reflection.FieldInfo[] fields = Constants.FieldLister.GetFields(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle));
-                System.Reflection.FieldInfo[] array = fields;
-                for (int i = Constants.ResourceLoader.GetInt32(345472); i < array.Length; i += Constants.ResourceLoader.GetInt32(345520)) {
-                  System.Reflection.FieldInfo fieldInfo = array[i];
+                for (int i = Constants.ResourceLoader.GetInt32(345472); i < fields.Length; i += Constants.ResourceLoader.GetInt32(345520)) {
+                  System.Reflection.FieldInfo fieldInfo = fields[i];
                   object obj = Constants.FieldReader.GetValue(fieldInfo , this);
                   object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(fieldInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345476) != 0);
                   if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345480) && obj != null) {
@@ -97,9 +96,8 @@ namespace IxvoRo {
                   }
                 }
                 System.Reflection.PropertyInfo[] properties = Constants.Sentinel12.GetProperties(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345524));
-                System.Reflection.PropertyInfo[] array2 = properties;
-                for (int j = Constants.ResourceLoader.GetInt32(345528); j < array2.Length; j += Constants.ResourceLoader.GetInt32(345548)) {
-                  System.Reflection.PropertyInfo propertyInfo = array2[j];
+                for (int j = Constants.ResourceLoader.GetInt32(345528); j < properties.Length; j += Constants.ResourceLoader.GetInt32(345548)) {
+                  System.Reflection.PropertyInfo propertyInfo = properties[j];
                   if (Constants.Sentinel4.CanRead(propertyInfo) && Constants.SingletonHolder4143.CanWrite(propertyInfo)) {
                     object value2 = Constants.SingletonHolder4063.GetPropertyValue(propertyInfo , this , null);
                     object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(propertyInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345532) != 0);
@@ -139,8 +137,8 @@ namespace IxvoRo {
               filestatus = Constants.FileInfoFactory.Create(fn);
               result = (Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus)) ? Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345552) : Constants.ResourceLoader.GetInt32(345556) != 0;
               exception = null;
-            } catch (System.Exception ex2) {
-              exception = ex2;
+            } catch (System.Exception ex) {
+              exception = ex;
             }
           } finally {
             if (fileStream != null) {
@@ -174,8 +172,7 @@ namespace IxvoRo {
       return result;
     }
     public static Setting Load() {
-      Setting result = Load(Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901)));
-      return result;
+      return Load(Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901)));
     }
     public static Setting Load(string fn) {
       Setting result = null;
