@@ -10,7 +10,7 @@ namespace Constants
         #region SessionContext Methods
         public SessionContext(string name, int groupID) : base(name, groupID)
         {
-            ContextType = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299816);
+            kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299816);
         }
         #endregion // SessionContext Methods
     }
@@ -24,7 +24,7 @@ namespace Constants
         #region RegionRecord Methods
         public RegionRecord(string name, int groupID) : base(name, groupID)
         {
-            ContextType = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299820);
+            kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299820);
         }
         #endregion // RegionRecord Methods
 
@@ -47,7 +47,7 @@ namespace Constants
         #region CalibrationRecord Methods
         public CalibrationRecord(string name, int groupID) : base(name, groupID)
         {
-            ContextType = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299832);
+            kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299832);
         }
         #endregion // CalibrationRecord Methods
 
