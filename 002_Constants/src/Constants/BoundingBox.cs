@@ -18,16 +18,16 @@ namespace Constants
 		{
 		}
 
-		public BoundingBox(rb a, rb b, rb c)
+		public BoundingBox(Vector3D a, Vector3D b, Vector3D c)
 		{
-			this.MinX = (this.MaxX = a.qqz);
-			this.MinY = (this.MaxY = a.qra);
-			this.MinZ = (this.MaxZ = a.qrb);
+			this.MinX = (this.MaxX = a.X);
+			this.MinY = (this.MaxY = a.Y);
+			this.MinZ = (this.MaxZ = a.Z);
 			this.Include(b);
 			this.Include(c);
 		}
 
-		public BoundingBox(rh points)
+		public BoundingBox(VertexList points)
 		{
 			this.Include(points);
 		}

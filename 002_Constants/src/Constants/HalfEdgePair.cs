@@ -6,7 +6,7 @@ namespace Constants
 
 		public MeshNode SecondNode;
 
-		public HalfEdgePair(qz first, qz second)
+		public HalfEdgePair(MeshData first, MeshData second)
 		{
 			this.FirstNode = new MeshNode(first);
 			this.SecondNode = new MeshNode(second);

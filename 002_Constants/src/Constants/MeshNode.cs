@@ -6,27 +6,27 @@ namespace Constants
 		{
 		}
 
-		public MeshNode(qz source)
+		public MeshNode(MeshData source)
 		{
 			int vertexIndex = ResourceLoader.GetInt32(34688);
-			while (vertexIndex < Sentinel314.bzaf(source.qqk))
+			while (vertexIndex < source.Vertices.Count)
 			{
-				this.Vertices.qsm(new Vertex(ljk.cabm(source.qqk, vertexIndex).qrg(), (Vertex.rg)ResourceLoader.GetInt32(34692)));
+				this.Vertices.qsm(new Vertex(source.Vertices[vertexIndex].qrg(), (Vertex.rg)ResourceLoader.GetInt32(34692)));
 				vertexIndex += ResourceLoader.GetInt32(34696);
 			}
 			int faceIndex = ResourceLoader.GetInt32(34700);
-			while (faceIndex < SingletonHolder194.bndw(source.qqj))
+			while (faceIndex < source.FaceIndices.Count)
 			{
-				Vertex first = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex));
-				Vertex second = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.GetInt32(34704)));
-				Vertex third = this.Vertices.qsm(SingletonHolder1833.bxiw(source.qqj, faceIndex + ResourceLoader.GetInt32(34708)));
+				Vertex first = this.Vertices.qsm(source.FaceIndices[faceIndex]);
+				Vertex second = this.Vertices.qsm(source.FaceIndices[faceIndex + ResourceLoader.GetInt32(34704)]);
+				Vertex third = this.Vertices.qsm(source.FaceIndices[faceIndex + ResourceLoader.GetInt32(34708)]);
 				this.AddTriangle(first, second, third);
 				faceIndex += ResourceLoader.GetInt32(34712);
 			}
 			this.Bounds.Include(this.Vertices);
 		}
 
-		public rh Vertices = new rh();
+		public VertexList Vertices = new VertexList();
 
 		public Mesh Triangles = new Mesh();
 

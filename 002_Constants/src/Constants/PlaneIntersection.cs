@@ -6,51 +6,51 @@ namespace Constants
 	{
 		public PlaneIntersection()
 		{
-			this.Point = rb.qrf;
-			this.Direction = new rb(ResourceLoader.GetDouble(34208), ResourceLoader.GetDouble(34216), ResourceLoader.GetDouble(34224));
+			this.Point = Vector3D.Zero;
+			this.Direction = new Vector3D(ResourceLoader.GetDouble(34208), ResourceLoader.GetDouble(34216), ResourceLoader.GetDouble(34224));
 		}
 
 		public PlaneIntersection(Triangle a, Triangle b)
 		{
-			rb normalA = a.cgmy();
-			rb normalB = b.cgmy();
-			this.Direction = rb.qrk(normalA, normalB);
+			Vector3D normalA = a.Normal();
+			Vector3D normalB = b.Normal();
+			this.Direction = Vector3D.Cross(normalA, normalB);
 			double tolerance = ResourceLoader.GetDouble(34232);
-			if (!(this.Direction.cgnw() <= tolerance))
+			if (!(this.Direction.Length() <= tolerance))
 			{
-				double offsetA = -(normalA.qqz * a.First.qry + normalA.qra * a.First.qrz + normalA.qrb * a.First.qsa);
-				double offsetB = -(normalB.qqz * b.First.qry + normalB.qra * b.First.qrz + normalB.qrb * b.First.qsa);
-				if (Math.Abs(this.Direction.qqz) >= tolerance)
+				double offsetA = -(normalA.X * a.First.X + normalA.Y * a.First.Y + normalA.Z * a.First.Z);
+				double offsetB = -(normalB.X * b.First.X + normalB.Y * b.First.Y + normalB.Z * b.First.Z);
+				if (Math.Abs(this.Direction.X) >= tolerance)
 				{
-					this.Point.qqz = ResourceLoader.GetDouble(34240);
-					this.Point.qra = (offsetB * normalA.qrb - offsetA * normalB.qrb) / this.Direction.qqz;
-					this.Point.qrb = (offsetA * normalB.qra - offsetB * normalA.qra) / this.Direction.qqz;
+					this.Point.X = ResourceLoader.GetDouble(34240);
+					this.Point.Y = (offsetB * normalA.Z - offsetA * normalB.Z) / this.Direction.X;
+					this.Point.Z = (offsetA * normalB.Y - offsetB * normalA.Y) / this.Direction.X;
 				}
-				else if (Math.Abs(this.Direction.qra) >= tolerance)
+				else if (Math.Abs(this.Direction.Y) >= tolerance)
 				{
-					this.Point.qqz = (offsetA * normalB.qrb - offsetB * normalA.qrb) / this.Direction.qra;
-					this.Point.qra = ResourceLoader.GetDouble(34248);
-					this.Point.qrb = (offsetB * normalA.qqz - offsetA * normalB.qqz) / this.Direction.qra;
+					this.Point.X = (offsetA * normalB.Z - offsetB * normalA.Z) / this.Direction.Y;
+					this.Point.Y = ResourceLoader.GetDouble(34248);
+					this.Point.Z = (offsetB * normalA.X - offsetA * normalB.X) / this.Direction.Y;
 				}
 				else
 				{
-					this.Point.qqz = (offsetB * normalA.qra - offsetA * normalB.qra) / this.Direction.qrb;
-					this.Point.qra = (offsetA * normalB.qqz - offsetB * normalA.qqz) / this.Direction.qrb;
-					this.Point.qrb = ResourceLoader.GetDouble(34256);
+					this.Point.X = (offsetB * normalA.Y - offsetA * normalB.Y) / this.Direction.Z;
+					this.Point.Y = (offsetA * normalB.X - offsetB * normalA.X) / this.Direction.Z;
+					this.Point.Z = ResourceLoader.GetDouble(34256);
 				}
 			}
-			this.Direction.cgnx();
+			this.Direction.Normalize();
 		}
 
-		public PlaneIntersection(rb direction, rb point)
+		public PlaneIntersection(Vector3D direction, Vector3D point)
 		{
 			this.Direction = direction;
 			this.Point = point;
-			this.Direction.cgnx();
+			this.Direction.Normalize();
 		}
 
-		public rb Point = new rb();
+		public Vector3D Point = new Vector3D();
 
-		public rb Direction = new rb();
+		public Vector3D Direction = new Vector3D();
 	}
 }
