@@ -60,10 +60,10 @@ namespace Constants
         {
         }
 
-        public GroupElement(string a, string b)
+        public GroupElement(string title, string label)
         {
-            title = a;
-            label = b;
+            this.title = title;
+            this.label = label;
         }
 
         public List<ChartElement> Children
@@ -332,19 +332,19 @@ namespace Constants
             get { return sortOrder; }
         }
 
-        public CodeEntry(string a, string b, int c)
+        public CodeEntry(string code, string text, int sortOrder)
         {
-            code = a;
-            text = b;
-            sortOrder = c;
+            this.code = code;
+            this.text = text;
+            this.sortOrder = sortOrder;
         }
 
         public abstract Int32 Parse(String line, ChartSettings settings);
     }
     internal sealed class StandardCodeEntry : CodeEntry
     {
-        public StandardCodeEntry(string a, string b, int c)
-            : base(a, b, c)
+        public StandardCodeEntry(string code, string text, int sortOrder)
+            : base(code, text, sortOrder)
         {
         }
     }
@@ -673,9 +673,9 @@ namespace Constants
         {
         }
 
-        public Series(ChartElement a)
+        public Series(ChartElement owner)
         {
-            owner = a;
+            this.owner = owner;
         }
     }
   
@@ -853,11 +853,11 @@ namespace Constants
             get { return index; }
         }
 
-        public ChartNode(String a, Int32 b)
+        public ChartNode(String name, Int32 index)
         {
-            name = a;
+            this.name = name;
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299664);
-            index = b;
+            this.index = index;
         }
     }
     
@@ -870,8 +870,8 @@ namespace Constants
             get { return items; }
         }
 
-        public ListNode(String a, Int32 b)
-            : base(a, b)
+        public ListNode(String name, Int32 index)
+            : base(name, index)
         {
             items = new ChartDocument.PointList();
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299692);
@@ -887,8 +887,8 @@ namespace Constants
             get { return entries; }
         }
 
-        public CollectionNode(String a, Int32 b)
-            : base(a, b)
+        public CollectionNode(String name, Int32 index)
+            : base(name, index)
         {
             entries = new ChartDocument.PointList();
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299704);
@@ -910,8 +910,8 @@ namespace Constants
             get { return bounds; }
         }
 
-        public ValueNode(String a, Int32 b)
-            : base(a, b)
+        public ValueNode(String name, Int32 index)
+            : base(name, index)
         {
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299720);
         }
@@ -938,8 +938,8 @@ namespace Constants
             get { return count; }
         }
 
-        public RangeNode(String a, Int32 b)
-            : base(a, b)
+        public RangeNode(String name, Int32 index)
+            : base(name, index)
         {
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299800);
         }
@@ -947,8 +947,8 @@ namespace Constants
     
     internal sealed class LinkNode : ChartNode
     {
-        public LinkNode(Int32 a, Vector3 start, Vector3 end)
-            : base(null, a)
+        public LinkNode(Int32 index, Vector3 start, Vector3 end)
+            : base(null, index)
         {
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299804);
             first = Vector3.Difference(end, start);
@@ -958,8 +958,8 @@ namespace Constants
     
     internal sealed class TextNode : ChartNode
     {
-        public TextNode(String a, Int32 b)
-            : base(a, b)
+        public TextNode(String name, Int32 index)
+            : base(name, index)
         {
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299808);
         }
@@ -967,8 +967,8 @@ namespace Constants
 
     internal sealed class LabelNode : ChartNode
     {
-        public LabelNode(String a, Int32 b)
-            : base(a, b)
+        public LabelNode(String name, Int32 index)
+            : base(name, index)
         {
             kind = (ChartDocument.NodeKind)ResourceLoader.GetInt32(299812);
         }
