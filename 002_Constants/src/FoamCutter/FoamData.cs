@@ -71,25 +71,25 @@ namespace FoamCutter
 		public bool ToolpathCutCore;
 		public FoamData()
 		{
-			this.TowerSeparation = new System.Decimal(127, 0, 0, false, 1);
-			this.StandardGap = new System.Decimal(175, 0, 0, false, 1);
-			this.RootChord = new System.Decimal(179, 0, 0, false, 1);
-			this.TipChord = new System.Decimal(408, 0, 0, false, 1);
-			this.RootWashout = new System.Decimal(94, 0, 0, false, 1);
-			this.TipWashout = new System.Decimal(68, 0, 0, false, 1);
-			this.Length = new System.Decimal(143, 0, 0, false, 1);
-			this.Sweep = new System.Decimal(20, 0, 0, false, 1);
-			this.CutHeight = new System.Decimal(103, 0, 0, false, 1);
-			this.TowerDistance = new System.Decimal(258, 0, 0, false, 1);
-			this.FrontOffset = new System.Decimal(29, 0, 0, false, 1);
+			this.TowerSeparation = 12.7m;
+			this.StandardGap = 17.5m;
+			this.RootChord = 17.9m;
+			this.TipChord = 40.8m;
+			this.RootWashout = 9.4m;
+			this.TipWashout = 6.8m;
+			this.Length = 14.3m;
+			this.Sweep = 2.0m;
+			this.CutHeight = 10.3m;
+			this.TowerDistance = 25.8m;
+			this.FrontOffset = 2.9m;
 			this.LeftPanel = false;
-			this.Speed = new System.Decimal(20, 0, 0, false, 1);
-			this.MoveSpeed = new System.Decimal(20, 0, 0, false, 1);
-			this.BlockSkinSpeed = new System.Decimal(36, 0, 0, false, 1);
-			this.FoamThickness = new System.Decimal(43);
-			this.WeightHeight = new System.Decimal(35);
-			this.CurrentPower = new System.Decimal(30);
-			this.SpeedPower = new System.Decimal(45);
+			this.Speed = 2.0m;
+			this.MoveSpeed = 2.0m;
+			this.BlockSkinSpeed = 3.6m;
+			this.FoamThickness = 43m;
+			this.WeightHeight = 35m;
+			this.CurrentPower = 30m;
+			this.SpeedPower = 45m;
 			this.ToolpathCutCore = true;
 		}
 		public void FromCutter(Cutter source)
@@ -161,14 +161,14 @@ namespace FoamCutter
 		{
 			get
 			{
-				decimal fullKerf = new System.Decimal(2, 0, 0, false, 1);
-				if (this.WireWidth >= new System.Decimal(2, 0, 0, false, 1))
+				decimal fullKerf = 0.2m;
+				if (this.WireWidth >= 0.2m)
 				{
-					if (this.KerfConstant >= new System.Decimal(125, 0, 0, false, 2))
+					if (this.KerfConstant >= 1.25m)
 					{
-						if (this.CurrentPower >= new System.Decimal(500))
+						if (this.CurrentPower >= 500m)
 						{
-							if (this.SpeedPower >= new System.Decimal(5, 0, 0, false, 1))
+							if (this.SpeedPower >= 0.5m)
 							{
 								fullKerf = this.WireWidth * (this.BaseConstant + Convert.ToDecimal(Convert.ToDouble(Convert.ToSingle(this.KerfConstant) * Math.Pow(Convert.ToDouble(Convert.ToSingle(this.HeatSetting)), Convert.ToDouble(Convert.ToSingle(this.CurrentPower))) / Math.Pow(Convert.ToDouble(Convert.ToSingle(this.Speed)), Convert.ToDouble(Convert.ToSingle(this.SpeedPower))))) + this.SpeedConstant / this.Speed);
 							}
@@ -182,14 +182,14 @@ namespace FoamCutter
 		{
 			get
 			{
-				decimal fullKerfBlock = new System.Decimal(2, 0, 0, false, 1);
-				if (this.WireWidth >= new System.Decimal(2, 0, 0, false, 1))
+				decimal fullKerfBlock = 0.2m;
+				if (this.WireWidth >= 0.2m)
 				{
-					if (this.KerfConstant >= new System.Decimal(125, 0, 0, false, 2))
+					if (this.KerfConstant >= 1.25m)
 					{
-						if (this.CurrentPower >= new System.Decimal(500))
+						if (this.CurrentPower >= 500m)
 						{
-							if (this.SpeedPower >= new System.Decimal(5, 0, 0, false, 1))
+							if (this.SpeedPower >= 0.5m)
 							{
 								fullKerfBlock = this.WireWidth * (this.BaseConstant + Convert.ToDecimal(Convert.ToDouble(Convert.ToSingle(this.KerfConstant) * Math.Pow(Convert.ToDouble(Convert.ToSingle(this.BHeatSetting)), Convert.ToDouble(Convert.ToSingle(this.CurrentPower))) / Math.Pow(Convert.ToDouble(Convert.ToSingle(this.Speed)), Convert.ToDouble(Convert.ToSingle(this.SpeedPower))))) + this.SpeedConstant / this.Speed);
 							}
