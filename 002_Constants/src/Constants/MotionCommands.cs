@@ -42,12 +42,12 @@ namespace Constants
             endState = end;
         }
 
-        public GCodeDefinitions.SwitchState StartPoint
+        public GCodeDefinitions.SwitchState StartState
         {
             get { return startState; }
         }
 
-        public GCodeDefinitions.SwitchState EndPoint
+        public GCodeDefinitions.SwitchState EndState
         {
             get { return endState; }
         }
@@ -236,7 +236,7 @@ namespace Constants
             get { return startPosition; }
         }
 
-        public MachinePosition Offset
+        public MachinePosition StartPosition
         {
             get { return StoredStart; }
         }
@@ -246,12 +246,12 @@ namespace Constants
             get { return endPosition; }
         }
 
-        public MachinePosition Scale
+        public MachinePosition EndPosition
         {
             get { return StoredEnd; }
         }
 
-        public MachinePosition ScaledOffset
+        public MachinePosition StepDelta
         {
             get
             {
@@ -260,7 +260,7 @@ namespace Constants
             }
         }
 
-        public MachinePosition ScaledScale
+        public MachinePosition EndSteps
         {
             get
             {
