@@ -471,7 +471,7 @@ namespace IxvoRo.Scripts
         /// <returns></returns>
         public Cmd Create()
         {
-            Cmd copy; copy = new Cmd();
+            Cmd copy = new Cmd();
             global::Constants.SingletonHolder2182.CopyFrom(copy, this);
             return copy;
         }
