@@ -1214,7 +1214,7 @@ namespace Constants
             if (PathChecker.Exists(fileName))
             {
                 FileLoadedRetryCounter = 0;
-                OpenProgram(fileName, (Stream)null, true, true, speedStep);
+                OpenProgram(fileName, null, true, true, speedStep);
                 return;
             }
             if (retry && FileLoadedRetryCounter < 10)
@@ -1238,7 +1238,7 @@ namespace Constants
         {
             if (openFileDialog.ShowDialog(this) == DialogResult.OK)
             {
-                OpenProgram(openFileDialog.FileName, (Stream)null, true, false, speedStep);
+                OpenProgram(openFileDialog.FileName, null, true, false, speedStep);
             }
         }
 
@@ -1261,7 +1261,7 @@ namespace Constants
 
                 if (PathChecker.Exists(fileName))
                 {
-                    OpenProgram(fileName, (Stream)null, ResourceLoader.GetInt32(168364) != 0, ResourceLoader.GetInt32(168368) != 0, (SpeedStep)ResourceLoader.GetInt32(168372));
+                    OpenProgram(fileName, null, ResourceLoader.GetInt32(168364) != 0, ResourceLoader.GetInt32(168368) != 0, (SpeedStep)ResourceLoader.GetInt32(168372));
                     return;
                 }
 

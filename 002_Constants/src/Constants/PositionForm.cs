@@ -183,15 +183,15 @@ namespace Constants
             set
             {
                 Units = value.Units;
-                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.X);
-                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.Y);
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.Z);
-                numericUpDownA.Value = DecimalEncoder.ToDecimal((double)value.A);
-                numericUpDownB.Value = DecimalEncoder.ToDecimal((double)value.B);
-                numericUpDownC.Value = DecimalEncoder.ToDecimal((double)value.C);
-                numericUpDownU.Value = DecimalEncoder.ToDecimal((double)value.U);
-                numericUpDownV.Value = DecimalEncoder.ToDecimal((double)value.V);
-                numericUpDownW.Value = DecimalEncoder.ToDecimal((double)value.W);
+                numericUpDownX.Value = DecimalEncoder.ToDecimal(value.X);
+                numericUpDownY.Value = DecimalEncoder.ToDecimal(value.Y);
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value.Z);
+                numericUpDownA.Value = DecimalEncoder.ToDecimal(value.A);
+                numericUpDownB.Value = DecimalEncoder.ToDecimal(value.B);
+                numericUpDownC.Value = DecimalEncoder.ToDecimal(value.C);
+                numericUpDownU.Value = DecimalEncoder.ToDecimal(value.U);
+                numericUpDownV.Value = DecimalEncoder.ToDecimal(value.V);
+                numericUpDownW.Value = DecimalEncoder.ToDecimal(value.W);
             }
         }
 

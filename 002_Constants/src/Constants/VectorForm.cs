@@ -35,9 +35,9 @@ namespace Constants
             }
             set
             {
-                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.GetX(DefaultUnits.Current));
-                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.GetY(DefaultUnits.Current));
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.GetZ(DefaultUnits.Current));
+                numericUpDownX.Value = DecimalEncoder.ToDecimal(value.GetX(DefaultUnits.Current));
+                numericUpDownY.Value = DecimalEncoder.ToDecimal(value.GetY(DefaultUnits.Current));
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value.GetZ(DefaultUnits.Current));
             }
         }
 
