@@ -142,9 +142,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.firstValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.firstValueNumericUpDown)), Holder113.GetMaximum(this.firstValueNumericUpDown)));
+				NumericWriter.SetValue(this.firstValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.firstValueNumericUpDown)), Holder113.GetMaximum(this.firstValueNumericUpDown)));
 			}
 		}
 
@@ -156,9 +154,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.secondValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.secondValueNumericUpDown)), Holder113.GetMaximum(this.secondValueNumericUpDown)));
+				NumericWriter.SetValue(this.secondValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.secondValueNumericUpDown)), Holder113.GetMaximum(this.secondValueNumericUpDown)));
 			}
 		}
 
@@ -170,9 +166,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.thirdValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.thirdValueNumericUpDown)), Holder113.GetMaximum(this.thirdValueNumericUpDown)));
+				NumericWriter.SetValue(this.thirdValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.thirdValueNumericUpDown)), Holder113.GetMaximum(this.thirdValueNumericUpDown)));
 			}
 		}
 
@@ -184,9 +178,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.fourthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fourthValueNumericUpDown)), Holder113.GetMaximum(this.fourthValueNumericUpDown)));
+				NumericWriter.SetValue(this.fourthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fourthValueNumericUpDown)), Holder113.GetMaximum(this.fourthValueNumericUpDown)));
 			}
 		}
 
@@ -198,9 +190,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.fifthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fifthValueNumericUpDown)), Holder113.GetMaximum(this.fifthValueNumericUpDown)));
+				NumericWriter.SetValue(this.fifthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fifthValueNumericUpDown)), Holder113.GetMaximum(this.fifthValueNumericUpDown)));
 			}
 		}
 
@@ -212,9 +202,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.sixthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.sixthValueNumericUpDown)), Holder113.GetMaximum(this.sixthValueNumericUpDown)));
+				NumericWriter.SetValue(this.sixthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.sixthValueNumericUpDown)), Holder113.GetMaximum(this.sixthValueNumericUpDown)));
 			}
 		}
 
@@ -250,9 +238,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.eighthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.eighthValueNumericUpDown)), Holder113.GetMaximum(this.eighthValueNumericUpDown)));
+				NumericWriter.SetValue(this.eighthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.eighthValueNumericUpDown)), Holder113.GetMaximum(this.eighthValueNumericUpDown)));
 			}
 		}
 
@@ -264,9 +250,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.ninthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.ninthValueNumericUpDown)), Holder113.GetMaximum(this.ninthValueNumericUpDown)));
+				NumericWriter.SetValue(this.ninthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.ninthValueNumericUpDown)), Holder113.GetMaximum(this.ninthValueNumericUpDown)));
 			}
 		}
 
@@ -458,9 +442,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.eleventhValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.eleventhValueNumericUpDown)), Holder113.GetMaximum(this.eleventhValueNumericUpDown)));
+				NumericWriter.SetValue(this.eleventhValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.eleventhValueNumericUpDown)), Holder113.GetMaximum(this.eleventhValueNumericUpDown)));
 			}
 		}
 
@@ -578,9 +560,7 @@ namespace Constants
 			}
 			set
 			{
-				NumericUpDown numericUpDown = this.fourteenthValueNumericUpDown;
-				Length length = value.ConvertTo(DefaultUnits.Current);
-				NumericWriter.SetValue(numericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(length.Value), Holder349.GetMinimum(this.fourteenthValueNumericUpDown)), Holder113.GetMaximum(this.fourteenthValueNumericUpDown)));
+				NumericWriter.SetValue(this.fourteenthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fourteenthValueNumericUpDown)), Holder113.GetMaximum(this.fourteenthValueNumericUpDown)));
 			}
 		}
 

@@ -426,9 +426,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown13;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown13.Minimum), numericUpDown13.Maximum);
+                numericUpDown13.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown13.Minimum), numericUpDown13.Maximum);
             }
         }
 
@@ -440,9 +438,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown16;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown16.Minimum), numericUpDown16.Maximum);
+                numericUpDown16.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown16.Minimum), numericUpDown16.Maximum);
             }
         }
 
@@ -526,9 +522,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown9;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown9.Minimum), numericUpDown9.Maximum);
+                numericUpDown9.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown9.Minimum), numericUpDown9.Maximum);
             }
         }
 
@@ -540,9 +534,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown15;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown15.Minimum), numericUpDown15.Maximum);
+                numericUpDown15.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown15.Minimum), numericUpDown15.Maximum);
             }
         }
 
@@ -554,9 +546,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown12;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown12.Minimum), numericUpDown12.Maximum);
+                numericUpDown12.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown12.Minimum), numericUpDown12.Maximum);
             }
         }
 
@@ -568,9 +558,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown11;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown11.Minimum), numericUpDown11.Maximum);
+                numericUpDown11.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown11.Minimum), numericUpDown11.Maximum);
             }
         }
 
@@ -582,9 +570,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown10;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown10.Minimum), numericUpDown10.Maximum);
+                numericUpDown10.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown10.Minimum), numericUpDown10.Maximum);
             }
         }
 
@@ -608,9 +594,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown4;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown4.Minimum), numericUpDown4.Maximum);
+                numericUpDown4.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown4.Minimum), numericUpDown4.Maximum);
             }
         }
 
@@ -886,9 +870,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown2;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown2.Minimum), numericUpDown2.Maximum);
+                numericUpDown2.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown2.Minimum), numericUpDown2.Maximum);
             }
         }
 
@@ -972,9 +954,7 @@ namespace Constants
             }
             set
             {
-                NumericUpDown numericUpDown = numericUpDown6;
-                Length obj = value.ConvertTo(DefaultUnits.Current);
-                numericUpDown.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(obj.Value), numericUpDown6.Minimum), numericUpDown6.Maximum);
+                numericUpDown6.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown6.Minimum), numericUpDown6.Maximum);
             }
         }
 

@@ -177,8 +177,7 @@ namespace Constants
         {
             get
             {
-                MachinePosition result = new MachinePosition(ValueConverter.ToDouble(numericUpDownX.Value), ValueConverter.ToDouble(numericUpDownY.Value), ValueConverter.ToDouble(numericUpDownZ.Value), ValueConverter.ToDouble(numericUpDownA.Value), ValueConverter.ToDouble(numericUpDownB.Value), ValueConverter.ToDouble(numericUpDownC.Value), ValueConverter.ToDouble(numericUpDownU.Value), ValueConverter.ToDouble(numericUpDownV.Value), ValueConverter.ToDouble(numericUpDownW.Value), Units);
-                return result;
+                return new MachinePosition(ValueConverter.ToDouble(numericUpDownX.Value), ValueConverter.ToDouble(numericUpDownY.Value), ValueConverter.ToDouble(numericUpDownZ.Value), ValueConverter.ToDouble(numericUpDownA.Value), ValueConverter.ToDouble(numericUpDownB.Value), ValueConverter.ToDouble(numericUpDownC.Value), ValueConverter.ToDouble(numericUpDownU.Value), ValueConverter.ToDouble(numericUpDownV.Value), ValueConverter.ToDouble(numericUpDownW.Value), Units);
             }
             set
             {

@@ -30,8 +30,7 @@ namespace Constants
         {
             get
             {
-                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
-                return result;
+                return new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
             }
             set
             {
