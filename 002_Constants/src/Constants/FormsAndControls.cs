@@ -448,13 +448,11 @@ namespace Constants
 			}
 			set
 			{
-				int i = 0;
 				if (value == null)
 				{
 					return;
 				}
-				i = this.FindString(value.Name);
-				base.SelectedIndex = i;
+				base.SelectedIndex = this.FindString(value.Name);
 			}
 		}
 		protected override void OnHandleCreated(EventArgs e)
