@@ -95,8 +95,8 @@ namespace Constants
         internal sealed class EventRelay : INativeStatus
         {
             private DataReceivedHandler handler;
-            public EventRelay(DataReceivedHandler a)
-            { handler = a; }
+            public EventRelay(DataReceivedHandler handler)
+            { this.handler = handler; }
             public int SetRange(double value, NativeMatrix matrix)
             { return 0; }
             public int Apply(double value, IntPtr data, int length)
