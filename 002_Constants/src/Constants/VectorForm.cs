@@ -30,14 +30,13 @@ namespace Constants
         {
             get
             {
-                Vector3 result = new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
-                return result;
+                return new Vector3((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDownX.Value = DecimalEncoder.ToDecimal((double)value.GetX(DefaultUnits.Current));
-                numericUpDownY.Value = DecimalEncoder.ToDecimal((double)value.GetY(DefaultUnits.Current));
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal((double)value.GetZ(DefaultUnits.Current));
+                numericUpDownX.Value = DecimalEncoder.ToDecimal(value.GetX(DefaultUnits.Current));
+                numericUpDownY.Value = DecimalEncoder.ToDecimal(value.GetY(DefaultUnits.Current));
+                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value.GetZ(DefaultUnits.Current));
             }
         }
 
