@@ -104,9 +104,9 @@ namespace Constants
             highlightColor = fud.boqx();
             SetStyle((ControlStyles)ResourceLoader.GetInt32(133496), ResourceLoader.GetInt32(133500) != 0);
             SetStyle((ControlStyles)ResourceLoader.GetInt32(133504), ResourceLoader.GetInt32(133508) != 0);
-            KeyPress += arye;
-            TextChanged += arye;
-            lgx.bzwh(this, new EventHandler(aryf));
+            KeyPress += FilterKeyPress;
+            TextChanged += RepaintOnTextChanged;
+            lgx.bzwh(this, new EventHandler(RefreshBackColor));
         }
 
         protected override void WndProc(ref Message m)
@@ -132,7 +132,7 @@ namespace Constants
             if (c == ResourceLoader.GetInt32(133308))
             {
                 decimal num;
-                if (arye(Text, out num) && Committed != null)
+                if (TryParseValue(Text, out num) && Committed != null)
                 {
                     Committed(this, ValueConverter.ToDouble(num));
                 }
@@ -153,7 +153,7 @@ namespace Constants
             object[] args = new object[ResourceLoader.GetInt32(133320)];
             args[ResourceLoader.GetInt32(133324)] = this;
             args[ResourceLoader.GetInt32(133328)] = e;
-            BeginInvoke(new EventHandler(aryi), args);
+            BeginInvoke(new EventHandler(DeferredSizeChanged), args);
         }
 
         public Color HoverColor
@@ -168,27 +168,27 @@ namespace Constants
             }
         }
 
-        private void arye(object sender, KeyPressEventArgs e)
+        private void FilterKeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = !allowEdit;
         }
 
-        private void arye(object sender, EventArgs e)
+        private void RepaintOnTextChanged(object sender, EventArgs e)
         {
             Invalidate();
         }
 
-        private bool arye(string text, out decimal num)
+        private bool TryParseValue(string text, out decimal num)
         {
             return decimal.TryParse(text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out num);
         }
 
-        private void aryf(object sender, EventArgs e)
+        private void RefreshBackColor(object sender, EventArgs e)
         {
             Highlighted = highlighted;
         }
 
-        private void aryi(object sender, EventArgs e)
+        private void DeferredSizeChanged(object sender, EventArgs e)
         {
             base.OnSizeChanged(e);
         }

@@ -18,24 +18,24 @@ namespace Constants
             TrackBarControl.Minimum = ResourceLoader.GetInt32(133524);
             TrackBarControl.Maximum = InstanceHolder1032.ccgg(TrackBarControl);
             TrackBarControl.TickStyle = (TickStyle)ResourceLoader.GetInt32(133528);
-            Sentinel346.bzcr(this, new EventHandler(aryn));
+            Sentinel346.bzcr(this, new EventHandler(MatchOwnerBackColor));
         }
 
         protected override void OnSubscribeControlEvents(Control c)
         {
             base.OnSubscribeControlEvents(c);
             TrackBar trackBar = (TrackBar)c;
-            Holder092.bpjv(trackBar, new EventHandler(aryo));
+            Holder092.bpjv(trackBar, new EventHandler(TrackBarValueChanged));
         }
 
         protected override void OnUnsubscribeControlEvents(Control c)
         {
             base.OnUnsubscribeControlEvents(c);
             TrackBar trackBar = (TrackBar)c;
-            trackBar.ValueChanged -= new EventHandler(aryo);
+            trackBar.ValueChanged -= new EventHandler(TrackBarValueChanged);
         }
 
-        private void aryn(object sender, EventArgs e)
+        private void MatchOwnerBackColor(object sender, EventArgs e)
         {
             if (Owner != null)
             {
@@ -43,7 +43,7 @@ namespace Constants
             }
         }
 
-        private void aryo(object sender, EventArgs e)
+        private void TrackBarValueChanged(object sender, EventArgs e)
         {
             if (ValueChanged != null)
             {
