@@ -7,7 +7,7 @@ namespace Constants
         /// <summary>
         /// Gets the level of the loaded add-on: the major version of its library
         /// </summary>
-        private Int32 chhb()
+        private Int32 GetAddOnLevel()
         {
             return this.instanceType.Assembly.GetName().Version.Major;
         }

@@ -77,13 +77,13 @@ namespace Constants
         /// <param name="id">The kind of the sender</param>
         /// <param name="oldValue">The old value</param>
         /// <param name="newValue">The new value</param>
-        /// <param name="normForced">The active flag</param>
-        public StateChangedEventArgs(Byte id, Int32 oldValue, Int32 newValue, Boolean normForced)
+        /// <param name="active">The active flag</param>
+        public StateChangedEventArgs(Byte id, Int32 oldValue, Int32 newValue, Boolean active)
         {
             this.Kind = id;
             this.Start = oldValue;
             this.End = newValue;
-            this.Active = normForced;
+            this.Active = active;
         }
     }
 
@@ -218,7 +218,7 @@ namespace Constants
                 this.instance = global::Constants.InstanceFactory.CreateInstance(this.instanceType);
                 if (this.instance == null) return;
 
-                this.level = chhb();
+                this.level = GetAddOnLevel();
                 if (this.level > global::Constants.ResourceLoader.GetInt32(340280))
                 {
                     this.available = global::Constants.ResourceLoader.GetInt32(340284) != 0;
