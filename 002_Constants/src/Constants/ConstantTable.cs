@@ -202,7 +202,7 @@ namespace Constants
     internal struct ExplicitUnion
     {
         [FieldOffset(0)]
-        internal caw AsValue;
+        internal MouseRecord AsValue;
         [FieldOffset(0)]
         internal MixedRecord AsCell;
         [FieldOffset(0)]

@@ -231,7 +231,7 @@ namespace Constants {
 	}
 
 	interface IMachineProfile {
-		IResource GetPosition(int index, int count, bbj context);
+		IResource GetPosition(int index, int count, PositionContext context);
 		bool IsEnabled { get; }
 		LayoutInfo Profile { get; }
 	}
@@ -273,8 +273,8 @@ namespace Constants {
 		public SectionKind Kind;
 		public bool IsCompressed;
 		public int SectionCount;
-		public cgf[] Sections;
-		public cge[] Entries;
+		public FileSection[] Sections;
+		public FileEntry[] Entries;
 		public uint[] Offsets;
 	}
 
@@ -1364,7 +1364,7 @@ namespace Constants {
 
 	interface IConnectable {
 		bool IsConnected { get; set; }
-		event EventHandler<dfx> ConnectionChanged;
+		event EventHandler<ConnectionChangedEventArgs> ConnectionChanged;
 	}
 
 	interface INamed {
@@ -1373,7 +1373,7 @@ namespace Constants {
         }
 
 	interface IDescribed {
-		dkb Source { get; }
+		SourceInfo Source { get; }
 		string Description { get; }
 		Guid Identifier { get; }
 		int Rank { get; }

@@ -5,28 +5,28 @@ namespace Constants {
 	interface IResource {
 	}
 
-	enum bbj : int {
+	enum PositionContext : int {
 	}
 
 	interface LayoutInfo {
 	}
 
-	struct cgf {
+	struct FileSection {
 	}
 
-	struct cge {
+	struct FileEntry {
 	}
 
 	sealed class StatusEventArgs : EventArgs {
 	}
 
-	sealed class dfx : EventArgs {
+	sealed class ConnectionChangedEventArgs : EventArgs {
 	}
 
-	sealed class dkb {
+	sealed class SourceInfo {
 	}
 
-	struct caw {
+	struct MouseRecord {
 	}
 
 	struct ValueKind {
