@@ -38,10 +38,10 @@ namespace Constants
                     this.component = component;
                     this.label = source;
                 }
-                public NodeEntry(global::Constants.AxisMask sciGroup, Int32 sciIndex, String source)
+                public NodeEntry(global::Constants.AxisMask group, Int32 index, String source)
                 {
-                    this.owner = sciGroup;
-                    this.index = sciIndex;
+                    this.owner = group;
+                    this.index = index;
                     this.label = source;
                 }
 
