@@ -3,7 +3,7 @@ namespace Constants
     internal abstract class BaseService
     {
         // Fields
-        protected TableType nvh;
+        protected TableType tableType;
     }
 
     internal sealed class SeriesStyle

@@ -22,14 +22,14 @@ namespace Constants
         private List<SeriesStyle> styles = new List<SeriesStyle>();
     }
 
-    internal sealed class Unit006
+    internal sealed class NamedStream
     {
         // Methods
-        public Unit006()
+        public NamedStream()
         {
         }
 
-        public Unit006(string fileName, Stream content)
+        public NamedStream(string fileName, Stream content)
         {
             this.FileName = fileName;
             this.Content = content;
@@ -59,7 +59,7 @@ namespace Constants
         // Methods
         public Unit008()
         {
-            this.nvh = (TableType)ResourceLoader.GetInt32(12728);
+            this.tableType = (TableType)ResourceLoader.GetInt32(12728);
         }
     }
 }
