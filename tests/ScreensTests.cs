@@ -60,7 +60,7 @@ namespace Tests
             try
             {
                 Marshal.Copy(frame, 0, buffer, frame.Length);
-                Assert.Equal(0, relay.Apply(0, buffer, frame.Length));
+                Assert.Equal(0, relay.BufferCB(0, buffer, frame.Length));
             }
             finally
             {

@@ -11,24 +11,24 @@ namespace Constants
     internal interface INativeDevice
     {
         [PreserveSig]
-        int SetAllowed([MarshalAs(UnmanagedType.Bool), In] bool allowed);
+        int SetOneShot([MarshalAs(UnmanagedType.Bool), In] bool oneShot);
 
         [PreserveSig]
-        int SetConfig([MarshalAs(UnmanagedType.LPStruct), In] NativeConfig config);
+        int SetMediaType([MarshalAs(UnmanagedType.LPStruct), In] NativeConfig mediaType);
 
         [PreserveSig]
-        int GetConfig([MarshalAs(UnmanagedType.LPStruct), Out] NativeConfig config);
+        int GetConnectedMediaType([MarshalAs(UnmanagedType.LPStruct), Out] NativeConfig mediaType);
 
         [PreserveSig]
-        int SetEnabled([MarshalAs(UnmanagedType.Bool), In] bool enabled);
+        int SetBufferSamples([MarshalAs(UnmanagedType.Bool), In] bool bufferSamples);
 
         [PreserveSig]
-        int ReadBlock(ref int count, IntPtr buffer);
+        int GetCurrentBuffer(ref int bufferSize, IntPtr buffer);
 
         [PreserveSig]
-        int Seek(IntPtr position);
+        int GetCurrentSample(IntPtr sample);
 
         [PreserveSig]
-        int Attach(INativeStatus status, int flags);
+        int SetCallback(INativeStatus callback, int callbackMethod);
     }
 }

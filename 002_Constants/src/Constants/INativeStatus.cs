@@ -11,9 +11,9 @@ namespace Constants
     internal interface INativeStatus
     {
         [PreserveSig]
-        int SetRange(double value, NativeMatrix matrix);
+        int SampleCB(double sampleTime, NativeMatrix sample);
 
         [PreserveSig]
-        int Apply(double value, IntPtr data, int length);
+        int BufferCB(double sampleTime, IntPtr data, int length);
     }
 }

@@ -97,9 +97,9 @@ namespace Constants
             private DataReceivedHandler handler;
             public EventRelay(DataReceivedHandler a)
             { handler = a; }
-            public int SetRange(double value, NativeMatrix matrix)
+            public int SampleCB(double sampleTime, NativeMatrix sample)
             { return 0; }
-            public int Apply(double value, IntPtr data, int length)
+            public int BufferCB(double sampleTime, IntPtr data, int length)
             {
                 byte[] frame = new byte[length];
                 Marshal.Copy(data, frame, 0, length);
