@@ -9,35 +9,34 @@ namespace Constants
     {
         private UsbDevice(SafeFileHandle handle, string path, int index)
         {
-            biac = path;
-            biad = index;
+            devicePath = path;
+            deviceIndex = index;
             biag(handle);
             string value;
-            if (biag(handle, ResourceHolder.mvm(320597), out value, ResourceLoader.mup(353832)) == 0)
+            if (ReadProperty(handle, ResourceHolder.GetString(320597), out value, ResourceLoader.GetInt32(353832)) == 0)
             {
-                Sentinel47.byfk(bhzw, ResourceHolder.mvm(320597), value);
+                Sentinel47.byfk(properties, ResourceHolder.GetString(320597), value);
             }
-            if (!SingletonHolder4043.byam(bhzw, ResourceHolder.mvm(320597)) || SingletonHolder247.bnie(value))
+            if (!SingletonHolder4043.byam(properties, ResourceHolder.GetString(320597)) || SingletonHolder247.bnie(value))
             {
-                string[] array = SingletonHolder3963.bxzw(bhzw, PropertyKeyConverter.brpj((SetupProperty.SPDRP)ResourceLoader.mup(353836))) as string[];
+                string[] array = SingletonHolder3963.bxzw(properties, PropertyKeyConverter.brpj((SetupProperty.SPDRP)ResourceLoader.GetInt32(353836))) as string[];
                 if (array == null || array.Length == 0)
                 {
                     DeviceSession session = new DeviceSession(SetupStatus.cfvr, handle, path);
-                    SessionRegistry.bibg(session, bhzw);
+                    SessionRegistry.bibg(session, properties);
                     return;
                 }
-                if (array.Length > ResourceLoader.mup(353840))
+                if (array.Length > ResourceLoader.GetInt32(353840))
                 {
-                    Sentinel47.byfk(bhzw, ResourceHolder.mvm(320597), array[ResourceLoader.mup(353844)]);
+                    Sentinel47.byfk(properties, ResourceHolder.GetString(320597), array[ResourceLoader.GetInt32(353844)]);
                 }
             }
             string ids;
-            if (biag(handle, ResourceHolder.mvm(320744), out ids, ResourceLoader.mup(353848)) == 0)
+            if (ReadProperty(handle, ResourceHolder.GetString(320744), out ids, ResourceLoader.GetInt32(353848)) == 0)
             {
-                string s = ids;
-                char[] separator = new char[ResourceLoader.mup(353852)];
-                string[] parts = Holder161.bpph(s, separator, (StringSplitOptions)ResourceLoader.mup(353856));
-                Sentinel47.byfk(bhzw, ResourceHolder.mvm(320744), parts);
+                char[] separator = new char[ResourceLoader.GetInt32(353852)];
+                string[] parts = Holder161.bpph(ids, separator, (StringSplitOptions)ResourceLoader.GetInt32(353856));
+                Sentinel47.byfk(properties, ResourceHolder.GetString(320744), parts);
             }
         }
 
@@ -45,7 +44,7 @@ namespace Constants
         {
             get
             {
-                return biad;
+                return deviceIndex;
             }
         }
 
@@ -54,8 +53,8 @@ namespace Constants
             get
             {
                 List<UsbDevice> list = ListFactory.bydo<UsbDevice>();
-                int num = ResourceLoader.mup(353768);
-                while (num < ResourceLoader.mup(353776))
+                int num = ResourceLoader.GetInt32(353768);
+                while (num < ResourceLoader.GetInt32(353776))
                 {
                     string text = HandleFactory.bhvj(num);
                     SafeFileHandle safeFileHandle = HandleFactory.bhvj(text);
@@ -74,7 +73,7 @@ namespace Constants
                     {
                         Sentinel68.byhb(safeFileHandle);
                     }
-                    num += ResourceLoader.mup(353772);
+                    num += ResourceLoader.GetInt32(353772);
                 }
                 return list;
             }
@@ -84,19 +83,18 @@ namespace Constants
         {
             get
             {
-                if (SingletonHolder247.bnie(cfqs))
+                if (SingletonHolder247.bnie(uniqueId))
                 {
-                    throw new DeviceException(this, ResourceHolder.mvm(320651));
+                    throw new DeviceException(this, ResourceHolder.GetString(320651));
                 }
-                List<UsbDevice> allDevices = AllDevices;
-                foreach (UsbDevice device in allDevices)
+                foreach (UsbDevice device in AllDevices)
                 {
-                    if (!SingletonHolder247.bnie(device.cfqs) && SingletonHolder1963.bxjw(device.cfqs, cfqs))
+                    if (!SingletonHolder247.bnie(device.uniqueId) && SingletonHolder1963.bxjw(device.uniqueId, uniqueId))
                     {
-                        return ResourceLoader.mup(353780) != 0;
+                        return ResourceLoader.GetInt32(353780) != 0;
                     }
                 }
-                return ResourceLoader.mup(353784) != 0;
+                return ResourceLoader.GetInt32(353784) != 0;
             }
         }
 
@@ -105,7 +103,7 @@ namespace Constants
             get
             {
                 DeviceSession result;
-                biaf(out result);
+                Open(out result);
                 return result;
             }
         }
