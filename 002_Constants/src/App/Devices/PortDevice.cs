@@ -7,32 +7,31 @@ namespace App.Devices
     {
         private PortDevice(Microsoft.Win32.SafeHandles.SafeFileHandle handle, string portName, int index)
         {
-            bdty = portName;
-            bdtz = index;
+            devicePath = portName;
+            deviceIndex = index;
             bduc(handle);
             string description;
-            if ((int)bduc(handle, ah.mge(600), out description, af.mfz(313796)) == 0)
-                kgx.bwuc(mef, ah.mge(600), description);
-            if (!ltq.bzuz(mef, ah.mge(600)) || string.IsNullOrEmpty(description))
+            if ((int)ReadProperty(handle, ah.mge(600), out description, af.mfz(313796)) == 0)
+                kgx.bwuc(properties, ah.mge(600), description);
+            if (!ltq.bzuz(properties, ah.mge(600)) || string.IsNullOrEmpty(description))
             {
-                string[] values = lgq.byut(mef, fez.bmma((object)(dgp.SPDRP)af.mfz(313800))) as string[];
+                string[] values = lgq.byut(properties, fez.bmma((object)(dgp.SPDRP)af.mfz(313800))) as string[];
                 if (values == null || values.Length == 0)
                 {
                     DeviceStream stream = new DeviceStream(aye.cbqc, handle, portName);
-                    ac.mfb(stream, mef);
+                    ac.mfb(stream, properties);
                     return;
                 }
                 if (values.Length > af.mfz(313804))
-                    kgx.bwuc(mef, ah.mge(600), values[af.mfz(313808)]);
+                    kgx.bwuc(properties, ah.mge(600), values[af.mfz(313808)]);
             }
             string property;
-            if ((int)bduc(handle, ah.mge(847), out property, af.mfz(313812)) == 0)
+            if ((int)ReadProperty(handle, ah.mge(847), out property, af.mfz(313812)) == 0)
             {
-                string value = property;
                 char[] separators = new char[af.mfz(313816)];
                 string[] parts;
-                parts = value.Split(separators, (System.StringSplitOptions)af.mfz(313820));
-                kgx.bwuc(mef, ah.mge(847), parts);
+                parts = property.Split(separators, (System.StringSplitOptions)af.mfz(313820));
+                kgx.bwuc(properties, ah.mge(847), parts);
             }
         }
 
@@ -40,7 +39,7 @@ namespace App.Devices
         {
             get
             {
-                return bdtz;
+                return deviceIndex;
             }
         }
 
@@ -75,15 +74,13 @@ namespace App.Devices
         {
             get
             {
-                if (string.IsNullOrEmpty(cals))
+                if (string.IsNullOrEmpty(uniqueId))
                     throw new DeviceException(this, ah.mge(713));
-                List<PortDevice> devices = Devices;
-                foreach (var device in devices)
+                foreach (var device in Devices)
                 {
-                    if (!string.IsNullOrEmpty(device.cals) && string.Equals(device.cals, cals))
+                    if (!string.IsNullOrEmpty(device.uniqueId) && string.Equals(device.uniqueId, uniqueId))
                     {
-                        bool found = af.mfz(313744) != 0;
-                        return found;
+                        return af.mfz(313744) != 0;
                     }
                 }
                 return af.mfz(313748) != 0;
@@ -95,7 +92,7 @@ namespace App.Devices
             get
             {
                 DeviceStream stream;
-                bdub(out stream);
+                Open(out stream);
                 return stream;
             }
         }
