@@ -24,9 +24,7 @@ namespace Constants
 			secondaryColor = Color.LightGray;
 			tertiaryColor = Color.White;
 			intervalText = "250";
-			int[] array = new int[1];
-			array[0] = 250;
-			Intervals = array;
+			Intervals = new int[] { 250 };
 			label = string.Empty;
 			SetStyle(ControlStyles.AllPaintingInWmPaint, value: true);
 			SetStyle(ControlStyles.UserPaint, value: true);

@@ -34,7 +34,7 @@ namespace Constants
             set
             {
                 allowEdit = value;
-                base.HideSelection = allowEdit ? true : false;
+                base.HideSelection = allowEdit;
             }
         }
 

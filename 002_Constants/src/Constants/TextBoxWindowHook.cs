@@ -23,8 +23,7 @@ namespace Constants
 		}
 		protected override void WndProc(ref Message m)
 		{
-			int msg = m.Msg;
-			if (msg == 15)
+			if (m.Msg == 15)
 			{
 				textBox.Invalidate();
 				base.WndProc(ref m);
