@@ -61,7 +61,7 @@ namespace Constants {
 			isTrial = ResourceLoader.GetInt32(33648) != 0;
 			mainSession = new CpuUsageSampler();
 			userDataDir = ResourceHolder.GetString(16002);
-			machineId = Token160.bsdn();
+			machineId = Environment.MachineName;
 			logStream = null;
 			reporter = null;
 			shutdownSignal = new ManualResetEvent(ResourceLoader.GetInt32(33652) != 0);

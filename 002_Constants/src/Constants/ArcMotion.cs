@@ -280,11 +280,11 @@ namespace Constants {
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
 				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
-				steps = Math.Max(steps, Math.Max((int) fpp.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
+				steps = Math.Max(steps, Math.Max((int) Math.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
 					return PositionList.Interpolate(EndPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
+				double angleStep = Math.Sign(Direction) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), steps - 1);
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   steps - 1);
@@ -302,11 +302,11 @@ namespace Constants {
 				var steps = (int) Math.Truncate(SweepAngle / 0.41887902047863906);
 				double stepAngle = Math.Acos(1.0 - tolerance /
 				                             Math.Abs((double) startTangent.ConvertTo(GCodeDefinitions.Units.Millimeters)));
-				steps = Math.Max(steps, Math.Max((int) fpp.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
+				steps = Math.Max(steps, Math.Max((int) Math.Ceiling(Math.Abs(sweepAngle) / stepAngle), 1));
 				if (steps <= 2) {
 					return PositionList.Interpolate(StartPosition, MachinePosition.Zero);
 				}
-				double angleStep = fxi.Sign(Direction) * (SweepAngle / (steps - 1));
+				double angleStep = Math.Sign(Direction) * (SweepAngle / (steps - 1));
 				double depthStep = (double) Length.Divide(Length.Subtract(EndOffsetZ, StartOffsetZ), steps - 1);
 				MachinePosition positionStep = MachinePosition.Divide(MachinePosition.Subtract(EndPosition, StartPosition),
 				                                                   steps - 1);
@@ -353,7 +353,7 @@ namespace Constants {
 				var displacement = (
 					(double) (
 						Length.Divide(Length.Subtract(centerX, SegmentVector.X), -System.Math.Sin((double) ChordAngle)))
-						+ -fxi.Sign(Direction) * Math.Abs((double) StartTangent))
+						+ -Math.Sign(Direction) * Math.Abs((double) StartTangent))
 					* (double) Length.Divide(SegmentLength, 2.0);
 				return new Length(displacement, EndOffsetX.Units);
 			}

@@ -620,7 +620,7 @@ namespace Constants
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

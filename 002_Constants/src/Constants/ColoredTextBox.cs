@@ -99,14 +99,14 @@ namespace Constants
         public ColoredTextBox()
         {
             allowEdit = ResourceLoader.GetInt32(133492) != 0;
-            disabledColor = fyr.bpaf();
-            normalColor = fzw.bpcr();
-            highlightColor = fud.boqx();
+            disabledColor = SystemColors.Control;
+            normalColor = SystemColors.Window;
+            highlightColor = SystemColors.Info;
             SetStyle((ControlStyles)ResourceLoader.GetInt32(133496), ResourceLoader.GetInt32(133500) != 0);
             SetStyle((ControlStyles)ResourceLoader.GetInt32(133504), ResourceLoader.GetInt32(133508) != 0);
             KeyPress += FilterKeyPress;
             TextChanged += RepaintOnTextChanged;
-            lgx.bzwh(this, new EventHandler(RefreshBackColor));
+            this.EnabledChanged += new EventHandler(RefreshBackColor);
         }
 
         protected override void WndProc(ref Message m)
@@ -134,7 +134,7 @@ namespace Constants
                 decimal num;
                 if (TryParseValue(Text, out num) && Committed != null)
                 {
-                    Committed(this, ValueConverter.ToDouble(num));
+                    Committed(this, (double)num);
                 }
             }
         }

@@ -12,14 +12,14 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.topInsetUpDown));
+                return (double)this.topInsetUpDown.Value;
             }
         }
         public double BottomInset
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.bottomInsetUpDown));
+                return (double)this.bottomInsetUpDown.Value;
             }
         }
         protected override void Dispose(bool disposing)
@@ -28,7 +28,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using System.IO;
+using System.Reflection;
 
 namespace Constants
 {
@@ -179,26 +180,26 @@ namespace Constants
             try
             {
                 String libraryPath;
-                libraryPath = global::Constants.Token317.Concat(global::Constants.AppState.InstallDir, global::Constants.ResourceHolder.GetString(309444));
-                if (!global::Constants.PathChecker.Exists(libraryPath))
+                libraryPath = global::Constants.AppState.InstallDir + global::Constants.ResourceHolder.GetString(309444);
+                if (!File.Exists(libraryPath))
                 {
                     return;
                 }
 
                 String expectedLabel;
-                expectedLabel = global::Constants.TextCase.ToLower(global::Constants.Holder020.Substring(libraryPath, global::Constants.ResourceLoader.GetInt32(340260), global::Constants.ResourceLoader.GetInt32(340264)));
+                expectedLabel = libraryPath.Substring(global::Constants.ResourceLoader.GetInt32(340260), global::Constants.ResourceLoader.GetInt32(340264)).ToLower();
 
                 System.IO.DriveInfo drive;
                 drive = null;
 
                 System.IO.DriveInfo[] drives;
-                drives = global::Constants.DriveLister.GetDrives();
+                drives = DriveInfo.GetDrives();
                 Int32 i;
                 for (i = global::Constants.ResourceLoader.GetInt32(340268); i < drives.Length; i += global::Constants.ResourceLoader.GetInt32(340272))
                 {
                     System.IO.DriveInfo candidate;
                     candidate = drives[i];
-                    if (global::Constants.SingletonHolder1963.StringEquals(global::Constants.TextCase.ToLower(global::Constants.VolumeLabelReader.GetName(candidate)), expectedLabel))
+                    if (string.Equals(candidate.Name.ToLower(), expectedLabel))
                     {
                         drive = candidate;
                         break;
@@ -206,16 +207,16 @@ namespace Constants
                 }
 
                 if (drive == null) return;
-                if ((Int32)global::Constants.DriveTypeReader.GetDriveType(drive) != global::Constants.ResourceLoader.GetInt32(340276)) return;
+                if ((Int32)drive.DriveType != global::Constants.ResourceLoader.GetInt32(340276)) return;
 
                 System.Reflection.Assembly assembly;
-                assembly = global::Constants.AssemblyLoader.LoadFrom(libraryPath);
+                assembly = Assembly.LoadFrom(libraryPath);
                 if (assembly == null) return;
 
-                this.instanceType = global::Constants.SingletonHolder0352.GetType(assembly, global::Constants.ResourceHolder.GetString(309499));
+                this.instanceType = assembly.GetType(global::Constants.ResourceHolder.GetString(309499));
                 if (this.instanceType == null) return;
 
-                this.instance = global::Constants.InstanceFactory.CreateInstance(this.instanceType);
+                this.instance = Activator.CreateInstance(this.instanceType);
                 if (this.instance == null) return;
 
                 this.level = GetAddOnLevel();
@@ -272,7 +273,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.Combine(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)Delegate.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.changed, combined, expected);
                 }
                 while (current != expected);
@@ -287,7 +288,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.Remove(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)Delegate.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.changed, combined, expected);
                 }
                 while (current != expected);
@@ -305,7 +306,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder093.Combine(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)Delegate.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.failed, combined, expected);
                 }
                 while (current != expected);
@@ -320,7 +321,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataReceivedHandler combined;
-                    combined = (global::Constants.DataReceivedHandler)global::Constants.Holder211.Remove(expected, value);
+                    combined = (global::Constants.DataReceivedHandler)Delegate.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.failed, combined, expected);
                 }
                 while (current != expected);
@@ -338,7 +339,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataSentHandler combined;
-                    combined = (global::Constants.DataSentHandler)global::Constants.Holder093.Combine(expected, value);
+                    combined = (global::Constants.DataSentHandler)Delegate.Combine(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.updated, combined, expected);
                 }
                 while (current != expected);
@@ -353,7 +354,7 @@ namespace Constants
                 {
                     expected = current;
                     global::Constants.DataSentHandler combined;
-                    combined = (global::Constants.DataSentHandler)global::Constants.Holder211.Remove(expected, value);
+                    combined = (global::Constants.DataSentHandler)Delegate.Remove(expected, value);
                     current = System.Threading.Interlocked.CompareExchange(ref this.updated, combined, expected);
                 }
                 while (current != expected);

@@ -16,16 +16,16 @@ namespace Constants
             TrackBarControl.SmallChange = ResourceLoader.GetInt32(133516);
             TrackBarControl.TickFrequency = ResourceLoader.GetInt32(133520);
             TrackBarControl.Minimum = ResourceLoader.GetInt32(133524);
-            TrackBarControl.Maximum = InstanceHolder1032.ccgg(TrackBarControl);
+            TrackBarControl.Maximum = TrackBarControl.Width;
             TrackBarControl.TickStyle = (TickStyle)ResourceLoader.GetInt32(133528);
-            Sentinel346.bzcr(this, new EventHandler(MatchOwnerBackColor));
+            this.OwnerChanged += new EventHandler(MatchOwnerBackColor);
         }
 
         protected override void OnSubscribeControlEvents(Control c)
         {
             base.OnSubscribeControlEvents(c);
             TrackBar trackBar = (TrackBar)c;
-            Holder092.bpjv(trackBar, new EventHandler(TrackBarValueChanged));
+            trackBar.ValueChanged += new EventHandler(TrackBarValueChanged);
         }
 
         protected override void OnUnsubscribeControlEvents(Control c)

@@ -39,7 +39,7 @@ namespace Constants
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -138,11 +139,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.firstValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.firstValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.firstValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.firstValueNumericUpDown)), Holder113.GetMaximum(this.firstValueNumericUpDown)));
+				this.firstValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.firstValueNumericUpDown.Minimum), this.firstValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -150,11 +151,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.secondValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.secondValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.secondValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.secondValueNumericUpDown)), Holder113.GetMaximum(this.secondValueNumericUpDown)));
+				this.secondValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.secondValueNumericUpDown.Minimum), this.secondValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -162,11 +163,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.thirdValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.thirdValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.thirdValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.thirdValueNumericUpDown)), Holder113.GetMaximum(this.thirdValueNumericUpDown)));
+				this.thirdValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.thirdValueNumericUpDown.Minimum), this.thirdValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -174,11 +175,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.fourthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.fourthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fourthValueNumericUpDown)), Holder113.GetMaximum(this.fourthValueNumericUpDown)));
+				this.fourthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.fourthValueNumericUpDown.Minimum), this.fourthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -186,11 +187,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fifthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.fifthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.fifthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fifthValueNumericUpDown)), Holder113.GetMaximum(this.fifthValueNumericUpDown)));
+				this.fifthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.fifthValueNumericUpDown.Minimum), this.fifthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -198,11 +199,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.sixthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.sixthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.sixthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.sixthValueNumericUpDown)), Holder113.GetMaximum(this.sixthValueNumericUpDown)));
+				this.sixthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.sixthValueNumericUpDown.Minimum), this.sixthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -210,11 +211,11 @@ namespace Constants
 		{
 			get
 			{
-				return IntReader.ToInt(NumericReader.GetValue(this.seventhValueNumericUpDown));
+				return decimal.ToInt32(this.seventhValueNumericUpDown.Value);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.seventhValueNumericUpDown, DecimalScaler.Min(Holder231.Max(Token370.ToDecimal(value), Holder349.GetMinimum(this.seventhValueNumericUpDown)), Holder113.GetMaximum(this.seventhValueNumericUpDown)));
+				this.seventhValueNumericUpDown.Value = Math.Min(Math.Max(value, this.seventhValueNumericUpDown.Minimum), this.seventhValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -222,11 +223,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.autoApplyCheckBox);
+				return this.autoApplyCheckBox.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.autoApplyCheckBox, value);
+				this.autoApplyCheckBox.Checked = value;
 			}
 		}
 
@@ -234,11 +235,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eighthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.eighthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.eighthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.eighthValueNumericUpDown)), Holder113.GetMaximum(this.eighthValueNumericUpDown)));
+				this.eighthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.eighthValueNumericUpDown.Minimum), this.eighthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -246,11 +247,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.ninthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.ninthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.ninthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.ninthValueNumericUpDown)), Holder113.GetMaximum(this.ninthValueNumericUpDown)));
+				this.ninthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.ninthValueNumericUpDown.Minimum), this.ninthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -258,11 +259,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxA);
+				return this.checkBoxA.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxA, value);
+				this.checkBoxA.Checked = value;
 			}
 		}
 
@@ -270,11 +271,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxB);
+				return this.checkBoxB.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxB, value);
+				this.checkBoxB.Checked = value;
 			}
 		}
 
@@ -282,11 +283,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxC);
+				return this.checkBoxC.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxC, value);
+				this.checkBoxC.Checked = value;
 			}
 		}
 
@@ -294,11 +295,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxD);
+				return this.checkBoxD.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxD, value);
+				this.checkBoxD.Checked = value;
 			}
 		}
 
@@ -306,11 +307,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxE);
+				return this.checkBoxE.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxE, value);
+				this.checkBoxE.Checked = value;
 			}
 		}
 
@@ -318,11 +319,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxF);
+				return this.checkBoxF.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxF, value);
+				this.checkBoxF.Checked = value;
 			}
 		}
 
@@ -330,11 +331,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxG);
+				return this.checkBoxG.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxG, value);
+				this.checkBoxG.Checked = value;
 			}
 		}
 
@@ -342,11 +343,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxH);
+				return this.checkBoxH.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxH, value);
+				this.checkBoxH.Checked = value;
 			}
 		}
 
@@ -354,11 +355,11 @@ namespace Constants
 		{
 			get
 			{
-				return IntReader.ToInt(NumericReader.GetValue(this.tenthValueNumericUpDown));
+				return decimal.ToInt32(this.tenthValueNumericUpDown.Value);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.tenthValueNumericUpDown, Token370.ToDecimal(value));
+				this.tenthValueNumericUpDown.Value = value;
 			}
 		}
 
@@ -366,11 +367,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxI);
+				return this.checkBoxI.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxI, value);
+				this.checkBoxI.Checked = value;
 			}
 		}
 
@@ -378,11 +379,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxJ);
+				return this.checkBoxJ.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxJ, value);
+				this.checkBoxJ.Checked = value;
 			}
 		}
 
@@ -390,11 +391,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxK);
+				return this.checkBoxK.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxK, value);
+				this.checkBoxK.Checked = value;
 			}
 		}
 
@@ -402,11 +403,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxL);
+				return this.checkBoxL.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxL, value);
+				this.checkBoxL.Checked = value;
 			}
 		}
 
@@ -414,11 +415,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxM);
+				return this.checkBoxM.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxM, value);
+				this.checkBoxM.Checked = value;
 			}
 		}
 
@@ -426,11 +427,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxN);
+				return this.checkBoxN.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxN, value);
+				this.checkBoxN.Checked = value;
 			}
 		}
 
@@ -438,11 +439,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.eleventhValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.eleventhValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.eleventhValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.eleventhValueNumericUpDown)), Holder113.GetMaximum(this.eleventhValueNumericUpDown)));
+				this.eleventhValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.eleventhValueNumericUpDown.Minimum), this.eleventhValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -450,11 +451,11 @@ namespace Constants
 		{
 			get
 			{
-				return IntReader.ToInt(NumericReader.GetValue(this.twelfthValueNumericUpDown));
+				return decimal.ToInt32(this.twelfthValueNumericUpDown.Value);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.twelfthValueNumericUpDown, Token370.ToDecimal(value));
+				this.twelfthValueNumericUpDown.Value = value;
 			}
 		}
 
@@ -462,11 +463,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxO);
+				return this.checkBoxO.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxO, value);
+				this.checkBoxO.Checked = value;
 			}
 		}
 
@@ -474,15 +475,15 @@ namespace Constants
 		{
 			get
 			{
-				if (RadioChecker.IsChecked(this.modeRadioButton1))
+				if (this.modeRadioButton1.Checked)
 				{
 					return (JobType)ResourceLoader.GetInt32(153584);
 				}
-				if (RadioChecker.IsChecked(this.modeRadioButton2))
+				if (this.modeRadioButton2.Checked)
 				{
 					return (JobType)ResourceLoader.GetInt32(153588);
 				}
-				if (RadioChecker.IsChecked(this.modeRadioButton3))
+				if (this.modeRadioButton3.Checked)
 				{
 					return (JobType)ResourceLoader.GetInt32(153592);
 				}
@@ -493,24 +494,24 @@ namespace Constants
 				switch ((int)value - ResourceLoader.GetInt32(153600))
 				{
 				case 0:
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153604) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153608) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153612) != 0);
+					this.modeRadioButton1.Checked = ResourceLoader.GetInt32(153604) != 0;
+					this.modeRadioButton2.Checked = ResourceLoader.GetInt32(153608) != 0;
+					this.modeRadioButton3.Checked = ResourceLoader.GetInt32(153612) != 0;
 					return;
 				case 1:
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153616) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153620) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153624) != 0);
+					this.modeRadioButton2.Checked = ResourceLoader.GetInt32(153616) != 0;
+					this.modeRadioButton1.Checked = ResourceLoader.GetInt32(153620) != 0;
+					this.modeRadioButton3.Checked = ResourceLoader.GetInt32(153624) != 0;
 					return;
 				case 2:
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153628) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153632) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153636) != 0);
+					this.modeRadioButton3.Checked = ResourceLoader.GetInt32(153628) != 0;
+					this.modeRadioButton1.Checked = ResourceLoader.GetInt32(153632) != 0;
+					this.modeRadioButton2.Checked = ResourceLoader.GetInt32(153636) != 0;
 					return;
 				default:
-					SingletonHolder398.SetChecked(this.modeRadioButton1, ResourceLoader.GetInt32(153640) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton2, ResourceLoader.GetInt32(153644) != 0);
-					SingletonHolder398.SetChecked(this.modeRadioButton3, ResourceLoader.GetInt32(153648) != 0);
+					this.modeRadioButton1.Checked = ResourceLoader.GetInt32(153640) != 0;
+					this.modeRadioButton2.Checked = ResourceLoader.GetInt32(153644) != 0;
+					this.modeRadioButton3.Checked = ResourceLoader.GetInt32(153648) != 0;
 					break;
 				}
 			}
@@ -520,11 +521,11 @@ namespace Constants
 		{
 			get
 			{
-				return IntReader.ToInt(NumericReader.GetValue(this.thirteenthValueNumericUpDown));
+				return decimal.ToInt32(this.thirteenthValueNumericUpDown.Value);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.thirteenthValueNumericUpDown, Token370.ToDecimal(value));
+				this.thirteenthValueNumericUpDown.Value = value;
 			}
 		}
 
@@ -532,11 +533,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxP);
+				return this.checkBoxP.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxP, value);
+				this.checkBoxP.Checked = value;
 			}
 		}
 
@@ -544,11 +545,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxQ);
+				return this.checkBoxQ.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxQ, value);
+				this.checkBoxQ.Checked = value;
 			}
 		}
 
@@ -556,11 +557,11 @@ namespace Constants
 		{
 			get
 			{
-				return new Length(ValueConverter.ToDouble(NumericReader.GetValue(this.fourteenthValueNumericUpDown)), DefaultUnits.Current);
+				return new Length((double)this.fourteenthValueNumericUpDown.Value, DefaultUnits.Current);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.fourteenthValueNumericUpDown, DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), Holder349.GetMinimum(this.fourteenthValueNumericUpDown)), Holder113.GetMaximum(this.fourteenthValueNumericUpDown)));
+				this.fourteenthValueNumericUpDown.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, this.fourteenthValueNumericUpDown.Minimum), this.fourteenthValueNumericUpDown.Maximum);
 			}
 		}
 
@@ -568,11 +569,11 @@ namespace Constants
 		{
 			get
 			{
-				return IntReader.ToInt(NumericReader.GetValue(this.fifteenthValueNumericUpDown));
+				return decimal.ToInt32(this.fifteenthValueNumericUpDown.Value);
 			}
 			set
 			{
-				NumericWriter.SetValue(this.fifteenthValueNumericUpDown, Token370.ToDecimal(value));
+				this.fifteenthValueNumericUpDown.Value = value;
 			}
 		}
 
@@ -580,11 +581,11 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.checkBoxR);
+				return this.checkBoxR.Checked;
 			}
 			set
 			{
-				CheckWriter.SetChecked(this.checkBoxR, value);
+				this.checkBoxR.Checked = value;
 			}
 		}
 
@@ -592,7 +593,7 @@ namespace Constants
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -1211,7 +1211,7 @@ namespace Constants
         internal void OpenProgram(string fileName, bool retry)
         {
             LoadFile = null;
-            if (PathChecker.Exists(fileName))
+            if (File.Exists(fileName))
             {
                 FileLoadedRetryCounter = 0;
                 OpenProgram(fileName, null, true, true, speedStep);
@@ -1257,9 +1257,9 @@ namespace Constants
             if (m.Msg == ResourceLoader.GetInt32(168340))
             {
                 WindowNative.LocalBuffer buffer = (WindowNative.LocalBuffer)Marshal.PtrToStructure(m.LParam, typeof(WindowNative.LocalBuffer));
-                string fileName = InstanceHolder2572.ccse(Holder363.bqff(buffer.Handle));
+                string fileName = Marshal.PtrToStringAuto(buffer.Handle).Trim();
 
-                if (PathChecker.Exists(fileName))
+                if (File.Exists(fileName))
                 {
                     OpenProgram(fileName, null, ResourceLoader.GetInt32(168364) != 0, ResourceLoader.GetInt32(168368) != 0, (SpeedStep)ResourceLoader.GetInt32(168372));
                     return;

@@ -12,77 +12,77 @@ namespace Constants
         {
             get
             {
-                return SingletonHolder315.IsChecked(this.guidesCheckBox);
+                return this.guidesCheckBox.Checked;
             }
             set
             {
-                CheckWriter.SetChecked(this.guidesCheckBox, value);
+                this.guidesCheckBox.Checked = value;
             }
         }
         public double LeftMargin
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.leftMarginUpDown));
+                return (double)this.leftMarginUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.leftMarginUpDown, DecimalEncoder.ToDecimal(value));
+                this.leftMarginUpDown.Value = (decimal)value;
             }
         }
         public double TopMargin
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.topMarginUpDown));
+                return (double)this.topMarginUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.topMarginUpDown, DecimalEncoder.ToDecimal(value));
+                this.topMarginUpDown.Value = (decimal)value;
             }
         }
         public double RightMargin
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.rightMarginUpDown));
+                return (double)this.rightMarginUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.rightMarginUpDown, DecimalEncoder.ToDecimal(value));
+                this.rightMarginUpDown.Value = (decimal)value;
             }
         }
         public double BottomMargin
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.bottomMarginUpDown));
+                return (double)this.bottomMarginUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.bottomMarginUpDown, DecimalEncoder.ToDecimal(value));
+                this.bottomMarginUpDown.Value = (decimal)value;
             }
         }
         public double ContentWidth
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.contentWidthUpDown));
+                return (double)this.contentWidthUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.contentWidthUpDown, DecimalEncoder.ToDecimal(value));
+                this.contentWidthUpDown.Value = (decimal)value;
             }
         }
         public double ContentHeight
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.contentHeightUpDown));
+                return (double)this.contentHeightUpDown.Value;
             }
             set
             {
-                NumericWriter.SetValue(this.contentHeightUpDown, DecimalEncoder.ToDecimal(value));
+                this.contentHeightUpDown.Value = (decimal)value;
             }
         }
         protected override void Dispose(bool disposing)
@@ -91,7 +91,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -6,7 +6,7 @@ namespace Constants
 	{
 		public override string ToString()
 		{
-			return PropertyKeyConverter.ToText(this.triangles);
+			return this.triangles.ToString();
 		}
 
 		public int TriangleCount

@@ -78,7 +78,7 @@ namespace Constants {
 			get {
 				TimeSpan timeSpan = DateTime.Now - createdAt;
 				{
-					var elapsed = dut.TotalMilliseconds(ref timeSpan);
+					var elapsed = timeSpan.TotalMilliseconds;
 					return elapsed < 50;
 				}
 			}

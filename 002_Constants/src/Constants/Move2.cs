@@ -145,7 +145,7 @@ namespace Constants {
 		}
 
 		public override string ToString() {
-			var text = PropertyKeyConverter.ToText(Kind);
+			var text = Kind.ToString();
 			if (AsArcMove != null) {
 				text = text + "   p1:" + string.Format(CultureInfo.InvariantCulture, "X{0:0.00} Y{1:0.00} Z{2:0.00}",
 				                                       AsFeedMove.StartPosition.X, AsFeedMove.StartPosition.Y,

@@ -35,7 +35,7 @@ namespace Constants
 		{
 			get
 			{
-				return Token136.GetText(this.userNameTextBox);
+				return this.userNameTextBox.Text;
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace Constants
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

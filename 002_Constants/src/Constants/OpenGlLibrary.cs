@@ -9,8 +9,8 @@ namespace Constants
         private static readonly object syncRoot;
         static OpenGlLibrary()
         {
-            entryPoints = InstanceHolder203.Create();
-            syncRoot = Holder084.Create();
+            entryPoints = new SortedList<string, bool>();
+            syncRoot = new object();
         }
 
         protected override object SyncRoot

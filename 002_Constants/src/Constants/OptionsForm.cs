@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
@@ -259,11 +260,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown1.Value);
+                return (double)numericUpDown1.Value;
             }
             set
             {
-                numericUpDown1.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown1.Minimum), numericUpDown1.Maximum);
+                numericUpDown1.Value = Math.Min(Math.Max((decimal)value, numericUpDown1.Minimum), numericUpDown1.Maximum);
             }
         }
 
@@ -422,11 +423,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown13.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown13.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown13.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown13.Minimum), numericUpDown13.Maximum);
+                numericUpDown13.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown13.Minimum), numericUpDown13.Maximum);
             }
         }
 
@@ -434,11 +435,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown16.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown16.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown16.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown16.Minimum), numericUpDown16.Maximum);
+                numericUpDown16.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown16.Minimum), numericUpDown16.Maximum);
             }
         }
 
@@ -446,11 +447,11 @@ namespace Constants
         {
             get
             {
-                return IntReader.ToInt(numericUpDown19.Value);
+                return decimal.ToInt32(numericUpDown19.Value);
             }
             set
             {
-                numericUpDown19.Value = DecimalScaler.Min(Holder231.Max(Token370.ToDecimal(value), numericUpDown19.Minimum), numericUpDown19.Maximum);
+                numericUpDown19.Value = Math.Min(Math.Max(value, numericUpDown19.Minimum), numericUpDown19.Maximum);
             }
         }
 
@@ -470,11 +471,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown14.Value);
+                return (double)numericUpDown14.Value;
             }
             set
             {
-                numericUpDown14.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown14.Minimum), numericUpDown14.Maximum);
+                numericUpDown14.Value = Math.Min(Math.Max((decimal)value, numericUpDown14.Minimum), numericUpDown14.Maximum);
             }
         }
 
@@ -518,11 +519,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown9.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown9.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown9.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown9.Minimum), numericUpDown9.Maximum);
+                numericUpDown9.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown9.Minimum), numericUpDown9.Maximum);
             }
         }
 
@@ -530,11 +531,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown15.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown15.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown15.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown15.Minimum), numericUpDown15.Maximum);
+                numericUpDown15.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown15.Minimum), numericUpDown15.Maximum);
             }
         }
 
@@ -542,11 +543,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown12.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown12.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown12.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown12.Minimum), numericUpDown12.Maximum);
+                numericUpDown12.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown12.Minimum), numericUpDown12.Maximum);
             }
         }
 
@@ -554,11 +555,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown11.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown11.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown11.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown11.Minimum), numericUpDown11.Maximum);
+                numericUpDown11.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown11.Minimum), numericUpDown11.Maximum);
             }
         }
 
@@ -566,11 +567,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown10.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown10.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown10.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown10.Minimum), numericUpDown10.Maximum);
+                numericUpDown10.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown10.Minimum), numericUpDown10.Maximum);
             }
         }
 
@@ -590,11 +591,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown4.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown4.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown4.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown4.Minimum), numericUpDown4.Maximum);
+                numericUpDown4.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown4.Minimum), numericUpDown4.Maximum);
             }
         }
 
@@ -650,11 +651,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown5.Value);
+                return (double)numericUpDown5.Value;
             }
             set
             {
-                numericUpDown5.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown5.Minimum), numericUpDown5.Maximum);
+                numericUpDown5.Value = Math.Min(Math.Max((decimal)value, numericUpDown5.Minimum), numericUpDown5.Maximum);
             }
         }
 
@@ -710,11 +711,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown17.Value);
+                return (double)numericUpDown17.Value;
             }
             set
             {
-                numericUpDown17.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown17.Minimum), numericUpDown17.Maximum);
+                numericUpDown17.Value = Math.Min(Math.Max((decimal)value, numericUpDown17.Minimum), numericUpDown17.Maximum);
             }
         }
 
@@ -770,11 +771,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown8.Value);
+                return (double)numericUpDown8.Value;
             }
             set
             {
-                numericUpDown8.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown8.Minimum), numericUpDown8.Maximum);
+                numericUpDown8.Value = Math.Min(Math.Max((decimal)value, numericUpDown8.Minimum), numericUpDown8.Maximum);
             }
         }
 
@@ -830,11 +831,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown18.Value);
+                return (double)numericUpDown18.Value;
             }
             set
             {
-                numericUpDown18.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown18.Minimum), numericUpDown18.Maximum);
+                numericUpDown18.Value = Math.Min(Math.Max((decimal)value, numericUpDown18.Minimum), numericUpDown18.Maximum);
             }
         }
 
@@ -866,11 +867,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown2.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown2.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown2.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown2.Minimum), numericUpDown2.Maximum);
+                numericUpDown2.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown2.Minimum), numericUpDown2.Maximum);
             }
         }
 
@@ -914,11 +915,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown3.Value);
+                return (double)numericUpDown3.Value;
             }
             set
             {
-                numericUpDown3.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown3.Minimum), numericUpDown3.Maximum);
+                numericUpDown3.Value = Math.Min(Math.Max((decimal)value, numericUpDown3.Minimum), numericUpDown3.Maximum);
             }
         }
 
@@ -950,11 +951,11 @@ namespace Constants
         {
             get
             {
-                return new Length(ValueConverter.ToDouble(numericUpDown6.Value), DefaultUnits.Current);
+                return new Length((double)numericUpDown6.Value, DefaultUnits.Current);
             }
             set
             {
-                numericUpDown6.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value.ConvertTo(DefaultUnits.Current).Value), numericUpDown6.Minimum), numericUpDown6.Maximum);
+                numericUpDown6.Value = Math.Min(Math.Max((decimal)value.ConvertTo(DefaultUnits.Current).Value, numericUpDown6.Minimum), numericUpDown6.Maximum);
             }
         }
 
@@ -998,11 +999,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDown7.Value);
+                return (double)numericUpDown7.Value;
             }
             set
             {
-                numericUpDown7.Value = DecimalScaler.Min(Holder231.Max(DecimalEncoder.ToDecimal(value), numericUpDown7.Minimum), numericUpDown7.Maximum);
+                numericUpDown7.Value = Math.Min(Math.Max((decimal)value, numericUpDown7.Minimum), numericUpDown7.Maximum);
             }
         }
 

@@ -52,7 +52,7 @@ namespace Constants
                 do
                 {
                     previous = current;
-                    DataReceivedHandler combined = (DataReceivedHandler)Holder093.Combine(previous, value);
+                    DataReceivedHandler combined = (DataReceivedHandler)Delegate.Combine(previous, value);
                     current = Interlocked.CompareExchange(ref dataReceived, combined, previous);
                 } while (!ReferenceEquals(current, previous));
             }
@@ -63,7 +63,7 @@ namespace Constants
                 do
                 {
                     previous = current;
-                    DataReceivedHandler reduced = (DataReceivedHandler)Holder211.Remove(previous, value);
+                    DataReceivedHandler reduced = (DataReceivedHandler)Delegate.Remove(previous, value);
                     current = Interlocked.CompareExchange(ref dataReceived, reduced, previous);
                 } while (!ReferenceEquals(current, previous));
             }
@@ -76,9 +76,9 @@ namespace Constants
         {
             syncRoot = new object();
             bitmapLock = new object();
-            defaultColor = Token251.GetColor();
+            defaultColor = Color.Black;
             InitializeComponent();
-            ControlStateHelper.SetState(applyButton, ResourceLoader.GetInt32(295328) != 0);
+            applyButton.Enabled = ResourceLoader.GetInt32(295328) != 0;
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Constants
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-            { if (components != null) { SingletonHolder1913.DisposeContainer(components); } }
+            { if (components != null) { components.Dispose(); } }
             base.Dispose(disposing);
         }
         public delegate void DataReceivedHandler(int dwSize, byte[] abData);

@@ -68,17 +68,17 @@ namespace Constants
 			this.InitializeComponent();
 			this.settings = new Setting();
 			this.settings.Valid = (0 != ResourceLoader.GetInt32(166552));
-			SingletonHolder241.Apply(SingletonHolder2303.Get(this.listView1));
-			Token337.Apply(InstanceHolder034.Get(this.listView1));
-			SingletonHolder241.Apply(SingletonHolder2303.Get(this.listView2));
-			Token337.Apply(InstanceHolder034.Get(this.listView2));
+			this.listView1.Items.Clear();
+			this.listView1.Groups.Clear();
+			this.listView2.Items.Clear();
+			this.listView2.Groups.Clear();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -69,11 +69,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownX.Value);
+                return (double)numericUpDownX.Value;
             }
             set
             {
-                numericUpDownX.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownX.Value = (decimal)value;
             }
         }
 
@@ -81,11 +81,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownY.Value);
+                return (double)numericUpDownY.Value;
             }
             set
             {
-                numericUpDownY.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownY.Value = (decimal)value;
             }
         }
 
@@ -93,11 +93,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownZ.Value);
+                return (double)numericUpDownZ.Value;
             }
             set
             {
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownZ.Value = (decimal)value;
             }
         }
 
@@ -105,11 +105,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownA.Value);
+                return (double)numericUpDownA.Value;
             }
             set
             {
-                numericUpDownA.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownA.Value = (decimal)value;
             }
         }
 
@@ -117,11 +117,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownB.Value);
+                return (double)numericUpDownB.Value;
             }
             set
             {
-                numericUpDownB.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownB.Value = (decimal)value;
             }
         }
 
@@ -129,11 +129,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownC.Value);
+                return (double)numericUpDownC.Value;
             }
             set
             {
-                numericUpDownC.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownC.Value = (decimal)value;
             }
         }
 
@@ -141,11 +141,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownU.Value);
+                return (double)numericUpDownU.Value;
             }
             set
             {
-                numericUpDownU.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownU.Value = (decimal)value;
             }
         }
 
@@ -153,11 +153,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownV.Value);
+                return (double)numericUpDownV.Value;
             }
             set
             {
-                numericUpDownV.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownV.Value = (decimal)value;
             }
         }
 
@@ -165,11 +165,11 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(numericUpDownW.Value);
+                return (double)numericUpDownW.Value;
             }
             set
             {
-                numericUpDownW.Value = DecimalEncoder.ToDecimal(value);
+                numericUpDownW.Value = (decimal)value;
             }
         }
 
@@ -177,20 +177,20 @@ namespace Constants
         {
             get
             {
-                return new MachinePosition(ValueConverter.ToDouble(numericUpDownX.Value), ValueConverter.ToDouble(numericUpDownY.Value), ValueConverter.ToDouble(numericUpDownZ.Value), ValueConverter.ToDouble(numericUpDownA.Value), ValueConverter.ToDouble(numericUpDownB.Value), ValueConverter.ToDouble(numericUpDownC.Value), ValueConverter.ToDouble(numericUpDownU.Value), ValueConverter.ToDouble(numericUpDownV.Value), ValueConverter.ToDouble(numericUpDownW.Value), Units);
+                return new MachinePosition((double)numericUpDownX.Value, (double)numericUpDownY.Value, (double)numericUpDownZ.Value, (double)numericUpDownA.Value, (double)numericUpDownB.Value, (double)numericUpDownC.Value, (double)numericUpDownU.Value, (double)numericUpDownV.Value, (double)numericUpDownW.Value, Units);
             }
             set
             {
                 Units = value.Units;
-                numericUpDownX.Value = DecimalEncoder.ToDecimal(value.X);
-                numericUpDownY.Value = DecimalEncoder.ToDecimal(value.Y);
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value.Z);
-                numericUpDownA.Value = DecimalEncoder.ToDecimal(value.A);
-                numericUpDownB.Value = DecimalEncoder.ToDecimal(value.B);
-                numericUpDownC.Value = DecimalEncoder.ToDecimal(value.C);
-                numericUpDownU.Value = DecimalEncoder.ToDecimal(value.U);
-                numericUpDownV.Value = DecimalEncoder.ToDecimal(value.V);
-                numericUpDownW.Value = DecimalEncoder.ToDecimal(value.W);
+                numericUpDownX.Value = (decimal)value.X;
+                numericUpDownY.Value = (decimal)value.Y;
+                numericUpDownZ.Value = (decimal)value.Z;
+                numericUpDownA.Value = (decimal)value.A;
+                numericUpDownB.Value = (decimal)value.B;
+                numericUpDownC.Value = (decimal)value.C;
+                numericUpDownU.Value = (decimal)value.U;
+                numericUpDownV.Value = (decimal)value.V;
+                numericUpDownW.Value = (decimal)value.W;
             }
         }
 

@@ -88,7 +88,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(NumericReader.GetValue(this.startPointNumericUpDown), DefaultUnits.Current);
+				return Length.FromDecimal(this.startPointNumericUpDown.Value, DefaultUnits.Current);
 			}
 		}
 
@@ -96,7 +96,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(NumericReader.GetValue(this.endPointNumericUpDown), DefaultUnits.Current);
+				return Length.FromDecimal(this.endPointNumericUpDown.Value, DefaultUnits.Current);
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(NumericReader.GetValue(this.centerPointNumericUpDown), DefaultUnits.Current);
+				return Length.FromDecimal(this.centerPointNumericUpDown.Value, DefaultUnits.Current);
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(NumericReader.GetValue(this.offsetNumericUpDown), DefaultUnits.Current);
+				return Length.FromDecimal(this.offsetNumericUpDown.Value, DefaultUnits.Current);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace Constants
 		{
 			get
 			{
-				return Length.FromDecimal(NumericReader.GetValue(this.stepNumericUpDown), DefaultUnits.Current);
+				return Length.FromDecimal(this.stepNumericUpDown.Value, DefaultUnits.Current);
 			}
 		}
 
@@ -128,7 +128,7 @@ namespace Constants
 		{
 			get
 			{
-				return SingletonHolder315.IsChecked(this.reversedCheckBox);
+				return this.reversedCheckBox.Checked;
 			}
 		}
 
@@ -136,23 +136,23 @@ namespace Constants
 		{
 			get
 			{
-				if (RadioChecker.IsChecked(this.radioButton6))
+				if (this.radioButton6.Checked)
 				{
 					return (AxisLimit)ResourceLoader.GetInt32(155944);
 				}
-				if (RadioChecker.IsChecked(this.radioButton5))
+				if (this.radioButton5.Checked)
 				{
 					return (AxisLimit)ResourceLoader.GetInt32(155948);
 				}
-				if (RadioChecker.IsChecked(this.radioButton3))
+				if (this.radioButton3.Checked)
 				{
 					return (AxisLimit)ResourceLoader.GetInt32(155952);
 				}
-				if (RadioChecker.IsChecked(this.radioButton4))
+				if (this.radioButton4.Checked)
 				{
 					return (AxisLimit)ResourceLoader.GetInt32(155956);
 				}
-				if (RadioChecker.IsChecked(this.radioButton2))
+				if (this.radioButton2.Checked)
 				{
 					return (AxisLimit)ResourceLoader.GetInt32(155960);
 				}
@@ -164,7 +164,7 @@ namespace Constants
 		{
 			if (disposing && this.components != null)
 			{
-				SingletonHolder1913.DisposeContainer(this.components);
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

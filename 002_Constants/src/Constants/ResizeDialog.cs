@@ -12,21 +12,21 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.widthUpDown));
+                return (double)this.widthUpDown.Value;
             }
         }
         public double ResizeHeight
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.heightUpDown));
+                return (double)this.heightUpDown.Value;
             }
         }
         public double ResizeDepth
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.depthUpDown));
+                return (double)this.depthUpDown.Value;
             }
         }
         protected override void Dispose(bool disposing)
@@ -35,7 +35,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

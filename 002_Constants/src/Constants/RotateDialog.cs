@@ -12,7 +12,7 @@ namespace Constants
         {
             get
             {
-                return ValueConverter.ToDouble(NumericReader.GetValue(this.angleUpDown));
+                return (double)this.angleUpDown.Value;
             }
         }
         protected override void Dispose(bool disposing)
@@ -21,7 +21,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

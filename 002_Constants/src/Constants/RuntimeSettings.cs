@@ -9,9 +9,9 @@ namespace Constants
         static RuntimeSettings()
         {
             RuntimeSettings.state = ResourceLoader.GetInt32(284272);
-            RuntimeSettings.entries = CacheLoader.Create();
-            RuntimeSettings.signal = Token041.Create(ResourceLoader.GetInt32(284276) != 0);
-            RuntimeSettings.syncRoot = Holder084.Create();
+            RuntimeSettings.entries = new Dictionary<int, string>();
+            RuntimeSettings.signal = new ManualResetEvent(ResourceLoader.GetInt32(284276) != 0);
+            RuntimeSettings.syncRoot = new object();
         }
 
         private static int state;
@@ -23,7 +23,7 @@ namespace Constants
         {
             public HostWindow()
             {
-                Holder226.SetShowInTaskbar(this, ResourceLoader.GetInt32(284280) != 0);
+                this.ShowInTaskbar = ResourceLoader.GetInt32(284280) != 0;
             }
         }
     }

@@ -14,7 +14,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace Constants
 {
@@ -45,15 +46,15 @@ namespace Constants
             this.buffer = new global::IxvoRo.Scripts.CmdBuffer();
             this.secondaryBuffer = new global::IxvoRo.Scripts.CmdBuffer();
 
-            this.scriptType = global::Constants.ScriptTypeLoader.GetTypeFromProgID(global::Constants.ResourceHolder.GetString(310278), global::Constants.ResourceLoader.GetInt32(341116) != 0);
+            this.scriptType = Type.GetTypeFromProgID(global::Constants.ResourceHolder.GetString(310278), global::Constants.ResourceLoader.GetInt32(341116) != 0);
             if (this.scriptType == null) throw new NotSupportedException();
 
-            this.scriptInstance = global::Constants.InstanceFactory.CreateInstance(this.scriptType);
+            this.scriptInstance = Activator.CreateInstance(this.scriptType);
             if (this.scriptInstance == null) throw new NotSupportedException();
 
             Object[] arguments = new Object[global::Constants.ResourceLoader.GetInt32(341124)];
             arguments[global::Constants.ResourceLoader.GetInt32(341128)] = global::Constants.ResourceHolder.GetString(310337);
-            global::Constants.SingletonHolder0372.InvokeMember(this.scriptType, global::Constants.ResourceHolder.GetString(73265),
+            this.scriptType.InvokeMember(global::Constants.ResourceHolder.GetString(73265),
                 (global::System.Reflection.BindingFlags)global::Constants.ResourceLoader.GetInt32(341120),
                 null, this.scriptInstance, arguments);
         }
@@ -115,7 +116,7 @@ namespace Constants
         {
             if (scriptInstance != null)
             {
-                global::Constants.ObjectReleaser.ReleaseComObject(scriptInstance);
+                Marshal.ReleaseComObject(scriptInstance);
                 scriptInstance = null;
             }
             if (scriptType != null)

@@ -1131,7 +1131,7 @@ namespace Constants
         {
             this.InitializeComponent();
             this.settings = new Setting();
-            InstanceHolder043.Add(ControlAccess.GetControls(this.panel2), this.MainTabs);
+            this.panel2.Controls.Add(this.MainTabs);
             if (AppState.IsProfileMissing)
             {
                 ProfileLink link = new ProfileLink();
@@ -1145,7 +1145,7 @@ namespace Constants
         {
             foreach (TabPage page in this.MainTabs.TabPages)
             {
-                if (TagAccess.GetTag(page) as string == name)
+                if (page.Tag as string == name)
                 {
                     return page;
                 }
@@ -1182,7 +1182,7 @@ namespace Constants
                 {
                     return null;
                 }
-                return TagAccess.GetTag(this.activeTab) as string;
+                return this.activeTab.Tag as string;
             }
             set
             {
@@ -1196,7 +1196,7 @@ namespace Constants
             {
                 if (this.components != null)
                 {
-                    SingletonHolder1913.DisposeContainer(this.components);
+                    this.components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -17,9 +17,9 @@ namespace Constants
             {
                 Sentinel47.byfk(properties, ResourceHolder.GetString(320597), value);
             }
-            if (!SingletonHolder4043.byam(properties, ResourceHolder.GetString(320597)) || SingletonHolder247.bnie(value))
+            if (!SingletonHolder4043.byam(properties, ResourceHolder.GetString(320597)) || string.IsNullOrEmpty(value))
             {
-                string[] array = SingletonHolder3963.bxzw(properties, PropertyKeyConverter.brpj((SetupProperty.SPDRP)ResourceLoader.GetInt32(353836))) as string[];
+                string[] array = SingletonHolder3963.bxzw(properties, ((SetupProperty.SPDRP)ResourceLoader.GetInt32(353836)).ToString()) as string[];
                 if (array == null || array.Length == 0)
                 {
                     DeviceSession session = new DeviceSession(SetupStatus.cfvr, handle, path);
@@ -83,13 +83,13 @@ namespace Constants
         {
             get
             {
-                if (SingletonHolder247.bnie(uniqueId))
+                if (string.IsNullOrEmpty(uniqueId))
                 {
                     throw new DeviceException(this, ResourceHolder.GetString(320651));
                 }
                 foreach (UsbDevice device in AllDevices)
                 {
-                    if (!SingletonHolder247.bnie(device.uniqueId) && SingletonHolder1963.bxjw(device.uniqueId, uniqueId))
+                    if (!string.IsNullOrEmpty(device.uniqueId) && string.Equals(device.uniqueId, uniqueId))
                     {
                         return ResourceLoader.GetInt32(353780) != 0;
                     }

@@ -22,13 +22,13 @@ namespace Constants
         }
         public decimal Amount
         {
-            get { return NumericReader.GetValue(amountInput); }
-            set { NumericWriter.SetValue(amountInput, value); }
+            get { return amountInput.Value; }
+            set { amountInput.Value = value; }
         }
         public Length Duration
         {
-            get { return Length.FromDecimal(NumericReader.GetValue(durationInput), DefaultUnits.Current); }
-            set { NumericWriter.SetValue(durationInput, value.ToDecimal(DefaultUnits.Current)); }
+            get { return Length.FromDecimal(durationInput.Value, DefaultUnits.Current); }
+            set { durationInput.Value = value.ToDecimal(DefaultUnits.Current); }
         }
         /// <summary>
         /// Clean up any resources being used.
@@ -37,7 +37,7 @@ namespace Constants
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-            { if (components != null){ SingletonHolder1913.DisposeContainer(components);} }
+            { if (components != null){ components.Dispose();} }
             base.Dispose(disposing);
         }
     }

@@ -34,9 +34,9 @@ namespace Constants
             }
             set
             {
-                numericUpDownX.Value = DecimalEncoder.ToDecimal(value.GetX(DefaultUnits.Current));
-                numericUpDownY.Value = DecimalEncoder.ToDecimal(value.GetY(DefaultUnits.Current));
-                numericUpDownZ.Value = DecimalEncoder.ToDecimal(value.GetZ(DefaultUnits.Current));
+                numericUpDownX.Value = (decimal)value.GetX(DefaultUnits.Current);
+                numericUpDownY.Value = (decimal)value.GetY(DefaultUnits.Current);
+                numericUpDownZ.Value = (decimal)value.GetZ(DefaultUnits.Current);
             }
         }
 

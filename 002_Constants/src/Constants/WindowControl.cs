@@ -276,7 +276,7 @@ namespace Constants
    {
     SingletonHolder0902.Clear(textBuffer, ResourceLoader.GetInt(91244), SingletonHolder0942.GetCount(textBuffer));
     NativeMethods.GetWindowText(outerWindow.Handle, textBuffer, SingletonHolder0862.GetCapacity(textBuffer));
-    return PropertyKeyConverter.ToText(textBuffer);
+    return textBuffer.ToString();
    }
    set
    {

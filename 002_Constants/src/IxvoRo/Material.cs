@@ -53,16 +53,16 @@ namespace IxvoRo
 
         public static String GetKindLabel(MaterialKindEnum kind)
         {
-            String fallback; fallback = global::Constants.ResourceLookup.GetName(global::Constants.SingletonHolder212.TypeOf(kind), kind);
+            String fallback = Enum.GetName(kind.GetType(), kind);
             switch (kind)
             {
-                case MaterialKindEnum.Unknown: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313115), fallback);
-                case MaterialKindEnum.Wood: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313156), fallback);
-                case MaterialKindEnum.Plastic: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313191), fallback);
-                case MaterialKindEnum.Aluminum: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313232), fallback);
-                case MaterialKindEnum.Steel: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313275), fallback);
-                case MaterialKindEnum.Foam: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313312), fallback);
-                case MaterialKindEnum.Other: return global::Constants.Messages.Translate(global::Constants.MachineLabelReader.Read(global::Constants.DefaultUnits.Settings), global::Constants.ResourceHolder.GetString(313347), fallback);
+                case MaterialKindEnum.Unknown: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313115), fallback);
+                case MaterialKindEnum.Wood: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313156), fallback);
+                case MaterialKindEnum.Plastic: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313191), fallback);
+                case MaterialKindEnum.Aluminum: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313232), fallback);
+                case MaterialKindEnum.Steel: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313275), fallback);
+                case MaterialKindEnum.Foam: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313312), fallback);
+                case MaterialKindEnum.Other: return global::Constants.Messages.Translate(global::Constants.DefaultUnits.Settings.LanguageIdx, global::Constants.ResourceHolder.GetString(313347), fallback);
                 default: return fallback;
             }
         }
@@ -83,7 +83,7 @@ namespace IxvoRo
 
         public Material Clone()
         {
-            Material copy; copy = global::Constants.SingletonHolder3623.CreateMaterial();
+            Material copy = new Material();
             copy.CopyFrom(this);
             return copy;
         }
@@ -92,13 +92,13 @@ namespace IxvoRo
         {
             switch ((Int32)kind - global::Constants.ResourceLoader.GetInt32(342260))
             {
-                case 0: return global::Constants.Sentinel332.GetColor();
-                case 1: return global::Constants.WoodColor.GetColor();
-                case 2: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342264));
-                case 3: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342268));
-                case 4: return global::Constants.IndexedColor.GetColor(global::Constants.ResourceLoader.GetInt32(342272));
+                case 0: return Color.Gray;
+                case 1: return Color.BurlyWood;
+                case 2: return Color.FromArgb(global::Constants.ResourceLoader.GetInt32(342264));
+                case 3: return Color.FromArgb(global::Constants.ResourceLoader.GetInt32(342268));
+                case 4: return Color.FromArgb(global::Constants.ResourceLoader.GetInt32(342272));
             }
-            return global::Constants.FallbackColor.GetColor();
+            return Color.Purple;
         }
         public static String GetKindHint(MaterialKindEnum kind)
         {

@@ -1,33 +1,38 @@
+using System;
+using System.Globalization;
+using System.IO;
 using System.Runtime.Serialization;
+using System.Threading;
 using System.Xml;
 using System.Xml.Serialization;
 namespace IxvoRo {
   sealed partial class Setting {
     public Setting Clone() {
-      Setting setting = Constants.Sentinel406.CreateSetting();
-      Constants.FieldCopier.CopyFields(setting , this);
+      Setting setting = new Setting();
+      foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+        field.SetValue(setting , field.GetValue(this));
       return setting;
     }
     public bool Save() {
-      if (Constants.SingletonHolder247.IsNullOrEmpty(Filename)) {
-        Filename = Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901));
+      if (string.IsNullOrEmpty(Filename)) {
+        Filename = Path.Combine(Constants.AppState.InstallDir, Constants.AppState.UserDataDir, Constants.ResourceHolder.GetString(74901));
       }
       return this.Save(Filename);
     }
     public bool Save(string fn) {
-      if (Constants.SingletonHolder247.IsNullOrEmpty(fn)) {
+      if (string.IsNullOrEmpty(fn)) {
         return Constants.ResourceLoader.GetInt32(345440) != 0;
       }
-      if ((ReadOnlyInt || ReadOnly) && Constants.Token108.StringEquals(Constants.InstanceHolder2312.GetFullPath(Filename) , Constants.InstanceHolder2312.GetFullPath(fn) , (System.StringComparison)Constants.ResourceLoader.GetInt32(345444))) {
+      if ((ReadOnlyInt || ReadOnly) && string.Equals(Path.GetFullPath(Filename), Path.GetFullPath(fn), (System.StringComparison)Constants.ResourceLoader.GetInt32(345444))) {
         return Constants.ResourceLoader.GetInt32(345448) != 0;
       }
-      System.IO.FileInfo filestatus = Constants.FileInfoFactory.Create(fn);
-      if (Valid && Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345452)) {
+      System.IO.FileInfo filestatus = new FileInfo(fn);
+      if (Valid && File.Exists(fn) && filestatus.Exists && filestatus.Length > Constants.ResourceLoader.GetInt32(345452)) {
         try {
-          if (Constants.PathChecker.Exists(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)))) {
-            Constants.Token271.DeleteFile(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)));
+          if (File.Exists(fn + Constants.ResourceHolder.GetString(15097))) {
+            File.Delete(fn + Constants.ResourceHolder.GetString(15097));
           }
-          Constants.InstanceHolder321.CopyFile(fn , Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , Constants.ResourceLoader.GetInt32(345456) != 0);
+          File.Copy(fn, fn + Constants.ResourceHolder.GetString(15097), Constants.ResourceLoader.GetInt32(345456) != 0);
         } catch {
         }
       }
@@ -35,132 +40,132 @@ namespace IxvoRo {
       System.Exception exception = null;
       int num = Constants.ResourceLoader.GetInt32(345464);
       while (!result && num < Constants.ResourceLoader.GetInt32(345568)) {
-        using (System.IO.FileStream fileStream = Constants.Token366.OpenFile(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345468))) {
+        using (System.IO.FileStream fileStream = File.Open(fn, (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345468))) {
           try {
             try {
-              using (MyXmlTextWriter myXmlTextWriter = Constants.WriterFactory.Create(fileStream)) {
-                Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , Constants.ResourceHolder.GetString(313733));
-                System.Reflection.FieldInfo[] fields = Constants.FieldLister.GetFields(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle));
+              using (MyXmlTextWriter myXmlTextWriter = new Setting.MyXmlTextWriter(fileStream)) {
+                myXmlTextWriter.WriteStartElement(Constants.ResourceHolder.GetString(313733));
+                System.Reflection.FieldInfo[] fields = typeof(Setting).GetFields();
                 for (int i = Constants.ResourceLoader.GetInt32(345472); i < fields.Length; i += Constants.ResourceLoader.GetInt32(345520)) {
                   System.Reflection.FieldInfo fieldInfo = fields[i];
-                  object obj = Constants.FieldReader.GetValue(fieldInfo , this);
-                  object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(fieldInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345476) != 0);
+                  object obj = fieldInfo.GetValue(this);
+                  object[] customAttributes = fieldInfo.GetCustomAttributes(typeof(XmlIgnoreAttribute), Constants.ResourceLoader.GetInt32(345476) != 0);
                   if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345480) && obj != null) {
                     if (obj is Constants.ToolCollection) {
-                      System.Runtime.Serialization.DataContractSerializer serializer = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.ToolCollection).TypeHandle) , Constants.ResourceHolder.GetString(2303) , Constants.ResourceHolder.GetString(316841));
-                      Constants.SingletonHolder3513.WriteObject(serializer , myXmlTextWriter , obj);
+                      System.Runtime.Serialization.DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
+                      serializer.WriteObject(myXmlTextWriter, obj);
                     } else if (obj is Constants.MaterialList) {
-                      System.Runtime.Serialization.DataContractSerializer serializer2 = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.MaterialList).TypeHandle) , Constants.ResourceHolder.GetString(253106) , Constants.ResourceHolder.GetString(316841));
-                      Constants.SingletonHolder3513.WriteObject(serializer2 , myXmlTextWriter , obj);
+                      System.Runtime.Serialization.DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
+                      serializer2.WriteObject(myXmlTextWriter, obj);
                     } else if (obj is Constants.FileList) {
-                      System.Runtime.Serialization.DataContractSerializer serializer3 = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.FileList).TypeHandle) , Constants.ResourceHolder.GetString(313748) , Constants.ResourceHolder.GetString(316841));
-                      Constants.SingletonHolder3513.WriteObject(serializer3 , myXmlTextWriter , obj);
+                      System.Runtime.Serialization.DataContractSerializer serializer3 = new DataContractSerializer(typeof(Constants.FileList), Constants.ResourceHolder.GetString(313748), Constants.ResourceHolder.GetString(316841));
+                      serializer3.WriteObject(myXmlTextWriter, obj);
                     } else {
-                      string name = Constants.Holder074.GetMemberName(fieldInfo);
-                      Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , name);
+                      string name = fieldInfo.Name;
+                      myXmlTextWriter.WriteStartElement(name);
                       if (obj is System.Enum) {
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(obj) , obj));
+                        myXmlTextWriter.WriteString(Enum.GetName(obj.GetType(), obj));
                       } else if (obj is Constants.Length) {
-                        double rounded = Constants.Token168.Round(((Constants.Length)obj).Value , Constants.ResourceLoader.GetInt32(345484));
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
+                        double rounded = Math.Round(((Constants.Length)obj).Value, Constants.ResourceLoader.GetInt32(345484));
+                        myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is double) {
-                        double rounded = Constants.Token168.Round((double)obj , Constants.ResourceLoader.GetInt32(345488));
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
+                        double rounded = Math.Round((double)obj, Constants.ResourceLoader.GetInt32(345488));
+                        myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is float) {
                         float single = (float)obj;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.SingletonHolder3903.FormatSingle(ref single , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(single.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is decimal) {
                         decimal number = (decimal)obj;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.SingletonHolder3823.FormatDecimal(ref number , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(number.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is System.DateTime) {
                         System.DateTime date = (System.DateTime)obj;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DateFormatter.Format(ref date , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(date.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is bool) {
                         bool flag = (bool)obj;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.TextCase.ToLower(Constants.BoolFormatter.Format(ref flag , Constants.SingletonHolder365.GetInvariantCulture())));
+                        myXmlTextWriter.WriteString(flag.ToString(CultureInfo.InvariantCulture).ToLower());
                       } else if (obj is string) {
                         string value = (string)obj;
                         char[] trimChars = new char[Constants.ResourceLoader.GetInt32(345492)];
                         trimChars[Constants.ResourceLoader.GetInt32(345496)] = (char)Constants.ResourceLoader.GetInt32(345500);
                         trimChars[Constants.ResourceLoader.GetInt32(345504)] = (char)Constants.ResourceLoader.GetInt32(345508);
-                        string text = Constants.TextTrimmer.Trim(value , trimChars);
-                        if (Constants.Holder138.GetLength(text) > Constants.ResourceLoader.GetInt32(345512)) {
-                          text = Constants.Sentinel19.Substring(text , Constants.ResourceLoader.GetInt32(345516));
+                        string text = value.Trim(trimChars);
+                        if (text.Length > Constants.ResourceLoader.GetInt32(345512)) {
+                          text = text.Substring(0, Constants.ResourceLoader.GetInt32(345516));
                         }
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , text);
+                        myXmlTextWriter.WriteString(text);
                       } else {
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ObjectFormatter.Format(obj));
+                        myXmlTextWriter.WriteString(obj.ToString());
                       }
-                      Constants.XmlEndWriter.WriteEndElement(myXmlTextWriter);
+                      myXmlTextWriter.WriteEndElement();
                     }
                   }
                 }
-                System.Reflection.PropertyInfo[] properties = Constants.Sentinel12.GetProperties(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345524));
+                System.Reflection.PropertyInfo[] properties = typeof(Setting).GetProperties((System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345524));
                 for (int j = Constants.ResourceLoader.GetInt32(345528); j < properties.Length; j += Constants.ResourceLoader.GetInt32(345548)) {
                   System.Reflection.PropertyInfo propertyInfo = properties[j];
-                  if (Constants.Sentinel4.CanRead(propertyInfo) && Constants.SingletonHolder4143.CanWrite(propertyInfo)) {
-                    object value2 = Constants.SingletonHolder4063.GetPropertyValue(propertyInfo , this , null);
-                    object[] customAttributes = Constants.AttributeReader.GetCustomAttributes(propertyInfo , Constants.TypeHandleHelper.FromHandle(typeof(XmlIgnoreAttribute).TypeHandle) , Constants.ResourceLoader.GetInt32(345532) != 0);
+                  if (propertyInfo.CanRead && propertyInfo.CanWrite) {
+                    object value2 = propertyInfo.GetValue(this, null);
+                    object[] customAttributes = propertyInfo.GetCustomAttributes(typeof(XmlIgnoreAttribute), Constants.ResourceLoader.GetInt32(345532) != 0);
                     if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345536)) {
-                      string name = Constants.Holder074.GetMemberName(propertyInfo);
-                      Constants.SingletonHolder3983.WriteStartElement(myXmlTextWriter , name);
+                      string name = propertyInfo.Name;
+                      myXmlTextWriter.WriteStartElement(name);
                       if (value2 is System.Enum) {
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(value2) , value2));
+                        myXmlTextWriter.WriteString(Enum.GetName(value2.GetType(), value2));
                       } else if (value2 is Constants.Length) {
-                        double rounded = Constants.Token168.Round(((Constants.Length)value2).Value , Constants.ResourceLoader.GetInt32(345540));
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
+                        double rounded = Math.Round(((Constants.Length)value2).Value, Constants.ResourceLoader.GetInt32(345540));
+                        myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is double) {
-                        double rounded = Constants.Token168.Round((double)value2 , Constants.ResourceLoader.GetInt32(345544));
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DoubleFormatter.Format(ref rounded , Constants.SingletonHolder365.GetInvariantCulture()));
+                        double rounded = Math.Round((double)value2, Constants.ResourceLoader.GetInt32(345544));
+                        myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is float) {
                         float single = (float)value2;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.SingletonHolder3903.FormatSingle(ref single , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(single.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is decimal) {
                         decimal number = (decimal)value2;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.SingletonHolder3823.FormatDecimal(ref number , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(number.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is System.DateTime) {
                         System.DateTime date = (System.DateTime)value2;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.DateFormatter.Format(ref date , Constants.SingletonHolder365.GetInvariantCulture()));
+                        myXmlTextWriter.WriteString(date.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is bool) {
                         bool flag = (bool)value2;
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.TextCase.ToLower(Constants.BoolFormatter.Format(ref flag , Constants.SingletonHolder365.GetInvariantCulture())));
+                        myXmlTextWriter.WriteString(flag.ToString(CultureInfo.InvariantCulture).ToLower());
                       } else {
-                        Constants.XmlStringWriter.WriteString(myXmlTextWriter , Constants.ObjectFormatter.Format(value2));
+                        myXmlTextWriter.WriteString(value2.ToString());
                       }
-                      Constants.XmlEndWriter.WriteEndElement(myXmlTextWriter);
+                      myXmlTextWriter.WriteEndElement();
                     }
                   }
                 }
-                Constants.XmlEndWriter.WriteEndElement(myXmlTextWriter);
-                Constants.XmlFlusher.Flush(myXmlTextWriter);
+                myXmlTextWriter.WriteEndElement();
+                myXmlTextWriter.Flush();
               }
-              filestatus = Constants.FileInfoFactory.Create(fn);
-              result = (Constants.PathChecker.Exists(fn) && Constants.FileExistence.Check(filestatus)) ? Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345552) : Constants.ResourceLoader.GetInt32(345556) != 0;
+              filestatus = new FileInfo(fn);
+              result = (File.Exists(fn) && filestatus.Exists) ? filestatus.Length > Constants.ResourceLoader.GetInt32(345552) : Constants.ResourceLoader.GetInt32(345556) != 0;
               exception = null;
             } catch (System.Exception ex) {
               exception = ex;
             }
           } finally {
             if (fileStream != null) {
-              Constants.StreamCloser.Close(fileStream);
+              fileStream.Close();
             }
           }
         }
         if (result) {
           break;
         }
-        Constants.ThreadSleeper.Sleep(Constants.ResourceLoader.GetInt32(345560));
+        Thread.Sleep(Constants.ResourceLoader.GetInt32(345560));
         num += Constants.ResourceLoader.GetInt32(345564);
       }
       if (!result) {
-        filestatus = Constants.FileInfoFactory.Create(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)));
+        filestatus = new FileInfo(fn + Constants.ResourceHolder.GetString(15097));
 
-        if (Valid && Constants.PathChecker.Exists(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097))) && Constants.FileExistence.Check(filestatus) && Constants.FileSize.Get(filestatus) > Constants.ResourceLoader.GetInt32(345572)) {
+        if (Valid && File.Exists(fn + Constants.ResourceHolder.GetString(15097)) && filestatus.Exists && filestatus.Length > Constants.ResourceLoader.GetInt32(345572)) {
           try {
-            if (Constants.PathChecker.Exists(fn)) {
-              Constants.Token271.DeleteFile(fn);
+            if (File.Exists(fn)) {
+              File.Delete(fn);
             }
-            Constants.InstanceHolder321.CopyFile(Constants.Token317.Concat(fn , Constants.ResourceHolder.GetString(15097)) , fn , Constants.ResourceLoader.GetInt32(345576) != 0);
+            File.Copy(fn + Constants.ResourceHolder.GetString(15097), fn, Constants.ResourceLoader.GetInt32(345576) != 0);
           } catch {
           }
         }
@@ -172,53 +177,53 @@ namespace IxvoRo {
       return result;
     }
     public static Setting Load() {
-      return Load(Constants.PathCombiner.Combine(Constants.AppState.InstallDir , Constants.AppState.UserDataDir , Constants.ResourceHolder.GetString(74901)));
+      return Load(Path.Combine(Constants.AppState.InstallDir, Constants.AppState.UserDataDir, Constants.ResourceHolder.GetString(74901)));
     }
     public static Setting Load(string fn) {
       Setting result = null;
-      if (Constants.PathChecker.Exists(fn)) {
+      if (File.Exists(fn)) {
         try {
-          using (System.IO.FileStream fileStream = Constants.FileStreamFactory.Open(fn , (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345580) , (System.IO.FileAccess)Constants.ResourceLoader.GetInt32(345584))) {
+          using (System.IO.FileStream fileStream = new FileStream(fn, (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345580), (System.IO.FileAccess)Constants.ResourceLoader.GetInt32(345584))) {
             try {
-              result = Constants.Sentinel406.CreateSetting();
-              using (System.Xml.XmlReader xmlReader = Constants.Sentinel122.CreateReader(fileStream)) {
+              result = new Setting();
+              using (System.Xml.XmlReader xmlReader = XmlReader.Create(fileStream)) {
                 bool flag = (byte)Constants.ResourceLoader.GetInt32(345588) != 0;
                 string elementName = null;
-                while (Constants.XmlReaderAdvancer.Read(xmlReader)) {
-                  System.Xml.XmlNodeType xmlNodeType = Constants.Sentinel98.GetNodeType(xmlReader);
+                while (xmlReader.Read()) {
+                  System.Xml.XmlNodeType xmlNodeType = xmlReader.NodeType;
                   switch (xmlNodeType) {
                     case System.Xml.XmlNodeType.XmlDeclaration:
                     case System.Xml.XmlNodeType.ProcessingInstruction:
                     case System.Xml.XmlNodeType.Comment:
                       break;
                     case System.Xml.XmlNodeType.Element:
-                      elementName = Constants.Sentinel26.GetName(xmlReader);
-                      if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313733))) {
+                      elementName = xmlReader.Name;
+                      if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(313733))) {
                         flag = (byte)Constants.ResourceLoader.GetInt32(345604) != 0;
-                      } else if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313748))) {
-                        using (System.IO.StringReader input = Constants.InstanceHolder427.CreateStringReader(Constants.Sentinel114.ReadOuterXml(xmlReader))) {
-                          using (System.Xml.XmlReader xmlReader2 = Constants.Sentinel106.CreateReader(input)) {
-                            while (Constants.XmlReaderAdvancer.Read(xmlReader2)) {
-                              if ((xmlReader2.NodeType == System.Xml.XmlNodeType.Element) && Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader2) , Constants.ResourceHolder.GetString(1497))) {
-                                Constants.SingletonHolder0392.AddFile(result.RecentFiles , Constants.Sentinel90.ReadElementString(xmlReader2 , Constants.ResourceHolder.GetString(1497)));
+                      } else if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(313748))) {
+                        using (System.IO.StringReader input = new StringReader(xmlReader.ReadOuterXml())) {
+                          using (System.Xml.XmlReader xmlReader2 = XmlReader.Create(input)) {
+                            while (xmlReader2.Read()) {
+                              if ((xmlReader2.NodeType == System.Xml.XmlNodeType.Element) && string.Equals(xmlReader2.Name, Constants.ResourceHolder.GetString(1497))) {
+                                result.RecentFiles.Add(xmlReader2.ReadElementString(Constants.ResourceHolder.GetString(1497)));
                               }
                             }
                           }
                         }
                       }
-                      if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(2303))) {
+                      if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(2303))) {
                         try {
-                          System.Runtime.Serialization.DataContractSerializer serializer = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.ToolCollection).TypeHandle) , Constants.ResourceHolder.GetString(2303) , Constants.ResourceHolder.GetString(316841));
-                          result.Tools = (Constants.ToolCollection)Constants.Sentinel82.ReadObject(serializer , xmlReader);
+                          System.Runtime.Serialization.DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
+                          result.Tools = (Constants.ToolCollection)serializer.ReadObject(xmlReader);
                           continue;
                         } catch (System.Exception) {
                           throw;
                         }
                       }
-                      if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(253106))) {
+                      if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(253106))) {
                         try {
-                          System.Runtime.Serialization.DataContractSerializer serializer2 = Constants.SerializerFactory.Create(Constants.TypeHandleHelper.FromHandle(typeof(Constants.MaterialList).TypeHandle) , Constants.ResourceHolder.GetString(253106) , Constants.ResourceHolder.GetString(316841));
-                          result.Materials = (Constants.MaterialList)Constants.Sentinel82.ReadObject(serializer2 , xmlReader);
+                          System.Runtime.Serialization.DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
+                          result.Materials = (Constants.MaterialList)serializer2.ReadObject(xmlReader);
                           continue;
                         } catch (System.Exception) {
                           throw;
@@ -226,40 +231,40 @@ namespace IxvoRo {
                       }
                       break;
                     case System.Xml.XmlNodeType.Text:
-                      System.Reflection.FieldInfo field = Constants.FieldLookup.GetField(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345612));
+                      System.Reflection.FieldInfo field = typeof(Setting).GetField(elementName, (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345612));
                       if (field != null) {
                         try {
                           object value;
-                          if (Constants.Sentinel66.IsEnum(Constants.Token422.GetFieldType(field))) {
-                            value = Constants.Sentinel58.ParseEnum(Constants.Token422.GetFieldType(field) , Constants.Sentinel50.ReadString(xmlReader));
-                          } else if (Constants.Token422.GetFieldType(field) == Constants.TypeHandleHelper.FromHandle(typeof(Constants.Length).TypeHandle)) {
-                            value = new Constants.Length(Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader)).Value , ((Constants.Length)field.GetValue(result)).Units);
+                          if (field.FieldType.IsEnum) {
+                            value = Enum.Parse(field.FieldType, xmlReader.ReadString());
+                          } else if (field.FieldType == typeof(Constants.Length)) {
+                            value = new Constants.Length(Constants.Length.Convert(xmlReader.ReadString()).Value , ((Constants.Length)field.GetValue(result)).Units);
                           } else {
-                            value = Constants.InstanceHolder0272.ChangeType(Constants.Sentinel50.ReadString(xmlReader) , Constants.Token422.GetFieldType(field) , Constants.SingletonHolder365.GetInvariantCulture());
+                            value = Convert.ChangeType(xmlReader.ReadString(), field.FieldType, CultureInfo.InvariantCulture);
                           }
-                          Constants.Token065.SetFieldValue(field , result , value);
+                          field.SetValue(result, value);
                         } catch (System.Exception) {
                         }
                       } else {
-                        System.Reflection.PropertyInfo property = Constants.Sentinel74.GetProperty(Constants.TypeHandleHelper.FromHandle(typeof(Setting).TypeHandle) , elementName , (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345616));
+                        System.Reflection.PropertyInfo property = typeof(Setting).GetProperty(elementName, (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345616));
                         if (property != null) {
                           try {
                             object value2;
-                            if (Constants.Sentinel66.IsEnum(Constants.Sentinel42.GetPropertyType(property))) {
-                              value2 = Constants.Sentinel58.ParseEnum(Constants.Sentinel42.GetPropertyType(property) , Constants.Sentinel50.ReadString(xmlReader));
-                            } else if (Constants.Sentinel42.GetPropertyType(property) == Constants.TypeHandleHelper.FromHandle(typeof(Constants.Length).TypeHandle)) {
-                              value2 = new Constants.Length(Constants.Length.Convert(Constants.Sentinel50.ReadString(xmlReader)).Value , ((Constants.Length)property.GetValue(result , null)).Units);
+                            if (property.PropertyType.IsEnum) {
+                              value2 = Enum.Parse(property.PropertyType, xmlReader.ReadString());
+                            } else if (property.PropertyType == typeof(Constants.Length)) {
+                              value2 = new Constants.Length(Constants.Length.Convert(xmlReader.ReadString()).Value , ((Constants.Length)property.GetValue(result , null)).Units);
                             } else {
-                              value2 = Constants.InstanceHolder0272.ChangeType(Constants.Sentinel50.ReadString(xmlReader) , Constants.Sentinel42.GetPropertyType(property) , Constants.SingletonHolder365.GetInvariantCulture());
+                              value2 = Convert.ChangeType(xmlReader.ReadString(), property.PropertyType, CultureInfo.InvariantCulture);
                             }
-                            Constants.Sentinel34.SetPropertyValue(property , result , value2 , null);
+                            property.SetValue(result, value2, null);
                           } catch (System.Exception) {
                           }
                         }
                       }
                       break;
                     case System.Xml.XmlNodeType.EndElement:
-                      if (Constants.SingletonHolder1963.StringEquals(Constants.Sentinel26.GetName(xmlReader) , Constants.ResourceHolder.GetString(313733))) {
+                      if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(313733))) {
                         flag = (byte)Constants.ResourceLoader.GetInt32(345620) != 0;
                       }
                       elementName = null;
@@ -274,11 +279,11 @@ namespace IxvoRo {
             }
           }
         } catch {
-          throw Constants.ErrorFactory.Create();
+          throw new Exception();
         }
       }
       if (result == null) {
-        result = Constants.Sentinel406.CreateSetting();
+        result = new Setting();
         result.Valid = (Constants.ResourceLoader.GetInt32(345628) != 0);
       }
       return result;
@@ -287,16 +292,16 @@ namespace IxvoRo {
       bool _Skip;
       public MyXmlTextWriter(System.IO.Stream stream)
           : base(stream , null) {
-        Constants.Sentinel154.SetFormatting(this , (System.Xml.Formatting)Constants.ResourceLoader.GetInt32(349332));
-        Constants.Sentinel146.SetIndentation(this , Constants.ResourceLoader.GetInt32(349336));
-        Constants.Sentinel138.SetIndentChar(this , (char)Constants.ResourceLoader.GetInt32(349340));
-        Constants.Sentinel130.SetNamespaces(this , (Constants.ResourceLoader.GetInt32(349344) != 0));
+        this.Formatting = (System.Xml.Formatting)Constants.ResourceLoader.GetInt32(349332);
+        this.Indentation = Constants.ResourceLoader.GetInt32(349336);
+        this.IndentChar = (char)Constants.ResourceLoader.GetInt32(349340);
+        this.Namespaces = (Constants.ResourceLoader.GetInt32(349344) != 0);
       }
       public override void WriteStartElement(string prefix , string localName , string ns) {
         base.WriteStartElement(null , localName , Constants.ResourceHolder.GetString(16463));
       }
       public override void WriteEndElement() {
-        Constants.XmlFullEndWriter.WriteFullEndElement(this);
+        this.WriteFullEndElement();
       }
       public override void WriteStartAttribute(string prefix , string localName , string ns) {
         this._Skip = (Constants.ResourceLoader.GetInt32(349324) != 0);
@@ -382,24 +387,24 @@ namespace IxvoRo {
       }
     }
     public static string GetShapeLabel(Constants.ToolType shape) {
-      string name = Constants.ResourceLookup.GetName(Constants.SingletonHolder212.TypeOf(shape) , shape);
+      string name = Enum.GetName(shape.GetType(), shape);
       switch (shape) {
         case Constants.ToolType.Unknown:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313771) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313771) , name);
         case Constants.ToolType.EndMill:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313804) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313804) , name);
         case Constants.ToolType.BallNose:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313837) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313837) , name);
         case Constants.ToolType.VBit:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313872) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313872) , name);
         case Constants.ToolType.Conical:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313899) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313899) , name);
         case Constants.ToolType.Ogee:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313932) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313932) , name);
         case Constants.ToolType.Drill:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313959) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313959) , name);
         case Constants.ToolType.Other:
-          return Constants.Messages.Translate(Constants.MachineLabelReader.Read(Constants.DefaultUnits.Settings) , Constants.ResourceHolder.GetString(313988) , name);
+          return Constants.Messages.Translate(Constants.DefaultUnits.Settings.LanguageIdx , Constants.ResourceHolder.GetString(313988) , name);
         default:
           return name;
       }
@@ -439,7 +444,7 @@ namespace IxvoRo {
       this.WOffset = source.WOffset;
     }
     public Tool Clone() {
-      Tool tool = Constants.Sentinel402.CreateTool();
+      Tool tool = new Tool();
       tool.CopyFrom(this);
       return tool;
     }
@@ -468,13 +473,13 @@ namespace Constants {
       this.Y = y;
     }
     public override bool Equals(object obj) {
-      return obj is IntPoint2 && PointComparer.AreEqual(this , (IntPoint2)obj);
+      return obj is IntPoint2 && this.Equals((IntPoint2)obj);
     }
     public bool Equals(IntPoint2 other) {
       return this.X == other.X && this.Y == other.Y;
     }
     public override int GetHashCode() {
-      return Sentinel27.HashOf(ref this.X) ^ Sentinel27.HashOf(ref this.Y);
+      return this.X.GetHashCode() ^ this.Y.GetHashCode();
     }
   }
   sealed class IntPoint3List : System.Collections.Generic.List<IntPoint3> {

@@ -211,12 +211,12 @@ namespace IxvoRo.Scripts
         public Cmd(Cmd cmd)
             : this()
         {
-            global::Constants.SingletonHolder2182.CopyFrom(this, cmd);
+            this.CopyFrom(cmd);
         }
         internal Cmd(global::Constants.Move2 state)
             : this()
         {
-            global::Constants.SingletonHolder2442.CopyFrom(this, state);
+            this.CopyFrom(state);
         }
         /// <summary>
         /// Creates a new instance by the desired machine state
@@ -225,7 +225,7 @@ namespace IxvoRo.Scripts
         public Cmd(State state)
             : this()
         {
-            global::Constants.SingletonHolder2702.CopyFrom(this, state);
+            this.CopyFrom(state);
         }
 
         /// <summary>
@@ -472,7 +472,7 @@ namespace IxvoRo.Scripts
         public Cmd Create()
         {
             Cmd copy = new Cmd();
-            global::Constants.SingletonHolder2182.CopyFrom(copy, this);
+            copy.CopyFrom(this);
             return copy;
         }
         /// <summary>
@@ -481,22 +481,22 @@ namespace IxvoRo.Scripts
         /// <param name="state">State to copy from</param>
         public void CopyFrom(State state)
         {
-            _Units = global::Constants.SingletonHolder3173.GetUnits(state);
-            _X = global::Constants.XReader.GetX(state);
-            _Y = global::Constants.YReader.GetY(state);
-            _Z = global::Constants.ZReader.GetZ(state);
-            _A = global::Constants.AReader.GetA(state);
-            _B = global::Constants.BReader.GetB(state);
-            _C = global::Constants.CReader.GetC(state);
-            _U = global::Constants.UReader.GetU(state);
-            _V = global::Constants.VReader.GetV(state);
-            _W = global::Constants.WReader.GetW(state);
-            _FeedRate = global::Constants.SingletonHolder0362.GetFeedRate(state);
-            _TraverseRate = global::Constants.SingletonHolder0102.GetTraverseRate(state);
-            _Flood = global::Constants.SingletonHolder4002.GetFlood(state);
-            _Mist = global::Constants.SingletonHolder3742.GetMist(state);
-            _SpindleCW = global::Constants.SingletonHolder3482.GetSpindleCW(state);
-            _SpindleCCW = global::Constants.SingletonHolder3222.GetSpindleCCW(state);
+            _Units = state.Units;
+            _X = state.X;
+            _Y = state.Y;
+            _Z = state.Z;
+            _A = state.A;
+            _B = state.B;
+            _C = state.C;
+            _U = state.U;
+            _V = state.V;
+            _W = state.W;
+            _FeedRate = state.FeedRate;
+            _TraverseRate = state.TraverseRate;
+            _Flood = state.Flood;
+            _Mist = state.Mist;
+            _SpindleCW = state.SpindleCW;
+            _SpindleCCW = state.SpindleCCW;
             _SpindleSpeed = global::Constants.ResourceLoader.GetDouble(340520);
             _Dwell = global::Constants.ResourceLoader.GetDouble(340528);
         }
@@ -583,14 +583,14 @@ namespace IxvoRo.Scripts
         /// <param name="cmd">Command to add</param>
         public void Add(Cmd cmd)
         {
-            global::Constants.SingletonHolder3752.Add(_List, cmd);
+            _List.Add(cmd);
         }
         /// <summary>
         /// Gets the number of commands in the buffer
         /// </summary>
         public int Count
         {
-            get { return global::Constants.SingletonHolder4012.Count(_List); }
+            get { return _List.Count; }
         }
         /// <summary>
         /// Gets the desired command from the buffer
