@@ -23,7 +23,7 @@ namespace Constants
   private readonly IntPtr instanceHandle = Marshal.GetHINSTANCE(typeof(WindowControl).Module);
   private readonly IntPtr classNamePointer = Token036.ToNativeString(Token155.Create().ToString());
   private readonly WindowProc windowProcedureDelegate;
-  private readonly uint classOptions = (uint)ResourceLoader.GetInt(91388);
+  private readonly uint classOptions = (uint)ResourceLoader.GetInt32(91388);
   private UIntPtr userData;
   private readonly NativeMethods.WindowClassInfo windowClass;
   private bool isDisposed;
@@ -37,7 +37,7 @@ namespace Constants
   private AxisSelection viewState;
   private bool isChangingState;
   private bool isCreated;
-  private bool isEnabled = ResourceLoader.GetInt(91392) != 0;
+  private bool isEnabled = ResourceLoader.GetInt32(91392) != 0;
   private bool isModal;
   private int modalDepth;
   private Rectangle bounds;
@@ -48,16 +48,16 @@ namespace Constants
   private FeatureCollection featureCollection = new FeatureCollection();
   private ChildItem childItem = new ChildItem();
   private ToolbarItem toolbarItem = new ToolbarItem();
-  private IList<ChildItem> children = new List<ChildItem>(ResourceLoader.GetInt(91396));
-  private IList<ToolbarItem> toolbars = new List<ToolbarItem>(ResourceLoader.GetInt(91400));
+  private IList<ChildItem> children = new List<ChildItem>(ResourceLoader.GetInt32(91396));
+  private IList<ToolbarItem> toolbars = new List<ToolbarItem>(ResourceLoader.GetInt32(91400));
 
   internal static readonly EmptyWindow NullObject = new EmptyWindow();
 
   private static readonly uint MappedKeyCode
-   = NativeMethods.MapVirtualKey((KeyCode)ResourceLoader.GetInt(91444), (PhaseCode)ResourceLoader.GetInt(91448));
+   = NativeMethods.MapVirtualKey((KeyCode)ResourceLoader.GetInt32(91444), (PhaseCode)ResourceLoader.GetInt32(91448));
 
-  private ValueChangedArgs keyArgs = new ValueChangedArgs((char)ResourceLoader.GetInt(91404));
-  private StringBuilder textBuffer = new StringBuilder(ResourceLoader.GetInt(91408));
+  private ValueChangedArgs keyArgs = new ValueChangedArgs((char)ResourceLoader.GetInt32(91404));
+  private StringBuilder textBuffer = new StringBuilder(ResourceLoader.GetInt32(91408));
 
   private int messageCount;
   private MessageData lastMessage;
@@ -87,21 +87,21 @@ namespace Constants
    windowProcedureDelegate = new WindowProc(WindowProcedure);
    outerWindow = new WindowHandleInfo(CreateHandle(x, y, width, height, title, flags, options, IntPtr.Zero), null);
 
-   int innerX = ResourceLoader.GetInt(91412);
-   int innerY = ResourceLoader.GetInt(91416);
+   int innerX = ResourceLoader.GetInt32(91412);
+   int innerY = ResourceLoader.GetInt32(91416);
    int innerWidth = ClientSize.Width;
    innerWindow = new WindowHandleInfo(CreateHandle(innerX, innerY, innerWidth, ClientSize.Height, title, flags, options, outerWindow.Handle), outerWindow);
 
-   isShown = ResourceLoader.GetInt(91420) != 0;
+   isShown = ResourceLoader.GetInt32(91420) != 0;
 
    childItem.Name = ResourceHolder.GetString(26889);
-   childItem.Id = ResourceLoader.GetInt(91424);
-   childItem.Kind = ResourceLoader.GetInt(91428);
-   childItem.Order = ResourceLoader.GetInt(91432);
+   childItem.Id = ResourceLoader.GetInt32(91424);
+   childItem.Kind = ResourceLoader.GetInt32(91428);
+   childItem.Order = ResourceLoader.GetInt32(91432);
 
    toolbarItem.Name = ResourceHolder.GetString(26940);
-   toolbarItem.Id = ResourceLoader.GetInt(91436);
-   toolbarItem.Kind = ResourceLoader.GetInt(91440);
+   toolbarItem.Id = ResourceLoader.GetInt32(91436);
+   toolbarItem.Kind = ResourceLoader.GetInt32(91440);
 
    children.Add(childItem);
    toolbars.Add(toolbarItem);
@@ -113,8 +113,8 @@ namespace Constants
    {
     MessageData message = default(MessageData);
     return (NativeMethods.PeekMessage(ref message, outerWindow.Handle,
-     ResourceLoader.GetInt(91068), ResourceLoader.GetInt(91072), ResourceLoader.GetInt(91076)) ? 1 : 0)
-     == ResourceLoader.GetInt(91080);
+     ResourceLoader.GetInt32(91068), ResourceLoader.GetInt32(91072), ResourceLoader.GetInt32(91076)) ? 1 : 0)
+     == ResourceLoader.GetInt32(91080);
    }
   }
 
@@ -127,7 +127,7 @@ namespace Constants
    set
    {
     NativeMethods.SetWindowPos(outerWindow.Handle, IntPtr.Zero, value.X, value.Y, value.Width, value.Height,
-     (WindowStyle)ResourceLoader.GetInt(91168));
+     (WindowStyle)ResourceLoader.GetInt32(91168));
    }
   }
 
@@ -140,8 +140,8 @@ namespace Constants
    set
    {
     NativeMethods.SetWindowPos(outerWindow.Handle, IntPtr.Zero, value.X, value.Y,
-     ResourceLoader.GetInt(91172), ResourceLoader.GetInt(91176),
-     (WindowStyle)ResourceLoader.GetInt(91180));
+     ResourceLoader.GetInt32(91172), ResourceLoader.GetInt32(91176),
+     (WindowStyle)ResourceLoader.GetInt32(91180));
    }
   }
 
@@ -154,8 +154,8 @@ namespace Constants
    set
    {
     NativeMethods.SetWindowPos(outerWindow.Handle, IntPtr.Zero,
-     ResourceLoader.GetInt(91184), ResourceLoader.GetInt(91188), value.Width, value.Height,
-     (WindowStyle)ResourceLoader.GetInt(91192));
+     ResourceLoader.GetInt32(91184), ResourceLoader.GetInt32(91188), value.Width, value.Height,
+     (WindowStyle)ResourceLoader.GetInt32(91192));
    }
   }
 
@@ -164,10 +164,10 @@ namespace Constants
    get
    {
     if(clientBounds.Width == 0)
-     clientBounds.Width = ResourceLoader.GetInt(91196);
+     clientBounds.Width = ResourceLoader.GetInt32(91196);
 
     if(clientBounds.Height == 0)
-     clientBounds.Height = ResourceLoader.GetInt(91200);
+     clientBounds.Height = ResourceLoader.GetInt32(91200);
 
     return clientBounds;
    }
@@ -186,9 +186,9 @@ namespace Constants
    set
    {
     AccessMask style = (AccessMask)SingletonHolder0822.ToInt32(
-     NativeMethods.GetWindowLong(outerWindow.Handle, (ErrorKind)ResourceLoader.GetInt(91204)));
+     NativeMethods.GetWindowLong(outerWindow.Handle, (ErrorKind)ResourceLoader.GetInt32(91204)));
     ValueKind windowRect = ValueKind.FromSize(value);
-    NativeMethods.AdjustWindowRect(ref windowRect, style, ResourceLoader.GetInt(91208) != 0);
+    NativeMethods.AdjustWindowRect(ref windowRect, style, ResourceLoader.GetInt32(91208) != 0);
     OuterSize = new Size(windowRect.Width, windowRect.Height);
    }
   }
@@ -201,7 +201,7 @@ namespace Constants
    }
    set
    {
-    ClientBounds2 = new Rectangle(ResourceLoader.GetInt(91212), ResourceLoader.GetInt(91216), value, Top2);
+    ClientBounds2 = new Rectangle(ResourceLoader.GetInt32(91212), ResourceLoader.GetInt32(91216), value, Top2);
    }
   }
 
@@ -213,7 +213,7 @@ namespace Constants
    }
    set
    {
-    ClientBounds2 = new Rectangle(ResourceLoader.GetInt(91220), ResourceLoader.GetInt(91224), Left2, value);
+    ClientBounds2 = new Rectangle(ResourceLoader.GetInt32(91220), ResourceLoader.GetInt32(91224), Left2, value);
    }
   }
 
@@ -253,11 +253,11 @@ namespace Constants
 
     if(outerWindow.Handle != IntPtr.Zero)
     {
-     NativeMethods.SendMessage(outerWindow.Handle, (MessageCode)ResourceLoader.GetInt(91228),
-      new IntPtr(ResourceLoader.GetInt(91232)), (icon == null ? IntPtr.Zero : value.Handle));
+     NativeMethods.SendMessage(outerWindow.Handle, (MessageCode)ResourceLoader.GetInt32(91228),
+      new IntPtr(ResourceLoader.GetInt32(91232)), (icon == null ? IntPtr.Zero : value.Handle));
 
-     NativeMethods.SendMessage(outerWindow.Handle, (MessageCode)ResourceLoader.GetInt(91236),
-      new IntPtr(ResourceLoader.GetInt(91240)), (icon == null ? IntPtr.Zero : value.Handle));
+     NativeMethods.SendMessage(outerWindow.Handle, (MessageCode)ResourceLoader.GetInt32(91236),
+      new IntPtr(ResourceLoader.GetInt32(91240)), (icon == null ? IntPtr.Zero : value.Handle));
     }
    }
   }
@@ -274,7 +274,7 @@ namespace Constants
   {
    get
    {
-    SingletonHolder0902.Clear(textBuffer, ResourceLoader.GetInt(91244), SingletonHolder0942.GetCount(textBuffer));
+    SingletonHolder0902.Clear(textBuffer, ResourceLoader.GetInt32(91244), SingletonHolder0942.GetCount(textBuffer));
     NativeMethods.GetWindowText(outerWindow.Handle, textBuffer, SingletonHolder0862.GetCapacity(textBuffer));
     return textBuffer.ToString();
    }
@@ -294,7 +294,7 @@ namespace Constants
    {
     if(value)
     {
-     NativeMethods.ShowWindow(outerWindow.Handle, (ShowCommand)ResourceLoader.GetInt(91248));
+     NativeMethods.ShowWindow(outerWindow.Handle, (ShowCommand)ResourceLoader.GetInt32(91248));
      if(isModal)
      {
       NativeMethods.SetActiveWindow(outerWindow.Handle);
@@ -303,7 +303,7 @@ namespace Constants
     }
     else
     {
-     NativeMethods.ShowWindow(outerWindow.Handle, (ShowCommand)ResourceLoader.GetInt(91252));
+     NativeMethods.ShowWindow(outerWindow.Handle, (ShowCommand)ResourceLoader.GetInt32(91252));
     }
    }
   }
@@ -327,40 +327,40 @@ namespace Constants
     if(ViewState == value)
      return;
 
-    ShowCommand command = (ShowCommand)ResourceLoader.GetInt(91260);
-    bool activate = (byte)ResourceLoader.GetInt(91264) != 0;
-    isChangingState = ResourceLoader.GetInt(91268) != 0;
+    ShowCommand command = (ShowCommand)ResourceLoader.GetInt32(91260);
+    bool activate = (byte)ResourceLoader.GetInt32(91264) != 0;
+    isChangingState = ResourceLoader.GetInt32(91268) != 0;
 
     switch(value)
     {
      case AxisSelection.Normal:
-      command = (ShowCommand)ResourceLoader.GetInt(91272);
-      if((int)ViewState == ResourceLoader.GetInt(91276))
+      command = (ShowCommand)ResourceLoader.GetInt32(91272);
+      if((int)ViewState == ResourceLoader.GetInt32(91276))
       {
-       activate = (byte)ResourceLoader.GetInt(91280) != 0;
+       activate = (byte)ResourceLoader.GetInt32(91280) != 0;
       }
       break;
 
      case AxisSelection.Maximized:
       RestoreWindowStyle();
-      if((int)DisplayMode == ResourceLoader.GetInt(91284))
+      if((int)DisplayMode == ResourceLoader.GetInt32(91284))
       {
-       IntPtr monitor = NativeMethods.MonitorFromWindow(outerWindow.Handle, (ChoiceCode)ResourceLoader.GetInt(91288));
+       IntPtr monitor = NativeMethods.MonitorFromWindow(outerWindow.Handle, (ChoiceCode)ResourceLoader.GetInt32(91288));
        MonitorInfo monitorInfo = default(MonitorInfo);
        monitorInfo.Size = MonitorInfo.StructSize;
        NativeMethods.GetMonitorInfo(monitor, ref monitorInfo);
        restoreBounds = Bounds2;
-       isChangingState = ResourceLoader.GetInt(91292) != 0;
+       isChangingState = ResourceLoader.GetInt32(91292) != 0;
        Bounds2 = monitorInfo.WorkArea.ToRectangle();
       }
       else
       {
-       command = (ShowCommand)ResourceLoader.GetInt(91296);
+       command = (ShowCommand)ResourceLoader.GetInt32(91296);
       }
       break;
 
      case AxisSelection.Minimized:
-      command = (ShowCommand)ResourceLoader.GetInt(91300);
+      command = (ShowCommand)ResourceLoader.GetInt32(91300);
       break;
 
      case AxisSelection.FullScreen:
@@ -368,7 +368,7 @@ namespace Constants
       restoreBounds = Bounds2;
       savedDisplayMode = DisplayMode;
       ApplyFullScreenStyle();
-      command = (ShowCommand)ResourceLoader.GetInt(91304);
+      command = (ShowCommand)ResourceLoader.GetInt32(91304);
       NativeMethods.SetForegroundWindow(outerWindow.Handle);
       break;
     }
@@ -383,7 +383,7 @@ namespace Constants
      ActivateWindow();
     }
 
-    if((int)command == ResourceLoader.GetInt(91308))
+    if((int)command == ResourceLoader.GetInt32(91308))
     {
      if(restoreBounds != Rectangle.Empty)
      {
@@ -402,7 +402,7 @@ namespace Constants
    }
    set
    {
-    if((int)ViewState == ResourceLoader.GetInt(91312))
+    if((int)ViewState == ResourceLoader.GetInt32(91312))
     {
      pendingDisplayMode = value;
      return;
@@ -415,40 +415,40 @@ namespace Constants
     AxisSelection previousState = ViewState;
     RestoreWindowStyle();
 
-    AccessMask style = (AccessMask)ResourceLoader.GetInt(91316);
+    AccessMask style = (AccessMask)ResourceLoader.GetInt32(91316);
 
     switch(value)
     {
      case StepMode.None:
-      style = style | (AccessMask)ResourceLoader.GetInt(91320);
+      style = style | (AccessMask)ResourceLoader.GetInt32(91320);
       break;
 
      case StepMode.Fixed:
-      style = style | (AccessMask)ResourceLoader.GetInt(91324);
+      style = style | (AccessMask)ResourceLoader.GetInt32(91324);
       break;
 
      case StepMode.Sizable:
-      style = style | (AccessMask)ResourceLoader.GetInt(91328);
+      style = style | (AccessMask)ResourceLoader.GetInt32(91328);
       break;
     }
 
     ValueKind windowRect = ValueKind.FromSize(ClientSize);
-    NativeMethods.AdjustWindowRectEx(ref windowRect, style, ResourceLoader.GetInt(91332) != 0,
-     (Permissions)ResourceLoader.GetInt(91336));
+    NativeMethods.AdjustWindowRectEx(ref windowRect, style, ResourceLoader.GetInt32(91332) != 0,
+     (Permissions)ResourceLoader.GetInt32(91336));
 
     if(wasVisible)
     {
-     Visible = ResourceLoader.GetInt(91340) != 0;
+     Visible = ResourceLoader.GetInt32(91340) != 0;
     }
 
-    NativeMethods.SetWindowLong(outerWindow.Handle, (ErrorKind)ResourceLoader.GetInt(91344), new IntPtr((int)style));
+    NativeMethods.SetWindowLong(outerWindow.Handle, (ErrorKind)ResourceLoader.GetInt32(91344), new IntPtr((int)style));
     NativeMethods.SetWindowPos(outerWindow.Handle, IntPtr.Zero,
-     ResourceLoader.GetInt(91348), ResourceLoader.GetInt(91352), windowRect.Width, windowRect.Height,
-     (WindowStyle)ResourceLoader.GetInt(91356));
+     ResourceLoader.GetInt32(91348), ResourceLoader.GetInt32(91352), windowRect.Width, windowRect.Height,
+     (WindowStyle)ResourceLoader.GetInt32(91356));
 
     if(wasVisible)
     {
-     Visible = ResourceLoader.GetInt(91360) != 0;
+     Visible = ResourceLoader.GetInt32(91360) != 0;
     }
 
     ViewState = previousState;
@@ -502,7 +502,7 @@ namespace Constants
 
   public void Dispose()
   {
-   Dispose(ResourceLoader.GetInt(91376) != 0);
+   Dispose(ResourceLoader.GetInt32(91376) != 0);
    GC.SuppressFinalize(this);
   }
  }
