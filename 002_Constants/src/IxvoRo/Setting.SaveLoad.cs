@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Xml;
@@ -9,7 +10,7 @@ namespace IxvoRo {
   sealed partial class Setting {
     public Setting Clone() {
       Setting setting = new Setting();
-      foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+      foreach (FieldInfo field in GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
         field.SetValue(setting , field.GetValue(this));
       return setting;
     }
@@ -26,7 +27,7 @@ namespace IxvoRo {
       if ((ReadOnlyInt || ReadOnly) && string.Equals(Path.GetFullPath(Filename), Path.GetFullPath(fn), (System.StringComparison)Constants.ResourceLoader.GetInt32(345444))) {
         return Constants.ResourceLoader.GetInt32(345448) != 0;
       }
-      System.IO.FileInfo filestatus = new FileInfo(fn);
+      FileInfo filestatus = new FileInfo(fn);
       if (Valid && File.Exists(fn) && filestatus.Exists && filestatus.Length > Constants.ResourceLoader.GetInt32(345452)) {
         try {
           if (File.Exists(fn + Constants.ResourceHolder.GetString(15097))) {
@@ -40,29 +41,28 @@ namespace IxvoRo {
       System.Exception exception = null;
       int num = Constants.ResourceLoader.GetInt32(345464);
       while (!result && num < Constants.ResourceLoader.GetInt32(345568)) {
-        using (System.IO.FileStream fileStream = File.Open(fn, (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345468))) {
+        using (FileStream fileStream = File.Open(fn, (FileMode)Constants.ResourceLoader.GetInt32(345468))) {
           try {
             try {
-              using (MyXmlTextWriter myXmlTextWriter = new Setting.MyXmlTextWriter(fileStream)) {
+              using (MyXmlTextWriter myXmlTextWriter = new MyXmlTextWriter(fileStream)) {
                 myXmlTextWriter.WriteStartElement(Constants.ResourceHolder.GetString(313733));
-                System.Reflection.FieldInfo[] fields = typeof(Setting).GetFields();
+                FieldInfo[] fields = typeof(Setting).GetFields();
                 for (int i = Constants.ResourceLoader.GetInt32(345472); i < fields.Length; i += Constants.ResourceLoader.GetInt32(345520)) {
-                  System.Reflection.FieldInfo fieldInfo = fields[i];
+                  FieldInfo fieldInfo = fields[i];
                   object obj = fieldInfo.GetValue(this);
                   object[] customAttributes = fieldInfo.GetCustomAttributes(typeof(XmlIgnoreAttribute), Constants.ResourceLoader.GetInt32(345476) != 0);
                   if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345480) && obj != null) {
                     if (obj is Constants.ToolCollection) {
-                      System.Runtime.Serialization.DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
+                      DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
                       serializer.WriteObject(myXmlTextWriter, obj);
                     } else if (obj is Constants.MaterialList) {
-                      System.Runtime.Serialization.DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
+                      DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
                       serializer2.WriteObject(myXmlTextWriter, obj);
                     } else if (obj is Constants.FileList) {
-                      System.Runtime.Serialization.DataContractSerializer serializer3 = new DataContractSerializer(typeof(Constants.FileList), Constants.ResourceHolder.GetString(313748), Constants.ResourceHolder.GetString(316841));
+                      DataContractSerializer serializer3 = new DataContractSerializer(typeof(Constants.FileList), Constants.ResourceHolder.GetString(313748), Constants.ResourceHolder.GetString(316841));
                       serializer3.WriteObject(myXmlTextWriter, obj);
                     } else {
-                      string name = fieldInfo.Name;
-                      myXmlTextWriter.WriteStartElement(name);
+                      myXmlTextWriter.WriteStartElement(fieldInfo.Name);
                       if (obj is System.Enum) {
                         myXmlTextWriter.WriteString(Enum.GetName(obj.GetType(), obj));
                       } else if (obj is Constants.Length) {
@@ -72,17 +72,13 @@ namespace IxvoRo {
                         double rounded = Math.Round((double)obj, Constants.ResourceLoader.GetInt32(345488));
                         myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (obj is float) {
-                        float single = (float)obj;
-                        myXmlTextWriter.WriteString(single.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((float)obj).ToString(CultureInfo.InvariantCulture));
                       } else if (obj is decimal) {
-                        decimal number = (decimal)obj;
-                        myXmlTextWriter.WriteString(number.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((decimal)obj).ToString(CultureInfo.InvariantCulture));
                       } else if (obj is System.DateTime) {
-                        System.DateTime date = (System.DateTime)obj;
-                        myXmlTextWriter.WriteString(date.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((DateTime)obj).ToString(CultureInfo.InvariantCulture));
                       } else if (obj is bool) {
-                        bool flag = (bool)obj;
-                        myXmlTextWriter.WriteString(flag.ToString(CultureInfo.InvariantCulture).ToLower());
+                        myXmlTextWriter.WriteString(((bool)obj).ToString(CultureInfo.InvariantCulture).ToLower());
                       } else if (obj is string) {
                         string value = (string)obj;
                         char[] trimChars = new char[Constants.ResourceLoader.GetInt32(345492)];
@@ -100,15 +96,14 @@ namespace IxvoRo {
                     }
                   }
                 }
-                System.Reflection.PropertyInfo[] properties = typeof(Setting).GetProperties((System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345524));
+                PropertyInfo[] properties = typeof(Setting).GetProperties((BindingFlags)Constants.ResourceLoader.GetInt32(345524));
                 for (int j = Constants.ResourceLoader.GetInt32(345528); j < properties.Length; j += Constants.ResourceLoader.GetInt32(345548)) {
-                  System.Reflection.PropertyInfo propertyInfo = properties[j];
+                  PropertyInfo propertyInfo = properties[j];
                   if (propertyInfo.CanRead && propertyInfo.CanWrite) {
                     object value2 = propertyInfo.GetValue(this, null);
                     object[] customAttributes = propertyInfo.GetCustomAttributes(typeof(XmlIgnoreAttribute), Constants.ResourceLoader.GetInt32(345532) != 0);
                     if (customAttributes.Length <= Constants.ResourceLoader.GetInt32(345536)) {
-                      string name = propertyInfo.Name;
-                      myXmlTextWriter.WriteStartElement(name);
+                      myXmlTextWriter.WriteStartElement(propertyInfo.Name);
                       if (value2 is System.Enum) {
                         myXmlTextWriter.WriteString(Enum.GetName(value2.GetType(), value2));
                       } else if (value2 is Constants.Length) {
@@ -118,17 +113,13 @@ namespace IxvoRo {
                         double rounded = Math.Round((double)value2, Constants.ResourceLoader.GetInt32(345544));
                         myXmlTextWriter.WriteString(rounded.ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is float) {
-                        float single = (float)value2;
-                        myXmlTextWriter.WriteString(single.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((float)value2).ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is decimal) {
-                        decimal number = (decimal)value2;
-                        myXmlTextWriter.WriteString(number.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((decimal)value2).ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is System.DateTime) {
-                        System.DateTime date = (System.DateTime)value2;
-                        myXmlTextWriter.WriteString(date.ToString(CultureInfo.InvariantCulture));
+                        myXmlTextWriter.WriteString(((DateTime)value2).ToString(CultureInfo.InvariantCulture));
                       } else if (value2 is bool) {
-                        bool flag = (bool)value2;
-                        myXmlTextWriter.WriteString(flag.ToString(CultureInfo.InvariantCulture).ToLower());
+                        myXmlTextWriter.WriteString(((bool)value2).ToString(CultureInfo.InvariantCulture).ToLower());
                       } else {
                         myXmlTextWriter.WriteString(value2.ToString());
                       }
@@ -142,7 +133,7 @@ namespace IxvoRo {
               filestatus = new FileInfo(fn);
               result = (File.Exists(fn) && filestatus.Exists) ? filestatus.Length > Constants.ResourceLoader.GetInt32(345552) : Constants.ResourceLoader.GetInt32(345556) != 0;
               exception = null;
-            } catch (System.Exception ex) {
+            } catch (Exception ex) {
               exception = ex;
             }
           } finally {
@@ -183,10 +174,10 @@ namespace IxvoRo {
       Setting result = null;
       if (File.Exists(fn)) {
         try {
-          using (System.IO.FileStream fileStream = new FileStream(fn, (System.IO.FileMode)Constants.ResourceLoader.GetInt32(345580), (System.IO.FileAccess)Constants.ResourceLoader.GetInt32(345584))) {
+          using (FileStream fileStream = new FileStream(fn, (FileMode)Constants.ResourceLoader.GetInt32(345580), (FileAccess)Constants.ResourceLoader.GetInt32(345584))) {
             try {
               result = new Setting();
-              using (System.Xml.XmlReader xmlReader = XmlReader.Create(fileStream)) {
+              using (XmlReader xmlReader = XmlReader.Create(fileStream)) {
                 bool flag = (byte)Constants.ResourceLoader.GetInt32(345588) != 0;
                 string elementName = null;
                 while (xmlReader.Read()) {
@@ -201,8 +192,8 @@ namespace IxvoRo {
                       if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(313733))) {
                         flag = (byte)Constants.ResourceLoader.GetInt32(345604) != 0;
                       } else if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(313748))) {
-                        using (System.IO.StringReader input = new StringReader(xmlReader.ReadOuterXml())) {
-                          using (System.Xml.XmlReader xmlReader2 = XmlReader.Create(input)) {
+                        using (StringReader input = new StringReader(xmlReader.ReadOuterXml())) {
+                          using (XmlReader xmlReader2 = XmlReader.Create(input)) {
                             while (xmlReader2.Read()) {
                               if ((xmlReader2.NodeType == System.Xml.XmlNodeType.Element) && string.Equals(xmlReader2.Name, Constants.ResourceHolder.GetString(1497))) {
                                 result.RecentFiles.Add(xmlReader2.ReadElementString(Constants.ResourceHolder.GetString(1497)));
@@ -213,7 +204,7 @@ namespace IxvoRo {
                       }
                       if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(2303))) {
                         try {
-                          System.Runtime.Serialization.DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
+                          DataContractSerializer serializer = new DataContractSerializer(typeof(Constants.ToolCollection), Constants.ResourceHolder.GetString(2303), Constants.ResourceHolder.GetString(316841));
                           result.Tools = (Constants.ToolCollection)serializer.ReadObject(xmlReader);
                           continue;
                         } catch (System.Exception) {
@@ -222,7 +213,7 @@ namespace IxvoRo {
                       }
                       if (string.Equals(xmlReader.Name, Constants.ResourceHolder.GetString(253106))) {
                         try {
-                          System.Runtime.Serialization.DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
+                          DataContractSerializer serializer2 = new DataContractSerializer(typeof(Constants.MaterialList), Constants.ResourceHolder.GetString(253106), Constants.ResourceHolder.GetString(316841));
                           result.Materials = (Constants.MaterialList)serializer2.ReadObject(xmlReader);
                           continue;
                         } catch (System.Exception) {
@@ -231,7 +222,7 @@ namespace IxvoRo {
                       }
                       break;
                     case System.Xml.XmlNodeType.Text:
-                      System.Reflection.FieldInfo field = typeof(Setting).GetField(elementName, (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345612));
+                      FieldInfo field = typeof(Setting).GetField(elementName, (BindingFlags)Constants.ResourceLoader.GetInt32(345612));
                       if (field != null) {
                         try {
                           object value;
@@ -246,7 +237,7 @@ namespace IxvoRo {
                         } catch (System.Exception) {
                         }
                       } else {
-                        System.Reflection.PropertyInfo property = typeof(Setting).GetProperty(elementName, (System.Reflection.BindingFlags)Constants.ResourceLoader.GetInt32(345616));
+                        PropertyInfo property = typeof(Setting).GetProperty(elementName, (BindingFlags)Constants.ResourceLoader.GetInt32(345616));
                         if (property != null) {
                           try {
                             object value2;
