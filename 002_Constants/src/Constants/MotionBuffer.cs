@@ -76,11 +76,7 @@ namespace Constants {
 
 		public bool HasTimeLeft {
 			get {
-				TimeSpan timeSpan = DateTime.Now - createdAt;
-				{
-					var elapsed = timeSpan.TotalMilliseconds;
-					return elapsed < 50;
-				}
+				return (DateTime.Now - createdAt).TotalMilliseconds < 50;
 			}
 		}
 
