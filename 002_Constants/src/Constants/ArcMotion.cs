@@ -203,9 +203,9 @@ namespace Constants {
 
 		public MachinePosition ForwardPath {
 			get {
-				Length firstPart = Length.Add(Length.Multiply((double) direction, Length.Subtract(centerX, startOffsetX)),
+				Length firstPart = Length.Add(Length.Multiply(direction, Length.Subtract(centerX, startOffsetX)),
 				                              startOffsetY);
-				Length secondPart = Length.Add(Length.Multiply((double) direction, Length.Subtract(centerY, startOffsetY)),
+				Length secondPart = Length.Add(Length.Multiply(direction, Length.Subtract(centerY, startOffsetY)),
 				                               startOffsetX);
 				Length depthPart = Length.Add(startOffsetZ, Length.Divide(Length.Subtract(endOffsetZ, startOffsetZ), sweepAngle));
 				MachinePosition result = MachinePosition.Add(startPosition,
@@ -218,9 +218,9 @@ namespace Constants {
 
 		public MachinePosition ReversePath {
 			get {
-				Length firstPart = Length.Add(Length.Multiply((double) -direction, Length.Subtract(centerX, endOffsetX)),
+				Length firstPart = Length.Add(Length.Multiply(-direction, Length.Subtract(centerX, endOffsetX)),
 				                              endOffsetY);
-				Length secondPart = Length.Add(Length.Multiply((double) -direction, Length.Subtract(centerY, endOffsetY)),
+				Length secondPart = Length.Add(Length.Multiply(-direction, Length.Subtract(centerY, endOffsetY)),
 				                               endOffsetX);
 				Length depthPart = Length.Subtract(endOffsetZ, Length.Divide(Length.Subtract(endOffsetZ, startOffsetZ), sweepAngle));
 				MachinePosition result = MachinePosition.Subtract(endPosition,
@@ -233,8 +233,8 @@ namespace Constants {
 
 		public Vector3 ForwardBounds {
 			get {
-				Length first = Length.Multiply((double) direction, Length.Round(Length.Subtract(centerX, startOffsetX), 8));
-				Length second = Length.Multiply((double) direction, Length.Negate(Length.Round(Length.Subtract(centerY, startOffsetY), 8)));
+				Length first = Length.Multiply(direction, Length.Round(Length.Subtract(centerX, startOffsetX), 8));
+				Length second = Length.Multiply(direction, Length.Negate(Length.Round(Length.Subtract(centerY, startOffsetY), 8)));
 				if ((double) first == 0.0) {
 					first = Length.Negate(Length.Round(Length.Subtract(centerY, startOffsetY), 8));
 				}
@@ -253,8 +253,8 @@ namespace Constants {
 
 		public Vector3 ReverseBounds {
 			get {
-				Length first = Length.Multiply((double) direction, Length.Round(Length.Subtract(centerX, endOffsetX), 8));
-				Length second = Length.Multiply((double) direction, Length.Negate(Length.Round(Length.Subtract(centerY, endOffsetY), 8)));
+				Length first = Length.Multiply(direction, Length.Round(Length.Subtract(centerX, endOffsetX), 8));
+				Length second = Length.Multiply(direction, Length.Negate(Length.Round(Length.Subtract(centerY, endOffsetY), 8)));
 				if ((double) first == 0.0) {
 					first = Length.Round(Length.Subtract(centerY, endOffsetY), 8);
 				}

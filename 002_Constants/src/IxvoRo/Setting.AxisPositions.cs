@@ -232,7 +232,7 @@ namespace IxvoRo
 		{
 			get
 			{
-				if ((int)DefaultUnits.Mode != ResourceLoader.GetInt32(345376))
+				if (DefaultUnits.Mode != ResourceLoader.GetInt32(345376))
 				{
 					if (Transformation_ParamA0 == ResourceLoader.GetDouble(345380) && Transformation_ParamB0 == ResourceLoader.GetDouble(345388) && Transformation_ParamC0 == ResourceLoader.GetDouble(345396) && Transformation_ParamA1 == ResourceLoader.GetDouble(345404) && Transformation_ParamB1 == ResourceLoader.GetDouble(345412))
 					{
